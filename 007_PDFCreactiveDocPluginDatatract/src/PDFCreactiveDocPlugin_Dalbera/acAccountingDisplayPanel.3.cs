@@ -1,0 +1,155 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PDFValidator;
+using fennoRel;
+using System.Drawing.Drawing2D;
+using System.Xml.Serialization;
+
+namespace PDFCreactiveDocPlugin_Dalbera
+{
+    public partial class acAccountingDisplayPanel : UserControl
+    {
+        /// <summary>
+        /// Opens an account picker for "Account Id" cells, or an exchange-rate picker for "Exch.
+        /// Rate" cells in rows whose account currency differs from the statement currency.
+        /// </summary>
+        private void dgvBanksStmt_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Double-clicks on any other column are ignored.
+            if (dgvBanksStmt.Columns[e.ColumnIndex].HeaderText != "Account Id" && dgvBanksStmt.Columns[e.ColumnIndex].HeaderText != "Exch. Rate")
+                return;
+
+            // A row index of -1 is the header row, which has no data cells.
+            if (e.RowIndex == -1)
+                return;
+
+            if (!controlPanel.DatabaseOpened)
+                if (!AccessAccountingDatabase())
+                    return;
+
+            IatDatabase activeDatabase = controlPanel.ActiveDatabase;
+
+            string companyName = activeDatabase.queryCompanyName();
+            IatDatabaseCurrencyId currencyId = IatDatabaseCurrencyId.Unknown;
+            string currencyCode = activeDatabase.queryCurrencyCodeFromAccNum(dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemAccNo"].Value.ToString(), ref currencyId);
+
+            dynamic f2;
+
+            if (controlPanel.TestSageUS)
+                f2 = new atSageUsQueryResultForm(e.RowIndex, controlPanel, preselectAccountsFile, companyName);
+            else
+                f2 = new FormQueryResultList2(e.RowIndex, controlPanel, preselectAccountsFile, companyName);
+
+            string selectedAccount;
+
+            if (dgvBanksStmt.Columns[e.ColumnIndex].HeaderText == "Account Id")
+            {
+                selectedAccount = "";
+                if (dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
+                {
+                    selectedAccount = dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    f2.ExistingAccountNo = Helper.ExtractAccountId(selectedAccount);
+                }
+
+                f2.SetQueryType(QueryType.accountList);
+                // The account list is queried once and then cached in the field for later
+                // double-clicks. A null result cancels the edit.
+                if (accountList == null)
+                    accountList = activeDatabase.queryAccountsList();
+
+                if (accountList == null)
+                    return;
+
+                f2.AccList = accountList;
+
+                if (!controlPanel.TestSageUS)
+                {
+                    Currency activeCurrency = activeDatabase.queryCurrency(controlPanel.GetCurrency());
+                    List<Currency> currencyList = activeDatabase.queryCurrencies();
+                    bool insertNewAccount = false;
+                    f2.SetCurrencyFilter(activeCurrency, currencyList, insertNewAccount);
+                }
+
+                if (f2.ShowDialog() != DialogResult.OK)
+                    return;
+
+                // An empty id, name or currency name leaves the row unchanged even though the
+                // dialog returned OK.
+                if (f2.SelectedAccount != null &&
+                    !string.IsNullOrEmpty(f2.SelectedAccount.id) &&
+                    !string.IsNullOrEmpty(f2.SelectedAccount.name) &&
+                    !string.IsNullOrEmpty(f2.SelectedAccount.currencyName))
+                {
+                    controlPanel.ResetImageOnCheckStatementButton();
+
+                    selectedAccount = f2.SelectedAccount.id + ", " + f2.SelectedAccount.name;
+
+                    PresetOptions po = new PresetOptions();
+                    po.title = dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemDescription"].Value.ToString();
+                    po.account = selectedAccount;
+                    po.currencyOption = controlPanel.GetCurrency();
+
+                    // The description becomes a preset title, so later statements with the same
+                    // description can be preselected with this account.
+                    UpdateBankAndCreditCardConditionsFile(po, preselectAccountsFile);
+
+                    // The grid row index is used directly as the index into transactions, so grid
+                    // rows and transactions must stay in the same order with no sorting or
+                    // filtering.
+                    transaction t = controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex];
+                    t.accountNumber = f2.SelectedAccount.id;
+
+                    transaction t2 = controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex];
+                    t2.currency = f2.SelectedAccount.currencyName;
+
+                    controlPanel.IsStatementChecked = false;
+
+                    // The handler is detached so that writing the chosen account, and copying it
+                    // to matching rows, does not fire dgvBanksStmt_CellValueChanged for each cell.
+                    // It is reattached at 105.
+                    dgvBanksStmt.CellValueChanged -= new DataGridViewCellEventHandler(dgvBanksStmt_CellValueChanged);
+                    dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = selectedAccount;
+
+                    dgvBanksStmt.RefreshEdit();
+                    // Every row whose description equals this row's gets the same account cell
+                    // value, including this row. Only the grid cells change; the transaction
+                    // objects of the other rows are not updated here.
+                    foreach (DataGridViewRow dataRow in dgvBanksStmt.Rows)
+                    {
+                        if (dataRow.Cells["bankItemDescription"].Value.ToString() == dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemDescription"].Value.ToString())
+                            dataRow.Cells[e.ColumnIndex].Value = dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                    }
+                    dgvBanksStmt.CellValueChanged += new DataGridViewCellEventHandler(dgvBanksStmt_CellValueChanged);
+                    return;
+                }
+            }
+            else if (e.ColumnIndex == 8 && !string.IsNullOrEmpty(currencyCode) && currencyCode != statementCurrency.sCurrCode)
+            {
+                FormExchangeRate f4 = new FormExchangeRate(e.RowIndex, controlPanel, dgvBanksStmt.Rows[e.RowIndex], companyName, "");
+
+                if (exchangeRateList == null)
+                    exchangeRateList = activeDatabase.queryExchangeRate();
+
+                if (exchangeRateList == null)
+                    return;
+
+                f4.ExRateList = exchangeRateList;
+
+                Currency foreignCurrency = activeDatabase.queryCurrency("USD");
+                f4.SetForeignCurrency(foreignCurrency);
+
+                DialogResult rc4 = f4.ShowDialog();
+                if ((rc4 == DialogResult.OK) && f4.SelectedString != string.Empty)
+                {
+                    // double.Parse uses the current culture and throws if the dialog returns text
+                    // that is not a number.
+                    controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex].exchangeRate = double.Parse(f4.SelectedString);
+                    dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = f4.SelectedString;
+                    dgvBanksStmt.RefreshEdit();
+                    controlPanel.IsStatementChecked = false;
+                }
+
+            }
+        }
+    }
+}
