@@ -4,14 +4,10 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using System.Resources;
-using atAccounting;
-using atAccountingLib;
-using AccountingEntries;
-using atBankStatement;
 using System.Globalization;
 using System.Drawing;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class acAccountingDisplayPanel : UserControl
     {
@@ -87,7 +83,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             var a = System.Reflection.Assembly.GetExecutingAssembly();
             // The resource base name must match the assembly's embedded resources name, otherwise
             // resource lookups fail at run time.
-            resourceMgr = new ResourceManager("PDFCreactiveDocPlugin_Dalbera.Properties.Resources", a);
+            resourceMgr = new ResourceManager("PDFCreactiveDocPlugin_Datatract.Properties.Resources", a);
         }
 
         #region Events handlers
@@ -151,7 +147,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             if (control.Controls.Count == 0)
             {
                 if (control is TextBox || control is RichTextBox)
-                    TabulaJetControl.RichTextBoxExtensions.AddContextMenu(control);
+                    RichTextBoxExtensions.AddContextMenu(control);
             }
             else
             {
@@ -248,7 +244,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
                     // valid account while the grid cell shows the rejected text.
                     if (!IsAccountNumberValid(acctNum))
                     {
-                        LogError(1, string.Format(PDFCreactiveDocPlugin_Dalbera.Properties.Resources.MSG_ACCOUNT_NOT_FOUND, acctNum));
+                        LogError(1, string.Format(PDFCreactiveDocPlugin_Datatract.Properties.Resources.MSG_ACCOUNT_NOT_FOUND, acctNum));
                         break;
                     }
                     if (controlPanel.InvoiceObj.itemsList.item[e.RowIndex].AccountNumber != acctNum)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public class Account
     {
@@ -286,5 +286,26 @@ namespace PDFCreactiveDocPlugin_Dalbera
     {
         [XmlElement("Trans")]
         public List<transaction> transactions = new List<transaction>();
+    }
+
+    [Serializable]
+    public class AccountList
+    {
+        [XmlElement("Item")]
+        public List<Account> item = new List<Account>();
+    }
+
+    [Serializable]
+    public class InventoryList
+    {
+        [XmlElement("Item")]
+        public List<InventoryItem> item = new List<InventoryItem>();
+    }
+
+    [Serializable]
+    public class TaxCodeList
+    {
+        [XmlElement("Item")]
+        public List<TaxCode> item = new List<TaxCode>();
     }
 }

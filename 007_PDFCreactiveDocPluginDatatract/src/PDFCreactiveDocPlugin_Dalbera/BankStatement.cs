@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     [Serializable]
     [XmlRoot("BankStatement")]

@@ -1,6 +1,6 @@
 using System;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public static class Globals
     {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     /// <summary>
     /// Root record for one card statement and its transactions.

@@ -1,4 +1,4 @@
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public enum AccountGroup
     {

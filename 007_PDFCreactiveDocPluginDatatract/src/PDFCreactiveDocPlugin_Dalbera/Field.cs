@@ -1,6 +1,6 @@
 using Cyritra.PDFValidatorLib;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public class Field
     {

@@ -1,8 +1,7 @@
 #region
 
 using TelvaTra.Controls;
-using Dalbera.Net.Common;
-using PDFCreactiveDocPlugin_Dalbera.Properties;
+using PDFCreactiveDocPlugin_Datatract.Properties;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -11,7 +10,7 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public class FormExchangeRate : Form
     {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class FormField : Form
     {

@@ -2,11 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using acControl;
 using ACPDFCREACTIVEX;
 using System.Resources;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class FormField : Form
     {
@@ -530,7 +529,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             this.rbVendorName.Image = null;
             this.rbVendorName.ImageAsChecked = ((System.Drawing.Image)(resources.GetObject("rbVendorName.ImageAsChecked")));
             this.rbVendorName.ImageAsDefault = null;
-            this.rbVendorName.ImageAsUnChecked = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.required;
+            this.rbVendorName.ImageAsUnChecked = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.required;
             this.rbVendorName.Location = new System.Drawing.Point(3, 3);
             this.rbVendorName.MouseDownBackColor = System.Drawing.Color.Black;
             this.rbVendorName.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
@@ -700,7 +699,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             this.rbInvoiceId.Image = null;
             this.rbInvoiceId.ImageAsChecked = ((System.Drawing.Image)(resources.GetObject("rbInvoiceId.ImageAsChecked")));
             this.rbInvoiceId.ImageAsDefault = null;
-            this.rbInvoiceId.ImageAsUnChecked = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.required;
+            this.rbInvoiceId.ImageAsUnChecked = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.required;
             this.rbInvoiceId.Location = new System.Drawing.Point(131, 31);
             this.rbInvoiceId.MouseDownBackColor = System.Drawing.Color.Black;
             this.rbInvoiceId.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));

@@ -1,4 +1,4 @@
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     partial class FormLog
     {
@@ -122,9 +122,9 @@ namespace PDFCreactiveDocPlugin_Dalbera
             this.btClearLog.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btClearLog.ForeColorWhenDisabled = System.Drawing.Color.FromArgb(178, 255, 255, 255);
             this.btClearLog.ForeColorWhenEnabled = System.Drawing.Color.White;
-            this.btClearLog.Image = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.clean_16x;
+            this.btClearLog.Image = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.clean_16x;
             this.btClearLog.ImageAsChecked = null;
-            this.btClearLog.ImageAsDefault = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.clean_16x;
+            this.btClearLog.ImageAsDefault = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.clean_16x;
             this.btClearLog.ImageAsUnChecked = null;
             this.btClearLog.Location = new System.Drawing.Point(371, 2);
             this.btClearLog.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
@@ -168,10 +168,10 @@ namespace PDFCreactiveDocPlugin_Dalbera
             this.chkBoxExpandLog.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.chkBoxExpandLog.ForeColorWhenDisabled = System.Drawing.Color.FromArgb(178, 255, 255, 255);
             this.chkBoxExpandLog.ForeColorWhenEnabled = System.Drawing.Color.White;
-            this.chkBoxExpandLog.Image = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.swap_horizontal;
-            this.chkBoxExpandLog.ImageAsChecked = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.swap_horizontal;
+            this.chkBoxExpandLog.Image = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.swap_horizontal;
+            this.chkBoxExpandLog.ImageAsChecked = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.swap_horizontal;
             this.chkBoxExpandLog.ImageAsDefault = ((System.Drawing.Image)(resources.GetObject("chkBoxExpandLog.ImageAsDefault")));
-            this.chkBoxExpandLog.ImageAsUnChecked = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.swap_horizontal;
+            this.chkBoxExpandLog.ImageAsUnChecked = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.swap_horizontal;
             this.chkBoxExpandLog.Location = new System.Drawing.Point(0, 0);
             this.chkBoxExpandLog.Margin = new System.Windows.Forms.Padding(0);
             this.chkBoxExpandLog.MouseDownBackColor = System.Drawing.Color.Black;
@@ -222,9 +222,9 @@ namespace PDFCreactiveDocPlugin_Dalbera
             this.btDockUnDock.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btDockUnDock.ForeColorWhenDisabled = System.Drawing.Color.FromArgb(178, 255, 255, 255);
             this.btDockUnDock.ForeColorWhenEnabled = System.Drawing.Color.White;
-            this.btDockUnDock.Image = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.undock_16x;
-            this.btDockUnDock.ImageAsChecked = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.dock;
-            this.btDockUnDock.ImageAsDefault = global::PDFCreactiveDocPlugin_Dalbera.Properties.Resources.undock_16x;
+            this.btDockUnDock.Image = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.undock_16x;
+            this.btDockUnDock.ImageAsChecked = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.dock;
+            this.btDockUnDock.ImageAsDefault = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.undock_16x;
             this.btDockUnDock.ImageAsUnChecked = null;
             this.btDockUnDock.Location = new System.Drawing.Point(6, 6);
             this.btDockUnDock.Margin = new System.Windows.Forms.Padding(0);

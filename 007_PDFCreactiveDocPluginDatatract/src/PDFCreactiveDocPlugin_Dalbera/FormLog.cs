@@ -4,9 +4,9 @@ using System.IO;
 using System.Windows.Forms;
 using System.Configuration;
 using System.Collections.Generic;
-using PDFCreactiveDocPlugin_Dalbera.Properties;
+using PDFCreactiveDocPlugin_Datatract.Properties;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class FormLog : System.Windows.Forms.Form
     {
@@ -20,7 +20,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
         /// </summary>
         private static int currSelectedIndex = 0;
         private PDFCreactiveDoc.Net.MainForm mainForm;
-        private PDFCreactiveDocPlugin_Dalbera.Properties.Settings pluginSettings;
+        private PDFCreactiveDocPlugin_Datatract.Properties.Settings pluginSettings;
 
         public delegate void SendEvent();
         public SendEvent sendEvent;
@@ -37,7 +37,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
 
             this.parentControl = dockControl;
             Control c = dockControl;
-            while(c is acControls.acAccountingControlPanel)
+            while(c is acAccountingControlPanel)
             {
                 c = c.Parent;
             }
@@ -45,7 +45,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             Control _tempControl;
             if (this.parentControl != null)
             {
-                _tempControl = FindControlPanel(this.parentControl, typeof(acControls.acAccountingControlPanel));
+                _tempControl = FindControlPanel(this.parentControl, typeof(acAccountingControlPanel));
                 if(_tempControl != null)
                 {
                     this.currentWidth = _tempControl.Width;
@@ -58,7 +58,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             var parentForm = System.Windows.Forms.Application.OpenForms[0];
             this.mainForm = parentForm as PDFCreactiveDoc.Net.MainForm;
 
-            this.pluginSettings = PDFCreactiveDocPlugin_Dalbera.Properties.Settings.Default;
+            this.pluginSettings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
             pluginSettings.SettingChanging += PluginSettings_SettingChanging;
         }
 
@@ -163,7 +163,7 @@ namespace PDFCreactiveDocPlugin_Dalbera
             ControlBox = false;
             this.Dock = DockStyle.None;
 
-            PDFCreactiveDocPlugin_Dalbera.Helper.RestoreSizeAndLocation(this);
+            PDFCreactiveDocPlugin_Datatract.Helper.RestoreSizeAndLocation(this);
 
             this.btDockUnDock.Text = "Dock";
 

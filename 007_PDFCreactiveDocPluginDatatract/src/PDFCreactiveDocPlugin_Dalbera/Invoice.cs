@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using System.Xml.Serialization;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     /// <summary>
     /// Root record for one supplier invoice; XmlSerializer writes every public property below as a

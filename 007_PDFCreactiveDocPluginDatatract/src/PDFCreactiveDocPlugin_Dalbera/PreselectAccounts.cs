@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using System.Linq;
 
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     /// <summary>
     /// Root element of xml to be saved at a specific directory.
@@ -282,6 +282,12 @@ namespace PDFCreactiveDocPlugin_Dalbera
         {            
             return (newPreset.title == this.title) && (newPreset.matchOption == this.matchOption) && (newPreset.currencyOption == this.currencyOption);
         }
+    }
+
+    public class PresetOptionsList
+    {
+        [XmlElement("Item")]
+        public List<PresetOptions> item = new List<PresetOptions>();
     }
     #endregion
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     /// <summary>
     /// Describes one ledger account; there is no XmlRoot, so when serialized alone the root element

@@ -1,4 +1,4 @@
-using PDFCreactiveDocPlugin_Dalbera.Properties;
+using PDFCreactiveDocPlugin_Datatract.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +8,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class acAccountingDisplayPanel : UserControl
     {

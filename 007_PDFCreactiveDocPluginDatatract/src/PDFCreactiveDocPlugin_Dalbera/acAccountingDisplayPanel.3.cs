@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using PDFValidator;
 using fennoRel;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class acAccountingDisplayPanel : UserControl
     {

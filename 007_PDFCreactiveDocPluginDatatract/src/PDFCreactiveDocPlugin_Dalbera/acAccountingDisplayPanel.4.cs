@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ACPDFCREACTIVEXLib;
-using acPDFValidator;
-using PDFCreactiveDocLib;
-using PDFValidatorLib;
-using atDalberaDistrLib;
-using acControls;
 using BarLab2;
 using fennoRel;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class acAccountingDisplayPanel : UserControl
     {

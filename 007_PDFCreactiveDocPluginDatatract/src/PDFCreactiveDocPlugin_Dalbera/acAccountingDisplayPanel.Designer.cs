@@ -1,4 +1,4 @@
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class acAccountingDisplayPanel : System.Windows.Forms.UserControl
     {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using PDFCreactiveDocPlugin_Dalbera;
+using PDFCreactiveDocPlugin_Datatract;
 
-namespace PDFCreactiveDocPlugin_Dalbera
+namespace PDFCreactiveDocPlugin_Datatract
 {
     /// <summary>
     /// Implements the IComparer interface so that the account list can be sorted in ascending order

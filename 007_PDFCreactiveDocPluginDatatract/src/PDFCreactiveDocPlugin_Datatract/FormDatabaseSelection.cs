@@ -256,13 +256,13 @@ namespace PDFCreactiveDocPlugin_Datatract
             }
             catch (Exception ex)
             {
-                Helper.WriteLogForm(eLoggingLevel.LEVEL_ERROR, ex.Message);
+                Helper.WriteLogForm(1, ex.Message);
             }
 
             // This check sits outside the try, so it still runs when the refresh threw.
             if (controlPanel.DatabasesManager != null && controlPanel.DatabasesManager.DatabaseImplementations.Count == 0)
             {
-                Helper.WriteLogForm(eLoggingLevel.LEVEL_ERROR, PDFCreactiveDocPlugin_Datatract.Properties.Resources.MSG_DATABASE_IMPLEMENTATION_NOT_FOUND,
+                Helper.WriteLogForm(1, PDFCreactiveDocPlugin_Datatract.Properties.Resources.MSG_DATABASE_IMPLEMENTATION_NOT_FOUND,
                      Color.Red, controlPanel.PanelLog);
             }
         }
@@ -276,7 +276,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             // An already opened database is left as is, and nothing is cleared or saved.
             if (!controlPanel.DatabaseOpened)
             {
-                Helper.WriteLogForm(eLoggingLevel.LEVEL_ERROR, "Connecting to accounting database ...",
+                Helper.WriteLogForm(1, "Connecting to accounting database ...",
                     Color.Black, controlPanel.PanelLog);
                 Cursor.Current = Cursors.WaitCursor;
 
@@ -302,7 +302,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 
                 if (controlPanel.DatabaseOpened)
                 {
-                    Helper.WriteLogForm(eLoggingLevel.LEVEL_ERROR, string.Format(Properties.Resources.MSG_DATABASE_OPENED, controlPanel.DatabaseName), Color.DarkGreen,
+                    Helper.WriteLogForm(1, string.Format(Properties.Resources.MSG_DATABASE_OPENED, controlPanel.DatabaseName), Color.DarkGreen,
                         controlPanel.PanelLog);
                     // The session line is queued only when this runs off the UI thread; a call
                     // from the UI thread logs no session line.
@@ -310,7 +310,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                         cbbAccountingSystem.BeginInvoke(new Action(() => {
                             if (cbbAccountingSystem.SelectedIndex != -1 && cbbAccountingSystem.SelectedIndex < cbbAccountingSystem.Items.Count)
                             {
-                                Helper.WriteLogForm(eLoggingLevel.LEVEL_SESSION, ((KeyValuePair<string, string>)cbbAccountingSystem.SelectedItem).Key,
+                                Helper.WriteLogForm(1, ((KeyValuePair<string, string>)cbbAccountingSystem.SelectedItem).Key,
                         Color.Black, controlPanel.PanelLog);
                             }
                         }));

@@ -166,7 +166,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         CyritraRadioButton GetSelectedRadioButton()
         {
             CyritraRadioButton selectedRadioButton = null;
-            if (docType == DocumentType.CheckingBankStatement)
+            if (docType == DocumentType.BankStatement)
             {
                 if (layoutField != null)
                     selectedRadioButton = GetCheckedRadioButton(panelBankStatementNonTabular);

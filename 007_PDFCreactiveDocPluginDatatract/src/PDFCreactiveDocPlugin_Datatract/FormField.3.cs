@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using PDFCreactiveDocPlugin_Datatract.DLayouts;
-using AcroPDFCreativeDocLib;
-using CyritraGlyphListLib;
 using fennoRel;
-using CyritraPXBuilderLib;
 
-using PDFCreactiveDocPlugin_Datatract.pro;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 

@@ -6,10 +6,6 @@ namespace PDFCreactiveDocPlugin_Datatract
     using System.Resources;
     using System.Windows.Forms;
     using PDFCreactiveDocPlugin_Datatract.Properties;
-    using Syncfusion.DataSource;
-    using Syncfusion.Windows.Forms.Grid;
-    using PDFCreactiveDocPlugin;
-    using AmeyniControlsGalery;
 
     public partial class FormField
     {

@@ -1,7 +1,4 @@
-using acFilechkNet;
-using Cyritra.PDFCreactiveDoc;
 using fennoRel;
-using PDFValidatorLib;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -8,64 +8,6 @@ namespace PDFCreactiveDocPlugin_Datatract
 {
 	public partial class FormField : Form
 	{
-		private DocumentType docType;
-
-		private ComboBox cbbFieldType;
-
-		private TextBox tbRuleName;
-
-		private TextBox tbRuleMethod;
-
-		private TextBox tbOther;
-
-		private TextBox tbInvoiceOther;
-
-		private CyritraRadioButton rbInvoiceOther;
-
-		private CyritraRadioButton rbCustomBoundingBox;
-
-		private CyritraRadioButton rbCol4;
-
-		private CyritraRadioButton rbCol5;
-
-		private CyritraRadioButton rbCol3;
-
-		private CyritraRadioButton rbCol2;
-
-		private CyritraRadioButton rbCol1;
-
-		private TextBox tbCol5;
-
-		private TextBox tbCol4;
-
-		private TextBox tbCol3;
-
-		private TextBox tbCol2;
-
-		private TextBox tbCol1;
-
-		private CyritraLabel lbBB;
-
-		private CyritraLabel lbCol5;
-
-		private CyritraLabel lbCol4;
-
-		private CyritraLabel lbCol3;
-
-		private CyritraLabel lbCol1;
-
-		private CyritraRadioButton rbAENumber;
-
-		private CyritraCheckBox cbExtractOptionPartial;
-
-		private CyritraRadioButton rbAEGroupDesc;
-
-		private string selectedFieldTag;
-
-		public string CR;
-
-		private string fieldType;
-
 		private void rbOpening_CheckedChanged(object sender, EventArgs e)
 		{
 			if (!(sender as RadioButton).Focused)

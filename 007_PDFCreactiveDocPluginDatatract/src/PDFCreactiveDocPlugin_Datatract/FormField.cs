@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using fennoRel;
 using TelvaTra.Controls;
 using System.Linq;
-using PDFValidatorLib;
 
 namespace PDFCreactiveDocPlugin_Datatract
 {

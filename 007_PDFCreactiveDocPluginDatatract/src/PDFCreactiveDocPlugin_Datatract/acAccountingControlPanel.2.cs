@@ -5,7 +5,6 @@ namespace PDFCreactiveDocPlugin_Datatract
     using Microsoft.CSharp;
     using Microsoft.VisualBasic;
     using PDFCreactiveDoc.Net;
-    using acControls;
     using System;
     using System.Collections;
     using System.Collections.Generic;

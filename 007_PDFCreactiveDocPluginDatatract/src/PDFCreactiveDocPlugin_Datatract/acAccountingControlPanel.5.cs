@@ -14,8 +14,6 @@ using AxACPDFCREACTIVEX;
 using TelvaTra.Controls;
 
 using fennoRel;
-using acFilechkNet;
-using PDFValidatorLib;
 using PDFCreactiveDocPlugin_Datatract.Properties;
 
 namespace PDFCreactiveDocPlugin_Datatract

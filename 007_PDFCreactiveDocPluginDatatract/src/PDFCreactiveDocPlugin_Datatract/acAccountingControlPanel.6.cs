@@ -4,7 +4,6 @@ using ACPDFCREACTIVEX;
 using Cyritra;
 using System.Windows.Forms.Design;
 using System.Data.SqlTypes;
-using PDFValidatorLib;
 
 namespace PDFCreactiveDocPlugin_Datatract
 {

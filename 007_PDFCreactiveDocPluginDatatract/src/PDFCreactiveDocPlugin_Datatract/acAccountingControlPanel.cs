@@ -10,14 +10,12 @@ using System.Runtime.InteropServices;
 
 using ACPDFCREACTIVEX;
 
-using PDFCreactiveDoc.PlugIn;
 using PDFCreactiveDoc.Net;
 using PDFCreactiveDocPlugin_Datatract.Forms;
 
 using System.Xml.Serialization;
 using PDFCreactiveDocPlugin_Datatract.Properties;
 using System.Xml.Schema;
-using PDFCreactiveDocPlugin_Datatract.Classes;
 using System.Runtime.CompilerServices;
 
 using fennoRel;
@@ -522,7 +520,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             {
                 mainForm = this.FindForm() as MainForm;
 
-                mainForm.Icon = Resources.datatract;
+                mainForm.Icon = Resources.dalbera;
                 // This will set the panel width(at 96 screen resolution) to 280, times the scaling factor of the screen.
                 int scaledPanelWidth = (int)(280.0f * this.AutoScaleDimensions.Width / 96.0f);
 

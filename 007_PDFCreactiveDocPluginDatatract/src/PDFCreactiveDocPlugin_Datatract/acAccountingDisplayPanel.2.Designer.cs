@@ -5,9 +5,6 @@ using System.Drawing;
 
 using System.Xml.Schema;
 using System.ComponentModel;
-using acContoledEditLib;
-using atBankStatementLayout;
-using acInvoiceLayout;
 using PDFCreactiveDocPlugin_Datatract.Properties;
 namespace PDFCreactiveDocPlugin_Datatract
 {

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using fennoRel;
 
-using CyritraPDFDoc;
-using acPDFCreactiveXOne;
-using PDFIndustry;
 
 namespace PDFCreactiveDocPlugin_Datatract
 {

@@ -7,7 +7,6 @@ using System.Xml;
 using System.Globalization;
 using Microsoft.VisualBasic;
 using System.IO;
-using acFilechkNet;
 
 namespace PDFCreactiveDocPlugin_Datatract
 {

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PDFValidatorLib;
-using PDFCreactive;
 using PDFCreactiveDoc.Net;
-using a_c;
 
 namespace PDFCreactiveDocPlugin_Datatract
 {

@@ -8,7 +8,6 @@ using System.Xml;
 using PDFCreactiveDoc.Net;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using acFilechkNet;
 
 
 namespace PDFCreactiveDocPlugin_Datatract

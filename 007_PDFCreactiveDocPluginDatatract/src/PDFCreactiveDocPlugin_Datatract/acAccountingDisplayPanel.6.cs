@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using PDFValidatorLib;
 using fennoRel;
-using atDatatractGlobalDataLib;
-using atDatabaseAccessLib;
 using PDFCreactiveDoc.Net;
-using Cyritra.PDFCreator.Viewer;
-using Cyritra.PDFCreator;
-using SageControlsNET;
 
 
 namespace PDFCreactiveDocPlugin_Datatract

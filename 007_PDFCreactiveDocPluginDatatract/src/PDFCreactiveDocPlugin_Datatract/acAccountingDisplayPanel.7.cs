@@ -286,7 +286,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 }
                 catch (Exception exc)
                 {
-                    Helper.WriteLogForm(result: 1, text: exc, color: Color.Red, control: controlPanel.PanelLog, appendLogLineFormat: true, stb: null);
+                    Helper.WriteLogForm(level: 1, ex: exc, color: Color.Red, dockControl: controlPanel.PanelLog, prependNewLine: true, accountingSdkLog: null);
                 }
             }
         }

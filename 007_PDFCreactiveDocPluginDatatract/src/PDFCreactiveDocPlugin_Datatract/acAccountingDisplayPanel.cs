@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using datatract.am.Domains.XBRL;
 
 
 namespace PDFCreactiveDocPlugin_Datatract

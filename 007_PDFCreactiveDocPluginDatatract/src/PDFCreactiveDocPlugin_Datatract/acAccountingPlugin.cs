@@ -77,7 +77,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     m_pdf.GetLicenseKey(out sUserName, out sUserKey);
                 }
 
-                acStatus status = Authorizer2.CheckAuthorization(Authorizer2Products.a2pACCOUNTING, false);
+                acStatus status = Authorizer2.CheckAuthorization(Authorizer2Products.Datatract, false);
                 if (status.Code != 0)
                 {
                     if (sUserName.Length == 0 || sUserName.Contains("PDFCreactiveDoc.Net"))

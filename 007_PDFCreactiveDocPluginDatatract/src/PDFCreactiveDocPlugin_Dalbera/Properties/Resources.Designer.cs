@@ -1,4 +1,4 @@
-namespace PDFCreactiveDocPlugin_Dalbera.Properties {
+namespace PDFCreactiveDocPlugin_Datatract.Properties {
     using System;
     
     
@@ -29,7 +29,7 @@ namespace PDFCreactiveDocPlugin_Dalbera.Properties {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PDFCreactiveDocPlugin_Dalbera.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PDFCreactiveDocPlugin_Datatract.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
