@@ -17,6 +17,17 @@ namespace ACPDFCREXTLib
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     public class acBookmarkCtrlClass : IacBookmarkCtrl, acBookmarkCtrl, _IacBookmarkCtrlEvents_Event
     {
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        public virtual extern uint BackColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(-501)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(-501)]
+            set;
+        }
+
         /// <summary>
         /// Takes the main PDF object as IDispatch. The bookmark tree has nothing to show until this
         /// has been called.
@@ -38,6 +49,39 @@ namespace ACPDFCREXTLib
         [System.Runtime.InteropServices.DispIdAttribute(3)]
         public virtual extern void InitializeV([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object Var);
 
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern int FitToParent
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int ReadOnly
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int EnableDragDrop
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(6)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(6)]
+            set;
+        }
+
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(7)]
         public virtual extern void ExpandAll();
@@ -45,6 +89,52 @@ namespace ACPDFCREXTLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(8)]
         public virtual extern void CollapseAll();
+
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern uint TextColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(9)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(9)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern uint SelectedTextColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(10)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(10)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        public virtual extern uint SelectedTextBackColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(11)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(11)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        public virtual extern acBookmarksCtrlIconSetConsts IconSet
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(12)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(12)]
+            set;
+        }
+
+        public virtual extern event _IacBookmarkCtrlEvents_SizeToZeroEventHandler SizeToZero;
     }
     
     /// <summary>
@@ -260,14 +350,18 @@ namespace ACPDFCREXTLib
         public virtual extern System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
-        /// SpecialName marks this as the getter of an indexed Formats property. It is called under
-        /// this name from C#, keyed by format id.
+        /// The indexed Formats property of IacCategory, keyed by format id. IndexerName keeps its
+        /// getter named get_Formats.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        [System.Runtime.CompilerServices.IndexerNameAttribute("Formats")]
         [System.Runtime.InteropServices.DispIdAttribute(7)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        public virtual extern object get_Formats([System.Runtime.InteropServices.InAttribute()] int lFormatID);
+        public virtual extern object this[[System.Runtime.InteropServices.InAttribute()] int lFormatID]
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(7)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
+            get;
+        }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -361,6 +455,17 @@ namespace ACPDFCREXTLib
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     public class acLayersCtrlClass : IacLayersCtrl, acLayersCtrl, _IacLayersCtrlEvents_Event
     {
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        public virtual extern uint BackColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(-501)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(-501)]
+            set;
+        }
+
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         public virtual extern void Initialize([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pDispatch);
@@ -373,6 +478,47 @@ namespace ACPDFCREXTLib
         [System.Runtime.InteropServices.DispIdAttribute(3)]
         public virtual extern void Reset();
 
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern int IsInitialized
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            get;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int FitToParent
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int Locked
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(6)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(6)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern acLayersCtrlListLayers ListLayers
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(7)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(7)]
+            set;
+        }
+
         /// <summary>
         /// Separate from Reset: this one restores layer visibility to the document's initial state
         /// rather than clearing the control.
@@ -384,6 +530,12 @@ namespace ACPDFCREXTLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(9)]
         public virtual extern void LayerProperties();
+
+        public virtual extern event _IacLayersCtrlEvents_LayerActivatedEventHandler LayerActivated;
+
+        public virtual extern event _IacLayersCtrlEvents_ShowMessageEventHandler ShowMessage;
+
+        public virtual extern event _IacLayersCtrlEvents_ContextSensitiveMenuEventHandler ContextSensitiveMenu;
     }
     
     public enum acLayersCtrlListLayers
@@ -413,6 +565,41 @@ namespace ACPDFCREXTLib
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("ACPDFCREXTLib._IacPropCtrlEvents\0\0")]
     public class acPropCtrlClass : IacPropCtrl, acPropCtrl, _IacPropCtrlEvents_Event
     {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern object PDFCreactiveX
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            [System.Runtime.InteropServices.DispIdAttribute(1)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern object Object
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
+            [System.Runtime.InteropServices.DispIdAttribute(2)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern string SelectionName
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            get;
+        }
+
         /// <summary>
         /// The int result is returned straight from the native control, and its meaning is defined
         /// there.
@@ -420,6 +607,12 @@ namespace ACPDFCREXTLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(4)]
         public virtual extern int Closing();
+
+        public virtual extern event _IacPropCtrlEvents_OpeningChildDialogEventHandler OpeningChildDialog;
+
+        public virtual extern event _IacPropCtrlEvents_ClosingChildDialogEventHandler ClosingChildDialog;
+
+        public virtual extern event _IacPropCtrlEvents_SelectedObjectChangedEventHandler SelectedObjectChanged;
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -482,6 +675,61 @@ namespace ACPDFCREXTLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         public virtual extern void Reset();
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern StatusCtrlUnitsOfMeasure UnitOfMeasure
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(3)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern uint BackColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int SelectedObjectNameVisible
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int SelectedObjectCoordsVisible
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(6)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(6)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern int PageSizeVisible
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(7)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(7)]
+            set;
+        }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -491,6 +739,17 @@ namespace ACPDFCREXTLib
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
     public class acThumbnailCtrlClass : IacThumbnailCtrl, acThumbnailCtrl, _IacThumbnailCtrlEvents_Event
     {
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        public virtual extern uint BackColor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(-501)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(-501)]
+            set;
+        }
+
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         public virtual extern void Initialize([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pDispatch);
@@ -503,9 +762,52 @@ namespace ACPDFCREXTLib
         [System.Runtime.InteropServices.DispIdAttribute(3)]
         public virtual extern void ScrollPageThumbIntoView([System.Runtime.InteropServices.InAttribute()] int page);
 
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern int IsInitialized
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(4)]
+            get;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int ThumbSizeFactor
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(5)]
+            set;
+        }
+
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(7)]
         public virtual extern void RedrawAllThumbs();
+
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern object SelectedPages
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
+            [System.Runtime.InteropServices.DispIdAttribute(8)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
+            [System.Runtime.InteropServices.DispIdAttribute(8)]
+            set;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern acThumbnailCtrlSettings Settings
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(9)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [System.Runtime.InteropServices.DispIdAttribute(9)]
+            set;
+        }
 
         /// <summary>
         /// enabled is an int flag rather than a bool, as in the native signature. settingsToChange
@@ -514,6 +816,18 @@ namespace ACPDFCREXTLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(10)]
         public virtual extern void SettingsChange([System.Runtime.InteropServices.InAttribute()] int enabled, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("ACPDFCREXTLib.acThumbnailCtrlSettings")] acThumbnailCtrlSettings settingsToChange);
+
+        public virtual extern event _IacThumbnailCtrlEvents_ThumbActivatedEventHandler ThumbActivated;
+
+        public virtual extern event _IacThumbnailCtrlEvents_DeleteSelectedPagesEventHandler DeleteSelectedPages;
+
+        public virtual extern event _IacThumbnailCtrlEvents_ThumbSelectedEventHandler ThumbSelected;
+
+        public virtual extern event _IacThumbnailCtrlEvents_ShowMessageEventHandler ShowMessage;
+
+        public virtual extern event _IacThumbnailCtrlEvents_ProcessingProgressEventHandler ProcessingProgress;
+
+        public virtual extern event _IacThumbnailCtrlEvents_ContextSensitiveMenuEventHandler ContextSensitiveMenu;
     }
     
     /// <summary>

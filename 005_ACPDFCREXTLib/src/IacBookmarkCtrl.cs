@@ -13,6 +13,17 @@ namespace ACPDFCREXTLib
 	TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IacBookmarkCtrl
 	{
+		[DispId(-501)]
+		uint BackColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(-501)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(-501)]
+			set;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(1)]
 		void Initialize([MarshalAs(UnmanagedType.IDispatch), In] object pDispatch);
@@ -28,6 +39,39 @@ namespace ACPDFCREXTLib
 		[DispId(3)]
 		void InitializeV([MarshalAs(UnmanagedType.Struct), In] object Var);
 
+		[DispId(4)]
+		int FitToParent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(4)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(4)]
+			set;
+		}
+
+		[DispId(5)]
+		int ReadOnly
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			set;
+		}
+
+		[DispId(6)]
+		int EnableDragDrop
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(6)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(6)]
+			set;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(7)]
 		void ExpandAll();
@@ -35,5 +79,49 @@ namespace ACPDFCREXTLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(8)]
 		void CollapseAll();
+
+		[DispId(9)]
+		uint TextColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(9)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(9)]
+			set;
+		}
+
+		[DispId(10)]
+		uint SelectedTextColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(10)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(10)]
+			set;
+		}
+
+		[DispId(11)]
+		uint SelectedTextBackColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(11)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(11)]
+			set;
+		}
+
+		[DispId(12)]
+		acBookmarksCtrlIconSetConsts IconSet
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(12)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(12)]
+			set;
+		}
 	}
 }

@@ -13,6 +13,17 @@ namespace ACPDFCREXTLib
 	TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IacLayersCtrl
 	{
+		[DispId(-501)]
+		uint BackColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(-501)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(-501)]
+			set;
+		}
+
 		/// <summary>
 		/// pDispatch is marshalled as an IDispatch pointer, so the object passed must support late
 		/// binding.
@@ -28,6 +39,47 @@ namespace ACPDFCREXTLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(3)]
 		void Reset();
+
+		[DispId(4)]
+		int IsInitialized
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(4)]
+			get;
+		}
+
+		[DispId(5)]
+		int FitToParent
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			set;
+		}
+
+		[DispId(6)]
+		int Locked
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(6)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(6)]
+			set;
+		}
+
+		[DispId(7)]
+		acLayersCtrlListLayers ListLayers
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(7)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(7)]
+			set;
+		}
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(8)]

@@ -9,6 +9,41 @@ namespace ACPDFCREXTLib
 	TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IacPropCtrl
 	{
+		[DispId(1)]
+		object PDFCreactiveX
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			[DispId(1)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: MarshalAs(UnmanagedType.IDispatch)]
+			[DispId(1)]
+			set;
+		}
+
+		[DispId(2)]
+		object Object
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.IDispatch)]
+			[DispId(2)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: MarshalAs(UnmanagedType.IDispatch)]
+			[DispId(2)]
+			set;
+		}
+
+		[DispId(3)]
+		string SelectionName
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[DispId(3)]
+			get;
+		}
+
 		/// <summary>
 		/// Unlike the other members shown, Closing returns a value, a 32-bit int.
 		/// </summary>

@@ -20,6 +20,61 @@ namespace ACPDFCREXTLib
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(2)]
 		void Reset();
+
+		[DispId(3)]
+		StatusCtrlUnitsOfMeasure UnitOfMeasure
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(3)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(3)]
+			set;
+		}
+
+		[DispId(4)]
+		uint BackColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(4)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(4)]
+			set;
+		}
+
+		[DispId(5)]
+		int SelectedObjectNameVisible
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			set;
+		}
+
+		[DispId(6)]
+		int SelectedObjectCoordsVisible
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(6)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(6)]
+			set;
+		}
+
+		[DispId(7)]
+		int PageSizeVisible
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(7)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(7)]
+			set;
+		}
 	}
 
 	/// <summary>

@@ -9,6 +9,17 @@ namespace ACPDFCREXTLib
 	TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IacThumbnailCtrl
 	{
+		[DispId(-501)]
+		uint BackColor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(-501)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(-501)]
+			set;
+		}
+
 		/// <summary>
 		/// pDispatch is marshalled as an IDispatch pointer.
 		/// </summary>
@@ -27,9 +38,52 @@ namespace ACPDFCREXTLib
 		[DispId(3)]
 		void ScrollPageThumbIntoView([In] int page);
 
+		[DispId(4)]
+		int IsInitialized
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(4)]
+			get;
+		}
+
+		[DispId(5)]
+		int ThumbSizeFactor
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(5)]
+			set;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId(7)]
 		void RedrawAllThumbs();
+
+		[DispId(8)]
+		object SelectedPages
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[return: MarshalAs(UnmanagedType.Struct)]
+			[DispId(8)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[param: MarshalAs(UnmanagedType.Struct)]
+			[DispId(8)]
+			set;
+		}
+
+		[DispId(9)]
+		acThumbnailCtrlSettings Settings
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(9)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			[DispId(9)]
+			set;
+		}
 
 		/// <summary>
 		/// enabled is an int rather than a bool, so it is marshalled as a 32-bit value.

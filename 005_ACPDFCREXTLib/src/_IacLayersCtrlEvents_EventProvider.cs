@@ -240,7 +240,7 @@ namespace ACPDFCREXTLib
 		}
 		public void Dispose()
 		{
-			this.Finalize();
+			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}
