@@ -40,6 +40,7 @@ namespace AxACPDFCREACTIVEX
             AutoScroll = true;
             BackColor = SystemColors.AppWorkspace;
             AutoRefresh = 1;
+            fDocument.Owner = this;
         }
 
         #region Events
@@ -82,8 +83,7 @@ namespace AxACPDFCREACTIVEX
 
         internal void ObjectChanged(acObject o)
         {
-            if (o.PageNumber > 0)
-                Modified = 1;
+            Modified = 1;
             if (AutoRefresh != 0)
                 Invalidate();
         }
@@ -96,10 +96,9 @@ namespace AxACPDFCREACTIVEX
             PDFCreactiveX document = new PDFCreactiveX();
             document.Load(file, password);
             fDocument = document;
-            foreach (acObject o in Objects())
+            foreach (acObject o in Objects().Concat(document.Pages).Concat(document.Fonts))
                 o.Owner = this;
-            foreach (acObject page in document.Pages)
-                page.Owner = this;
+            document.Owner = this;
             fCurrentPage = 0;
             Modified = 0;
             CurrentPage = 1;
