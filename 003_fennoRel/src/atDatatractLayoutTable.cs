@@ -36,6 +36,24 @@ namespace fennoRel
         public ArrayList additionalParameters;
         [XmlIgnore]
         public object tag;
+        /// <summary>
+        /// True when the columns stand side by side, each spanning the table's height rather than
+        /// its width, so they share one top and bottom.
+        /// </summary>
+        [XmlIgnore]
+        public bool isVert
+        {
+            get
+            {
+                long height = 0, width = 0;
+                foreach (atDatatractLayoutField column in fields)
+                {
+                    height += column.b - column.t;
+                    width += column.r - column.l;
+                }
+                return height * (r - l) >= width * (b - t);
+            }
+        }
         public atDatatractLayoutTable() { }
         public override string ToString()
         {

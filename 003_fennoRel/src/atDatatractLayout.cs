@@ -10,46 +10,46 @@ using System.Xml;
 
 namespace fennoRel
 {
-    public enum lanvaFenLayoutTypes
+    public enum atDatatractLayoutTypes
     {
         pageLayout, field, table, column
     }
 
     [XmlRootAttribute("layout")]
-    public class lanvaFenLayout
+    public class atDatatractLayout
     {
         [XmlElement]
         public string code;
 
 
-        public delegate void newPageLayoutDelegate(lanvaFenLayoutPage pageLayout);
+        public delegate void newPageLayoutDelegate(atDatatractLayoutPage pageLayout);
         public event newPageLayoutDelegate NewPageLayout;
 
-        public delegate void newFieldDelegate(lanvaFenLayoutPage pageLayout, lanvaFenLayoutField field);
+        public delegate void newFieldDelegate(atDatatractLayoutPage pageLayout, atDatatractLayoutField field);
         public event newFieldDelegate NewField;
 
-        public delegate void newTableDelegate(lanvaFenLayoutPage pageLayout, lanvaFenLayoutTable table);
+        public delegate void newTableDelegate(atDatatractLayoutPage pageLayout, atDatatractLayoutTable table);
         public event newTableDelegate NewTable;
 
-        public delegate void newColumnDelegate(lanvaFenLayoutTable table, lanvaFenLayoutField column);
+        public delegate void newColumnDelegate(atDatatractLayoutTable table, atDatatractLayoutField column);
         public event newColumnDelegate NewColumn;
         /// <summary>
         /// These fields are stamped with the executing assembly's identity at construction. On
         /// load, the serializer overwrites them with the values stored in the file.
         /// </summary>
         [XmlAttribute]
-        public string assemblyName = lanvaFenLayout.getAssemblyName();
+        public string assemblyName = atDatatractLayout.getAssemblyName();
         [XmlAttribute]
-        public string assemblyVersion = lanvaFenLayout.getAssemblyVersion();
+        public string assemblyVersion = atDatatractLayout.getAssemblyVersion();
         [XmlAttribute]
-        public string assemblyFileVersion = lanvaFenLayout.getAssemblyFileVersion();
+        public string assemblyFileVersion = atDatatractLayout.getAssemblyFileVersion();
         /// <summary>
-        /// Each entry is written as a "page" element and read back as lanvaFenLayoutPage, so only
+        /// Each entry is written as a "page" element and read back as atDatatractLayoutPage, so only
         /// that type may be added to this list.
         /// </summary>
-        [XmlElement("page", typeof(lanvaFenLayoutPage))]
+        [XmlElement("page", typeof(atDatatractLayoutPage))]
         public ArrayList pageLayouts = new ArrayList();
-        public lanvaFenLayout()
+        public atDatatractLayout()
         {
         }
 
@@ -90,9 +90,9 @@ namespace fennoRel
 
         public void fixTableBoundsToFitColumns()
         {
-            foreach (lanvaFenLayoutPage page in this.pageLayouts)
+            foreach (atDatatractLayoutPage page in this.pageLayouts)
             {
-                foreach (lanvaFenLayoutTable table in page.tables)
+                foreach (atDatatractLayoutTable table in page.tables)
                 {
                     // bounds should encompass columns
                     if (table.fields.Count > 0)
@@ -103,24 +103,27 @@ namespace fennoRel
                         // stored bounds.
                         int left = int.MaxValue, top = int.MaxValue, right = int.MinValue, bottom = int.MinValue;
 
-                        foreach (lanvaFenLayoutField column in table.fields)
+                        foreach (atDatatractLayoutField column in table.fields)
                         {
-                            left = Math.Min(left, column.left);
-                            top = Math.Min(top, column.top);
+                            left = Math.Min(left, column.l);
+                            top = Math.Min(top, column.t);
 
-                            right = Math.Max(right, column.right);
-                            bottom = Math.Max(bottom, column.bottom);
+                            right = Math.Max(right, column.r);
+                            bottom = Math.Max(bottom, column.b);
                         }
 
-                        table.left = left;
-                        table.top = top;
-                        table.right = right;
-                        table.bottom = bottom;
+                        table.l = left;
+                        table.t = top;
+                        table.r = right;
+                        table.b = bottom;
                     }
                 }
             }
         }
 
+        /// <summary>
+        /// Returns false when the file cannot be written.
+        /// </summary>
         public bool save(string filename, bool omitXmlHeader = false)
         {
             try
@@ -132,7 +135,7 @@ namespace fennoRel
 
                 strm.Close();
             }
-            catch (AmbiguousMatchException)
+            catch (Exception)
             {
                 return false;
             }
@@ -158,7 +161,7 @@ namespace fennoRel
                     // adding the default xmlns:xsi and xmlns:xsd attributes to the root.
                     ns.Add("", "");
 
-                    XmlSerializer serializer = new XmlSerializer(typeof(lanvaFenLayout));
+                    XmlSerializer serializer = new XmlSerializer(typeof(atDatatractLayout));
 
                     XmlWriterSettings settings = new XmlWriterSettings();
                     settings.Indent = true;
@@ -171,14 +174,14 @@ namespace fennoRel
                 else
                 {
 
-                    XmlSerializer serializer = new XmlSerializer(typeof(lanvaFenLayout));
+                    XmlSerializer serializer = new XmlSerializer(typeof(atDatatractLayout));
                     writer = XmlWriter.Create(strm);
                     serializer.Serialize(writer, this);
                 }
 
                 writer.Close();
             }
-            catch (AmbiguousMatchException)
+            catch (Exception)
             {
                 return false;
             }
@@ -186,15 +189,15 @@ namespace fennoRel
             return true;
         }
 
-        public static lanvaFenLayout load(Stream strm)
+        public static atDatatractLayout load(Stream strm)
         {
-            lanvaFenLayout layout = null;
+            atDatatractLayout layout = null;
 
             try
             {
-                XmlSerializer serializer = new XmlSerializer(typeof(lanvaFenLayout));
+                XmlSerializer serializer = new XmlSerializer(typeof(atDatatractLayout));
 
-                layout = (lanvaFenLayout)serializer.Deserialize(strm);
+                layout = (atDatatractLayout)serializer.Deserialize(strm);
 
                 // Loaded files get the same bound normalisation as saved ones, so hand-edited
                 // table bounds are replaced by the extent of their columns.
@@ -203,16 +206,19 @@ namespace fennoRel
                 if (!layout.verifyCompatibility())
                     layout = null;
             }
-            catch (AmbiguousMatchException)
+            catch (Exception)
             {
             }
 
             return layout;
         }
 
-        public static lanvaFenLayout load(string filename)
+        /// <summary>
+        /// Returns null when the file is missing or is no layout.
+        /// </summary>
+        public static atDatatractLayout load(string filename)
         {
-            lanvaFenLayout layout = null;
+            atDatatractLayout layout = null;
 
             try
             {
@@ -229,7 +235,7 @@ namespace fennoRel
                     strm.Close();
                 }
             }
-            catch (AmbiguousMatchException)
+            catch (Exception)
             {
             }
 
@@ -261,7 +267,7 @@ namespace fennoRel
 
                 clone = serializer.Deserialize(memStream);
             }
-            catch (AmbiguousMatchException)
+            catch (Exception)
             {
             }
 
@@ -272,9 +278,9 @@ namespace fennoRel
         /// The first page layout whose appliesToPage accepts the number wins, so list order decides
         /// overlaps. Returns null when no layout matches.
         /// </summary>
-        public lanvaFenLayoutPage getPageLayoutForPageNumber(int pageNumber)
+        public atDatatractLayoutPage getPageLayoutForPageNumber(int pageNumber)
         {
-            foreach (lanvaFenLayoutPage layoutPage in this.pageLayouts)
+            foreach (atDatatractLayoutPage layoutPage in this.pageLayouts)
             {
                 if (layoutPage.appliesToPage(pageNumber))
                     return layoutPage;
@@ -293,7 +299,7 @@ namespace fennoRel
             // ok it's possible you could have a page layout with no fields or columns
 
             // but more likely there is a field or a columns
-            foreach (lanvaFenLayoutPage layoutPage in this.pageLayouts)
+            foreach (atDatatractLayoutPage layoutPage in this.pageLayouts)
             {
                 if (layoutPage.fields.Count > 0)
                     return true;
@@ -308,9 +314,9 @@ namespace fennoRel
 
             // ok it's possible you could have a page layout with no fields
             // but it would only make sense if there's at least one columnd
-            foreach (lanvaFenLayoutPage layoutPage in this.pageLayouts)
+            foreach (atDatatractLayoutPage layoutPage in this.pageLayouts)
             {
-                foreach (lanvaFenLayoutTable table in layoutPage.tables)
+                foreach (atDatatractLayoutTable table in layoutPage.tables)
                 {
                     if (table.fields.Count > 0)
                         return true;
@@ -330,12 +336,12 @@ namespace fennoRel
 
             // ok it's possible you could have a page layout with no fields
             // but it would only make sense if there's at least one columnd
-            foreach (lanvaFenLayoutPage layoutPage in this.pageLayouts)
+            foreach (atDatatractLayoutPage layoutPage in this.pageLayouts)
             {
                 if (layoutPage.fields.Count > 0)
                     return true;
 
-                foreach (lanvaFenLayoutTable table in layoutPage.tables)
+                foreach (atDatatractLayoutTable table in layoutPage.tables)
                 {
                     if (table.fields.Count > 0)
                         return true;
@@ -362,16 +368,16 @@ namespace fennoRel
             // Both arrays are dereferenced here and below, so neither may be null.
             if (fields.Length > 0 || columns.Length > 0)
             {
-                foreach (lanvaFenLayoutPage layoutPage in this.pageLayouts)
+                foreach (atDatatractLayoutPage layoutPage in this.pageLayouts)
                 {
-                    foreach (lanvaFenLayoutField field in layoutPage.fields)
+                    foreach (atDatatractLayoutField field in layoutPage.fields)
                     {
                         fieldsInLayout.Add(field.name);
                     }
 
-                    foreach (lanvaFenLayoutTable table in layoutPage.tables)
+                    foreach (atDatatractLayoutTable table in layoutPage.tables)
                     {
-                        foreach (lanvaFenLayoutField column in table.fields)
+                        foreach (atDatatractLayoutField column in table.fields)
                         {
                             columnsInLayout.Add(column.name);
                         }
@@ -410,16 +416,16 @@ namespace fennoRel
         {
             if (this.pageLayouts.Count == 0) return;
 
-            foreach (lanvaFenLayoutPage layoutPage in this.pageLayouts)
+            foreach (atDatatractLayoutPage layoutPage in this.pageLayouts)
             {
-                foreach (lanvaFenLayoutField field in layoutPage.fields)
+                foreach (atDatatractLayoutField field in layoutPage.fields)
                 {
                     field.value = "";
                 }
 
-                foreach (lanvaFenLayoutTable table in layoutPage.tables)
+                foreach (atDatatractLayoutTable table in layoutPage.tables)
                 {
-                    foreach (lanvaFenLayoutField column in table.fields)
+                    foreach (atDatatractLayoutField column in table.fields)
                     {
                         column.value = "";
                     }
@@ -431,7 +437,7 @@ namespace fennoRel
         /// The item is added before the event fires, so handlers already see it in the collection.
         /// Handlers run synchronously on the caller's thread.
         /// </summary>
-        public void newPageLayout(lanvaFenLayoutPage pageLayout)
+        public void newPageLayout(atDatatractLayoutPage pageLayout)
         {
             pageLayouts.Add(pageLayout);
 
@@ -443,7 +449,7 @@ namespace fennoRel
         /// The field goes into the given page's list. The page is not required to belong to this
         /// layout.
         /// </summary>
-        public void newField(lanvaFenLayoutPage pageLayout, lanvaFenLayoutField field)
+        public void newField(atDatatractLayoutPage pageLayout, atDatatractLayoutField field)
         {
             pageLayout.fields.Add(field);
 
@@ -451,7 +457,7 @@ namespace fennoRel
                 NewField(pageLayout, field);
         }
 
-        public void newTable(lanvaFenLayoutPage pageLayout, lanvaFenLayoutTable table)
+        public void newTable(atDatatractLayoutPage pageLayout, atDatatractLayoutTable table)
         {
             pageLayout.tables.Add(table);
 
@@ -463,7 +469,7 @@ namespace fennoRel
         /// Columns are held in the table's fields list, which is the same list the bound fitting
         /// and the column checks walk.
         /// </summary>
-        public void newColumn(lanvaFenLayoutTable table, lanvaFenLayoutField column)
+        public void newColumn(atDatatractLayoutTable table, atDatatractLayoutField column)
         {
             table.fields.Add(column);
 
