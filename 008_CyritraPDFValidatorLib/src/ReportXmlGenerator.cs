@@ -199,12 +199,8 @@ namespace Cyritra.PDFValidatorLib
 	        XmlNode   xmlMessages = XmlUtils.SelectSingleNode(m_doc, null, "report/messages", true);
             if (xmlMessages != null)
             {
-                // The message id is the child count of the messages element at the time of the
-                // call.
-                if (xmlMessages.HasChildNodes)
-                    m_nMessageId = xmlMessages.ChildNodes.Count;
-                else
-                    m_nMessageId = 0;
+                // The message id is the number of messages already in the report.
+                m_nMessageId = m_doc.SelectNodes("report/messages/categories/category/message").Count;
 
                 // Categories are matched by the text of their type child, so messages with the
                 // same category string share one category element.
