@@ -51,7 +51,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             // main application).
             //
 
-            m_panelsNeeded = acPDFCreactiveDocPanelType.PANEL_vertical | acPDFCreactiveDocPanelType.PANEL_horizontal;
+            m_panelsNeeded = acPDFCreactiveDocPanelType.Vertical | acPDFCreactiveDocPanelType.Horizontal;
 
             m_title = "Datatract";
         }

@@ -12,7 +12,7 @@ namespace Cyritra.acPropDlg
 	/// Edits a document font attribute stored as a comma-separated string. The button shows the
 	/// current font; the label holds the caption.
 	/// </summary>
-	public class acFontSelector : acControls.acUserControl, IacFontEditor, IacPropertyEditor
+	public class acFontSelector : acUserControl, IacFontEditor, IacPropertyEditor
 	{
 		private System.ComponentModel.IContainer components = null;
 

@@ -5,7 +5,6 @@ using System.Resources;
 
 
 using Cyritra.acControls;
-using Cyritra.SharedControls;
 
 namespace Cyritra.acPropDlg 
 {
