@@ -1529,7 +1529,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 				origLocation = Properties.Settings.Default.FormExchangeRateLocation;
 				savedSize = Properties.Settings.Default.FormExchangeRateSize;
 			}
-			else if (form.GetType() == typeof(FormDataGridView))
+			else if (form.GetType() == typeof(Forms.Pre_Select_Accounts.FormDataGridView))
 			{
 				origLocation = Properties.Settings.Default.FormDataGridViewLocation;
 				savedSize = Properties.Settings.Default.FormDataGridViewSize;
