@@ -7,7 +7,7 @@ namespace Cyritra.acControls
 {
 	/// <summary>
 	/// Draws both button states as gradient bitmaps sized to the control. They are rebuilt on every
-	/// colour, direction or size change.
+	/// colour, direction or size change, once the control is at least 2 pixels wide and high.
 	/// </summary>
 	public class acGradientButton : acButton
 	{
@@ -144,6 +144,8 @@ namespace Cyritra.acControls
 
 		private void UpdatePushedGradient()
 		{
+			if (Width < 2 || Height < 2)
+				return;
 			fDrawGraphics = true;
 			fImageDown = new Bitmap(Width, Height);
 			DrawGradient(fImageDown, this.PushedColor1, this.PushedColor2, this.GradientDirection);
@@ -151,6 +153,8 @@ namespace Cyritra.acControls
 
 		private void UpdateNormalGradient()
 		{
+			if (Width < 2 || Height < 2)
+				return;
 			fDrawGraphics = true;
 			fImageUp = new Bitmap(Width, Height);
 			DrawGradient(fImageUp, this.NormalColor1, this.NormalColor2, this.GradientDirection);
