@@ -100,6 +100,39 @@ namespace Tests
         }
 
         [Fact]
+        public void EnumColourAndSliderEditorsWriteTheFrameAttributes()
+        {
+            AxPDFCreactiveX lPdf = new AxPDFCreactiveX();
+            string lName;
+            acObject lFrame = lPdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, "Box", 0, 0, out lName);
+            acPropCtrl lPropCtrl = new acPropCtrl();
+            acPropClass lPanel = new acPropClass();
+            lPanel.PropCtrl = lPropCtrl;
+            using (Form lForm = Show(lPropCtrl))
+            {
+                lPanel.acObject = lFrame;
+                Control lDrawing = lPropCtrl.TabControl.GetContainer("Drawing");
+                Control lColors = lPropCtrl.TabControl.GetContainer("Colors");
+
+                ((IacEnumEditor)Editor<acComboBox>(lDrawing, "Frame Type")).Value = 2;
+                Assert.Equal(2, lFrame["FrameType"]);
+
+                acButtonsSelector lFillStyle = Editor<acButtonsSelector>(lColors, "Fill Style");
+                ClickOn(lFillStyle.Controls.OfType<acImageButton>().Single(b => b.HintText == " Solid"));
+                Assert.Equal(1, lFrame["FillStyle"]);
+
+                ((IacColorEditor)Editor<acColorSelector>(lColors, "Back Color")).Value = Color.Red;
+                Assert.Equal(ColorTranslator.ToWin32(Color.Red), lFrame["BackColor"]);
+
+                acSliderStd lStrokeWidth = Editor<acSliderStd>(lColors, "Stroke Width");
+                ((IacIntEditor)lStrokeWidth).Value = 5;
+                Assert.Equal(5, lFrame["StrokeWidth"]);
+                lStrokeWidth.CancelEdition();
+                Assert.Equal(1, lFrame["StrokeWidth"]);
+            }
+        }
+
+        [Fact]
         public void SwitchButtonTogglesOnTwoClicksAndToolbarButtonOpensItsMenu()
         {
             acImageButton lSwitch = new acImageButton { ButtonMode = ButtonMode.Switch, Size = new Size(40, 20) };
