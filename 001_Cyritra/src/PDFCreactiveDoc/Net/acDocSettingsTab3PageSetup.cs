@@ -538,15 +538,17 @@ namespace PDFCreactiveDoc.Net
 					SetAttribute(m_applyTo,"Landscape",radioButtonLandscape.Checked);
 					// 3. Paper width/height
 					Paper p = Papers[index-1];
+					// The table holds portrait sizes: landscape swaps them (the read below takes a
+					// swapped match as landscape).
 					if(radioButtonLandscape.Checked)
 					{
-						SetAttribute(m_applyTo,"Width",acConversions.MM102TWIP(p.PaperSize.Width)); 
-						SetAttribute(m_applyTo,"Length",acConversions.MM102TWIP(p.PaperSize.Height));
+						SetAttribute(m_applyTo,"Width",acConversions.MM102TWIP(p.PaperSize.Height)); 
+						SetAttribute(m_applyTo,"Length",acConversions.MM102TWIP(p.PaperSize.Width));
 					}
 					else
 					{
-						SetAttribute(m_applyTo,"Width",acConversions.MM102TWIP(p.PaperSize.Height));
-						SetAttribute(m_applyTo,"Length",acConversions.MM102TWIP(p.PaperSize.Width));
+						SetAttribute(m_applyTo,"Width",acConversions.MM102TWIP(p.PaperSize.Width));
+						SetAttribute(m_applyTo,"Length",acConversions.MM102TWIP(p.PaperSize.Height));
 					}
 
 					// 4. Paper bin
