@@ -48,15 +48,19 @@ namespace Tests
             return aTab.Controls.OfType<T>().Single(e => e.Text == aCaption);
         }
 
+        private static acObject NewFrame(AxPDFCreactiveX aPdf)
+        {
+            string lName;
+            return aPdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, "Box", 0, 0, out lName);
+        }
+
         [Fact]
         public void PropertyPanelEditsTheAttributesOfAFrameAndCancelRestoresThem()
         {
             AxPDFCreactiveX lPdf = new AxPDFCreactiveX();
-            string lName;
-            acObject lFrame = lPdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, "Box", 0, 0, out lName);
+            acObject lFrame = NewFrame(lPdf);
             acPropCtrl lPropCtrl = new acPropCtrl();
-            acPropClass lPanel = new acPropClass();
-            lPanel.PropCtrl = lPropCtrl;
+            acPropClass lPanel = new acPropClass { PropCtrl = lPropCtrl };
             IacObject lShown = null;
             lPanel.ObjectChanged += o => lShown = o;
             using (Form lForm = Show(lPropCtrl))
@@ -103,11 +107,9 @@ namespace Tests
         public void EnumColourAndSliderEditorsWriteTheFrameAttributes()
         {
             AxPDFCreactiveX lPdf = new AxPDFCreactiveX();
-            string lName;
-            acObject lFrame = lPdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, "Box", 0, 0, out lName);
+            acObject lFrame = NewFrame(lPdf);
             acPropCtrl lPropCtrl = new acPropCtrl();
-            acPropClass lPanel = new acPropClass();
-            lPanel.PropCtrl = lPropCtrl;
+            acPropClass lPanel = new acPropClass { PropCtrl = lPropCtrl };
             using (Form lForm = Show(lPropCtrl))
             {
                 lPanel.acObject = lFrame;
