@@ -108,7 +108,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         }
 
         /// <summary>
-        /// Called by the preset dialog once it has changed the preselect file: the statement grid
+        /// Called by the preset dialog once it has changed the preselect file: the statement form
         /// is filled again so its accounts follow the file, keeping the checked rows.
         /// </summary>
         private void OnFileChanged(bool dirty)
@@ -117,9 +117,9 @@ namespace PDFCreactiveDocPlugin_Datatract
                 return;
 
             if (controlPanel.docType == DocumentType.BankStatement)
-                FillBankStatementGridView(controlPanel.BankStatementObj, true);
+                FillBankStatementForm(controlPanel.BankStatementObj, true);
             else if (controlPanel.docType == DocumentType.CreditCardStatement)
-                FillCreditCardGridView(controlPanel.CreditCardObj, true);
+                FillCreditCardStatementForm(controlPanel.CreditCardObj, true);
         }
 
         private void btModidfyPreset_Click(object sender, EventArgs e)
@@ -179,6 +179,10 @@ namespace PDFCreactiveDocPlugin_Datatract
             bool hasBeenChanged = false;
 
             if (controlPanel == null || controlPanel.CreditCardObj == null || e.RowIndex < 0)
+                return;
+            // Only an edit in the grid counts. Mono also raises this event for the values that
+            // filling the grid writes, and those are no edits.
+            if (!dgvCreditCard.ContainsFocus)
                 return;
             object value = dgvCreditCard.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             string text = value == null ? "" : value.ToString();
