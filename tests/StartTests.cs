@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ACPDFCREACTIVEX;
 using Cyritra.acControls;
+using Cyritra.acPropDlg;
 using PDFCreactiveDoc.Net;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
@@ -250,6 +251,24 @@ namespace Tests
             });
             Assert.Equal((short)0, ((IacAttribute)plugin.PDF.Document.get_Evaluate("Security")).Value);
             Assert.Equal("", ((IacAttribute)plugin.PDF.Document.get_Evaluate("OwnerPassword")).Value);
+            mainForm.Close();
+        }
+
+        [Fact]
+        public void ObjectPropertiesEditTheSelectedObject()
+        {
+            RecordingPlugin plugin = new RecordingPlugin();
+            MainForm mainForm = Start(plugin, MakePdf("Frame"));
+            string name;
+            acObject frame = plugin.PDF.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, "Box", 0, 0, out name);
+            frame.Selected = 1;
+            MenuItem(mainForm, "&Document", "Object &Properties...").PerformClick();
+            Application.DoEvents();
+            Form properties = Application.OpenForms[Application.OpenForms.Count - 1];
+            Control drawing = properties.Controls.OfType<acPropCtrl>().Single().TabControl.GetContainer("Drawing");
+            ((IacTextEditor)drawing.Controls.OfType<acTextBox>().Single(e => e.Text == "Name")).Value = "Total";
+            Assert.Equal("Total", frame["Name"]);
+            properties.Close();
             mainForm.Close();
         }
 
