@@ -675,7 +675,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             cpSettings.ReferencedAssemblies.Add("System.Data.dll");
             cpSettings.ReferencedAssemblies.Add("System.Drawing.dll");
             cpSettings.ReferencedAssemblies.Add("System.Windows.Forms.dll");
-            cpSettings.ReferencedAssemblies.Add("System.XML.dll");
+            cpSettings.ReferencedAssemblies.Add("System.Xml.dll");
             cpSettings.ReferencedAssemblies.Add("System.Xml.Linq.dll");
             cpSettings.ReferencedAssemblies.Add("Microsoft.CSharp.dll");
             cpSettings.ReferencedAssemblies.Add("PDFValidatorLib.dll");
