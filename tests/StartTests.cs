@@ -26,6 +26,11 @@ namespace Tests
             m_title = "Recording";
         }
 
+        public acPDFCreactiveDocPanelType Panels
+        {
+            set { m_panelsNeeded = value; }
+        }
+
         public override bool NotifyOpenDocPre()
         {
             Calls.Add("OpenDocPre");
@@ -183,6 +188,38 @@ namespace Tests
             {
                 Directory.Delete(Path.Combine(bin, "Plugins"), true);
             }
+        }
+
+        /// <summary>The members the Datatract plug-in calls to lay out its two panels.</summary>
+        [Fact]
+        public void PanelMembersSizeShowAndHideThePluginPanels()
+        {
+            RecordingPlugin plugin = new RecordingPlugin();
+            plugin.Panels = acPDFCreactiveDocPanelType.Vertical;
+            MainForm mainForm = new MainForm();
+            mainForm.Show();
+            mainForm.ActivatePlugin(plugin);
+            Assert.True(plugin.VerticalPanel.Visible);
+            Assert.False(plugin.HorizontalPanel.Visible);
+            mainForm.SetVerticalPanelMinWidth(300);
+            mainForm.SetVerticalPanelWidth(280);
+            Application.DoEvents();
+            Assert.Equal(300, plugin.VerticalPanel.Width);
+            mainForm.SetVerticalPanelWidth(350);
+            mainForm.ShowHorizontalPanel();
+            mainForm.SetHorizonalPanelMinHeight(60);
+            mainForm.SetHorizonalPanelHeight(200);
+            Application.DoEvents();
+            Assert.Equal(350, plugin.VerticalPanel.Width);
+            Assert.Equal(200, plugin.HorizontalPanel.Height);
+            int height = mainForm.GetMainSplitContainerHeight();
+            Assert.True(height > 200 && height < mainForm.ClientSize.Height);
+            mainForm.SetHorizonalPanelHeight(0);
+            Application.DoEvents();
+            Assert.Equal(60, plugin.HorizontalPanel.Height);
+            mainForm.HideHorizontalPanel();
+            Assert.False(plugin.HorizontalPanel.Visible);
+            mainForm.Close();
         }
 
         [Fact]
