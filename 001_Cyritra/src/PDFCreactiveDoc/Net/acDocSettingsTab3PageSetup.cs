@@ -437,7 +437,7 @@ namespace PDFCreactiveDoc.Net
 			// 0 and 1 are the only unit codes given names; any other value is treated as twips
 			// everywhere in this tab.
 			if(m_measurementUnit == 0)
-				groupBoxMargins.Text = "Margins (mm)";
+				groupBoxMargins.Text = "Margins (1/10 mm)";
 			else if(m_measurementUnit == 1)
 				groupBoxMargins.Text = "Margins (inches)";
 			else
