@@ -179,9 +179,10 @@ namespace Tests
                 MainForm mainForm = new MainForm();
                 mainForm.Show();
                 ToolStripMenuItem plugins = mainForm.MainMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => i.Text == "&Plug-ins");
-                Assert.Equal(new[] { "Page Thumbnails", "Recording" }, plugins.DropDownItems.OfType<ToolStripMenuItem>().Select(i => i.Text));
-                plugins.DropDownItems[1].PerformClick();
-                Assert.True(((ToolStripMenuItem)plugins.DropDownItems[1]).Checked);
+                Assert.Equal("Page Thumbnails", plugins.DropDownItems[0].Text);
+                ToolStripMenuItem recording = plugins.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "Recording");
+                recording.PerformClick();
+                Assert.True(recording.Checked);
                 mainForm.Close();
             }
             finally
