@@ -651,7 +651,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 			selectedFieldTag = tbCol2.Text.Replace(" ", "_");
 			tbRuleName.Text = (tbRuleMethod.Text = "Extract_" + selectedFieldTag);
 			rbCol2.BackColor = Color.LightGreen;
-			lbCol3.BackColor = Color.LightGreen;
+			lbCol2.BackColor = Color.LightGreen;
 			cbbFieldType.SelectedIndex = 0;
 			CustomizeTabularFieldRuleCode();
 		}
@@ -733,7 +733,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 				str2 = str2 + str + $"currTable.column4 = {{{l}, {t}, {r}, {b}, {pageNum}}}" + CR;
 				break;
 			case 5:
-				str2 = str2 + str + $"currTable.column15 = {{{l}, {t}, {r}, {b}, {pageNum}}}" + CR;
+				str2 = str2 + str + $"currTable.column5 = {{{l}, {t}, {r}, {b}, {pageNum}}}" + CR;
 				break;
 			case -1:
 				str2 = str2 + str + $"currTable.boundingBox = {{{l}, {t}, {r}, {b}, {pageNum}}}" + CR;
