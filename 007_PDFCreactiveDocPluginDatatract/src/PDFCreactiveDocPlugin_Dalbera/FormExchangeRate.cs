@@ -118,12 +118,12 @@ namespace PDFCreactiveDocPlugin_Datatract
             Text = companyName + " : Exchange Rate selection";
 
 
-            // Row layout: subitem 2 is the date, 3 the account, 7 the rate. Shorter rows leave
+            // Row layout: subitem 2 is the date, 4 the account, 7 the rate. Shorter rows leave
             // these boxes empty.
-            if (lvi.SubItems.Count > 3)
+            if (lvi.SubItems.Count > 4)
             {
                 tbDate.Text = lvi.SubItems[2].Text;
-                tbAccNo.Text = lvi.SubItems[3].Text;
+                tbAccNo.Text = lvi.SubItems[4].Text;
             }
 
             if (lvi.SubItems.Count > 7)
@@ -163,7 +163,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             }
             else if (controlPanel.docType == DocumentType.PurchaseInvoice)
             {
-                tbDate.Text = row.Cells["Description"].Value.ToString();
+                tbDate.Text = invoiceDate;
                 tbAccNo.Text = row.Cells["Account"].Value.ToString();
                 existingRate = row.Cells["ExchangeRateCol"].Value.ToString();
             }
@@ -280,7 +280,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             }
             else if (controlPanel.docType == DocumentType.AccountingEntries)
             {
-                fileDate = currTransItem.SubItems[1].Text;
+                fileDate = currTransItem.SubItems[2].Text;
             }
             else if (controlPanel.docType == DocumentType.CreditCardStatement)
             {

@@ -709,9 +709,9 @@ namespace PDFCreactiveDocPlugin_Datatract
                     break;
             }
             // Toggling a checkbox in column 0 is a selection, not a data edit, so it must not
-            // clear the checked state of the statement.
-            if (e.ColumnIndex != 0) // exclude checkboxes
-                controlPanel.IsStatementChecked = !hasBeenChanged;
+            // clear the checked state of the statement; an edit clears it.
+            if (e.ColumnIndex != 0 && hasBeenChanged) // exclude checkboxes
+                controlPanel.IsStatementChecked = false;
 
             //check some / all cells
             if (e.ColumnIndex == 0 && e.RowIndex > -1)

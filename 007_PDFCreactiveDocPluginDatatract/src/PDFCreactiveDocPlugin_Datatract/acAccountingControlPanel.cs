@@ -475,12 +475,11 @@ namespace PDFCreactiveDocPlugin_Datatract
             set
             {
                 this.isStatementChecked = value;
-                // Export needs both a checked statement and, when an active database exists, that
-                // database to be open.
+                // Export needs both a checked statement and an open active database.
                 if ((databasesManager != null) && (databasesManager.ActiveDatabase != null))
                     this.btExport.Enabled = this.databasesManager.ActiveDatabase.isOpen & value;
                 else
-                    this.btExport.Enabled = value;
+                    this.btExport.Enabled = false;
             }
             get
             {

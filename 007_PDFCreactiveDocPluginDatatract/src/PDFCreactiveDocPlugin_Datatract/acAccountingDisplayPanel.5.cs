@@ -130,6 +130,8 @@ namespace PDFCreactiveDocPlugin_Datatract
 
             int clickedColumnIndex = hitinfo.Item.SubItems.IndexOf(hitinfo.SubItem);
             int clickedRowIndex = hitinfo.Item.Index;
+            // The list is sorted by group, so the entry is found by its line number.
+            int entryIndex = int.Parse(hitinfo.Item.SubItems[1].Text) - 1;
             // An empty first column counts as group 0. Any other text goes through int.Parse, so
             // non-numeric text there throws instead of falling back to 0.
             int groupId = (lvFinalDataAEItems.Items[clickedRowIndex].SubItems[0].Text == "") ? 0 : int.Parse(lvFinalDataAEItems.Items[clickedRowIndex].SubItems[0].Text);
@@ -161,9 +163,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     return;
                 }
                 formER.ExRateList = exchangeRateList;
-                // Looks up the row's currency by clickedRowIndex, so list rows and itemsList.items
-                // must stay in the same order.
-                Currency foreignCurrency = database.queryCurrency(controlPanel.AccountingEntryObj.itemsList.items[clickedRowIndex].currency);
+                Currency foreignCurrency = database.queryCurrency(controlPanel.AccountingEntryObj.itemsList.items[entryIndex].currency);
 
                 formER.SetForeignCurrency(foreignCurrency);
                 DialogResult result = formER.ShowDialog();
@@ -173,7 +173,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 {
                     if (controlPanel.AccountingEntryObj != null)
                     {
-                        controlPanel.AccountingEntryObj.itemsList.items[clickedRowIndex].exchangeRate = double.Parse(formER.SelectedString);
+                        controlPanel.AccountingEntryObj.itemsList.items[entryIndex].exchangeRate = double.Parse(formER.SelectedString);
                         lvFinalDataAEItems.Items[clickedRowIndex].SubItems[clickedColumnIndex].Text = formER.SelectedString;
                     }
                 }
@@ -229,10 +229,10 @@ namespace PDFCreactiveDocPlugin_Datatract
                     existingAccount = formQueryList.SelectedAccount.id + ", " + formQueryList.SelectedAccount.name;
                     lvFinalDataAEItems.Items[clickedRowIndex].SubItems[clickedColumnIndex].Text = existingAccount;
                     lvFinalDataAEItems.Refresh();
-                    controlPanel.AccountingEntryObj.itemsList.items[clickedRowIndex].accNo = formQueryList.SelectedAccount.id;
+                    controlPanel.AccountingEntryObj.itemsList.items[entryIndex].accNo = formQueryList.SelectedAccount.id;
                     // The row's currency follows the chosen account's currency. Clearing
                     // IsStatementChecked forces the statement to be checked again.
-                    controlPanel.AccountingEntryObj.itemsList.items[clickedRowIndex].currency = database.queryCurrencyCode(formQueryList.SelectedAccount.currencyId);
+                    controlPanel.AccountingEntryObj.itemsList.items[entryIndex].currency = database.queryCurrencyCode(formQueryList.SelectedAccount.currencyId);
                     controlPanel.IsStatementChecked = false;
 
                 }
@@ -253,8 +253,9 @@ namespace PDFCreactiveDocPlugin_Datatract
             }
         }
         /// <summary>
-        /// Commits the inline edit. Sub-item 0 is the group, 1 the entry date, 2 the name, 3 the
-        /// account number, 4 the debit and 5 the credit. Other indexes change nothing.
+        /// Commits the inline edit. Sub-item 0 is the group, 1 the line number, 2 the entry date,
+        /// 3 the name, 4 the account number, 5 the debit and 6 the credit. Other indexes change
+        /// nothing.
         /// </summary>
         private void editbox_LostFocus(object sender, EventArgs e)
         {
@@ -263,7 +264,8 @@ namespace PDFCreactiveDocPlugin_Datatract
             // The box is hidden before validation, so invalid input is dropped: the error is
             // logged and the cell keeps its old text.
             editbox.Hide();
-            int itemIndex = hitinfo.Item.Index;
+            // The list is sorted by group, so the entry is found by its line number.
+            int itemIndex = int.Parse(hitinfo.Item.SubItems[1].Text) - 1;
             int subItemIndex = hitinfo.Item.SubItems.IndexOf(hitinfo.SubItem);
             if (controlPanel.AccountingEntryObj != null)
             {
@@ -288,7 +290,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                             return;
                         }
                         break;
-                    case 1:
+                    case 2:
                         // Date and name are stored as raw text with no format check.
                         if (controlPanel.AccountingEntryObj.itemsList.items[itemIndex].entryDate != edittedData)
                         {
@@ -296,21 +298,21 @@ namespace PDFCreactiveDocPlugin_Datatract
                             TransactionModified = true;
                         }
                         break;
-                    case 2:
+                    case 3:
                         if (controlPanel.AccountingEntryObj.itemsList.items[itemIndex].name != edittedData)
                         {
                             controlPanel.AccountingEntryObj.itemsList.items[itemIndex].name = edittedData;
                             TransactionModified = true;
                         }
                         break;
-                    case 3:
+                    case 4:
                         if (controlPanel.AccountingEntryObj.itemsList.items[itemIndex].accNo != edittedData)
                         {
                             controlPanel.AccountingEntryObj.itemsList.items[itemIndex].accNo = edittedData;
                             TransactionModified = true;
                         }
                         break;
-                    case 4:
+                    case 5:
                         // Debit and credit use double.TryParse in the current culture. An
                         // unchanged value does not mark the transaction as modified.
                         if (double.TryParse(edittedData, out amount))
@@ -327,7 +329,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                             return;
                         }
                         break;
-                    case 5:
+                    case 6:
                         if (double.TryParse(edittedData, out amount))
                         {
                             if (controlPanel.AccountingEntryObj.itemsList.items[itemIndex].credit != amount)
