@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PDFCreactiveDoc.Net;
+using PDFCreactiveDocPlugin_Datatract;
+using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The control panel's view in the start. The start chooses the real Datatract plug-in, whose
+    /// licence check refuses; the test's own call then builds the panels as
+    /// acAccountingPlugin.OnSetPanels does once handleAuthorization has passed.
+    /// </summary>
+    public class CpViewTests : IDisposable
+    {
+        readonly PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
+        readonly string previousPathOutput;
+        readonly string previousPathProfiles;
+        readonly bool previousAdvancedMode;
+        readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        MainForm start;
+
+        public CpViewTests()
+        {
+            previousPathOutput = settings.PathOutput;
+            previousPathProfiles = settings.PathProfiles;
+            previousAdvancedMode = settings.AdvancedMode;
+            Directory.CreateDirectory(folder);
+            settings.PathOutput = folder;
+            settings.PathProfiles = "";
+            // Advanced mode shows the file panel with Open PDF.
+            settings.AdvancedMode = true;
+        }
+
+        public void Dispose()
+        {
+            if (start != null)
+                start.Dispose();
+            settings.PathOutput = previousPathOutput;
+            settings.PathProfiles = previousPathProfiles;
+            settings.AdvancedMode = previousAdvancedMode;
+            settings.Save();
+            Directory.Delete(folder, true);
+        }
+
+        acAccountingPlugin StartWithDatatractPanels()
+        {
+            start = new MainForm();
+            acAccountingPlugin plugin = new acAccountingPlugin();
+            List<string> refusal = new List<string>();
+            Answering(() => start.ActivatePlugin(plugin), Answer("OK", refusal));
+            Assert.Equal(new[] { "Datatract" }, refusal);
+            Assert.Null(plugin.ControlPanel);
+
+            plugin.VerticalPanel.Controls.Clear();
+            plugin.ControlPanel = new acAccountingControlPanel(plugin);
+            plugin.ControlPanel.Pdf = plugin.PDF;
+            plugin.VerticalPanel.Controls.Add(plugin.ControlPanel);
+            plugin.ControlPanel.Dock = DockStyle.Fill;
+            plugin.PDF.ScaleToWindow = ACPDFCREACTIVEX.acScaleConstants.acScaleToWindowNoScale;
+            plugin.HorizontalPanel.Controls.Clear();
+            plugin.DisplayPanel = new acAccountingDisplayPanel(plugin);
+            plugin.DisplayPanel.Pdf = plugin.PDF;
+            plugin.DisplayPanel.Dock = DockStyle.Fill;
+            plugin.HorizontalPanel.Controls.Add(plugin.DisplayPanel);
+            plugin.DisplayPanel.ControlPanel = plugin.ControlPanel;
+            plugin.ControlPanel.DisplayPanel = plugin.DisplayPanel;
+
+            // The panels' Load runs once the start shows them.
+            start.Show();
+            Application.DoEvents();
+            return plugin;
+        }
+
+        /// <summary>
+        /// Runs action; each modal window it opens is handed in turn to the next answer, which
+        /// closes it. A window beyond the answers is closed and fails the test.
+        /// </summary>
+        static void Answering(Action action, params Action<Form>[] answers)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            List<Form> seen = new List<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                if (dialog == null)
+                    return;
+                seen.Add(dialog);
+                if (queue.Count > 0)
+                    queue.Dequeue()(dialog);
+                else
+                    dialog.Close();
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Empty(queue);
+            Assert.Equal(answers.Length, seen.Count);
+        }
+
+        /// <summary>A message box, answered with the button of that text; its caption is noted.</summary>
+        static Action<Form> Answer(string button, List<string> captions)
+        {
+            return dialog =>
+            {
+                captions.Add(dialog.Text);
+                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+            };
+        }
+
+        /// <summary>The open file dialog, answered with the file.</summary>
+        static Action<Form> OpenFile(string file)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void ThePanelsShowInTheStartAndTheLogPanelTakesThePluginsLogLines()
+        {
+            acAccountingPlugin plugin = StartWithDatatractPanels();
+            acAccountingControlPanel cp = plugin.ControlPanel;
+
+            // Load ran: the log file was begun in the output folder.
+            Assert.Equal(folder, Path.GetDirectoryName(settings.CurrentLogFile));
+            Assert.Contains("Plugin loaded", File.ReadAllText(settings.CurrentLogFile));
+            Assert.True(cp.Visible);
+            Assert.True(plugin.DisplayPanel.Visible);
+            Assert.True(Find<Button>(cp, "btOpenProfile").Visible);
+
+            Helper.WriteLogForm(1, "Statement checked", Color.Black, cp.PanelLog);
+
+            FormLog log = (FormLog)Application.OpenForms["FormLog"];
+            Assert.Same(cp.PanelLog, log.Parent);
+            Assert.True(log.Visible);
+            Assert.Contains("Statement checked", log.RtbLog.Text);
+        }
+
+        [Fact]
+        public void OpenPdfThroughThePanelSetsTheSourceFileAndTheOutputDataFileName()
+        {
+            acAccountingPlugin plugin = StartWithDatatractPanels();
+            acAccountingControlPanel cp = plugin.ControlPanel;
+            string pdfFolder = Path.Combine(folder, "pdf");
+            Directory.CreateDirectory(pdfFolder);
+            string pdfFile = Path.Combine(pdfFolder, "invoice 7.pdf");
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            builder.AddPage(PageSize.A4).AddText("Invoice", 12, new PdfPoint(72, 720), builder.AddStandard14Font(Standard14Font.Helvetica));
+            File.WriteAllBytes(pdfFile, builder.Build());
+
+            Answering(() => Find<Button>(cp, "btOpenPdf").PerformClick(), OpenFile(pdfFile));
+
+            Assert.Equal(pdfFile, cp.SourceFile);
+            Assert.Equal(1, cp.Pdf.PageCount);
+            Assert.Equal(Path.Combine(folder, "invoice 7_outputData.xml"), cp.OutputDataFileName);
+            // With no profile folder set, a Profiles folder beside the PDF becomes it.
+            Assert.Equal(Path.Combine(pdfFolder, "Profiles"), cp.PathProfiles);
+            Assert.True(Directory.Exists(cp.PathProfiles));
+        }
+
+        [Fact]
+        public void ClosingTheStartWithAnUnsavedLayoutAsksAndCancelKeepsItOpen()
+        {
+            acAccountingPlugin plugin = StartWithDatatractPanels();
+            acAccountingControlPanel cp = plugin.ControlPanel;
+            cp.OutputDataFileName = Path.Combine(folder, "invoice_outputData.xml");
+            File.WriteAllText(cp.OutputDataFileName, "<Invoice />");
+            cp.setDirty(true);
+
+            List<string> asked = new List<string>();
+            Answering(() => start.Close(), Answer("Cancel", asked));
+
+            Assert.Equal(new[] { "Loaded profile" }, asked);
+            Assert.False(start.IsDisposed);
+            Assert.True(start.Visible);
+            // Load sets DeleteDataOnExit, so closing deleted the output data before it asked.
+            Assert.False(File.Exists(cp.OutputDataFileName));
+            cp.setDirty(false);
+        }
+    }
+}
