@@ -6,8 +6,8 @@ namespace PDFCreactiveDoc.Net
 {
 	/// <summary>
 	/// Base of the document settings pages. The dialog hands in the PDF control before the page
-	/// loads; a page sets m_formLoaded in its Load handler, after filling its controls from the
-	/// document, so only loaded pages are written back.
+	/// loads; a page sets m_formLoaded in its Load handler, where it fills its controls from the
+	/// document, and only loaded pages are written back.
 	/// </summary>
 	public class acDocSettingsTab : UserControl
 	{
