@@ -1,16 +1,11 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Text;
-using System.Xml;
-using AxACPDFCREACTIVEX;
+using System.Windows.Forms;
 using Cyritra.PDFValidatorLib;
-using fennoRel;
-using Microsoft.CSharp;
+using PDFCreactiveDoc.Net;
+using PDFCreactiveDocPlugin_Datatract;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
@@ -20,38 +15,38 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The extraction run as the plug-in drives it: a profile's rules (as BUILDVBCODE_* write
-    /// them) with a layout, the extractor compiled from _dataExtraction.cs the way
-    /// buildDataExtractorLib does, a PDF open in the control, ValidationMgr.Run, the output XML.
+    /// The extraction run as the program does it: the start with the plug-in's panels, a PDF opened,
+    /// a profile (as SaveProfile writes it) loaded with LoadProfile, "Extract data", and the output
+    /// shown in the display panel through LoadObject.
     /// </summary>
     public class ExtractionTests
     {
-        static readonly string Folder = Path.Combine(FindRoot(), "007_PDFCreactiveDocPluginDatatract", "src", "PDFCreactiveDocPlugin_Datatract");
-        static readonly Lazy<string> Extractor = new Lazy<string>(BuildExtractor);
-
-        static string FindRoot([CallerFilePath] string testFile = "")
+        /// <summary>
+        /// The plug-in with its panels built as acAccountingPlugin.OnSetPanels builds them once
+        /// handleAuthorization has passed; the licence check refuses here, so this is the test's own call.
+        /// </summary>
+        class LicensedPlugin : acAccountingPlugin
         {
-            return Path.GetDirectoryName(Path.GetDirectoryName(testFile));
-        }
-
-        /// <summary>As buildDataExtractorLib, with its references (System.Xml.dll spelt as the file is on Linux).</summary>
-        static string BuildExtractor()
-        {
-            CompilerParameters settings = new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Data.dll",
-                "System.Drawing.dll", "System.Windows.Forms.dll", "System.Xml.dll", "System.Xml.Linq.dll", "Microsoft.CSharp.dll",
-                "PDFValidatorLib.dll", "ACPDFCREACTIVEX.dll", "fennoRel.dll" });
-            settings.GenerateInMemory = true;
-            settings.OutputAssembly = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromFile(settings, Path.Combine(Folder, "_dataExtraction.cs"));
-            Assert.False(results.Errors.HasErrors, string.Join("\n", results.Output.Cast<string>()));
-            AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
-                args.Name.StartsWith(Path.GetFileNameWithoutExtension(settings.OutputAssembly) + ",") ? Assembly.LoadFrom(settings.OutputAssembly) : null;
-            return settings.OutputAssembly;
+            protected override void OnSetPanels()
+            {
+                m_verticalPanel.Controls.Clear();
+                ControlPanel = new acAccountingControlPanel(this);
+                ControlPanel.Pdf = m_pdf;
+                m_verticalPanel.Controls.Add(ControlPanel);
+                ControlPanel.Dock = DockStyle.Fill;
+                m_pdf.ScaleToWindow = ACPDFCREACTIVEX.acScaleConstants.acScaleToWindowNoScale;
+                m_horizontalPanel.Controls.Clear();
+                DisplayPanel = new acAccountingDisplayPanel(this);
+                DisplayPanel.Pdf = m_pdf;
+                DisplayPanel.Dock = DockStyle.Fill;
+                m_horizontalPanel.Controls.Add(DisplayPanel);
+                DisplayPanel.ControlPanel = ControlPanel;
+                ControlPanel.DisplayPanel = DisplayPanel;
+            }
         }
 
         /// <summary>Text lines of each page: x and y from the top in points, then the text.</summary>
-        static AxPDFCreactiveX OpenPdf(params object[][][] pages)
+        static string MakePdf(string folder, params object[][][] pages)
         {
             PdfDocumentBuilder builder = new PdfDocumentBuilder();
             PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
@@ -61,11 +56,9 @@ namespace Tests
                 foreach (object[] line in lines)
                     page.AddText((string)line[2], 10, new PdfPoint((int)line[0], 842 - (int)line[1]), font);
             }
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+            string file = Path.Combine(folder, "doc.pdf");
             File.WriteAllBytes(file, builder.Build());
-            AxPDFCreactiveX pdf = new AxPDFCreactiveX();
-            pdf.Open(file, "");
-            return pdf;
+            return file;
         }
 
         /// <summary>A frame around the text lines from top to bottom (points from the top), in twips.</summary>
@@ -74,49 +67,59 @@ namespace Tests
             return string.Format("<{0} l='{1}' t='{2}' r='{3}' b='{4}' {5}", element, left * 20, (top - 12) * 20, right * 20, (bottom + 4) * 20, attributes);
         }
 
-        /// <summary>The manager as GetValidatorManager sets it up, with the extractor added as buildDataExtractorLib adds it.</summary>
-        static ValidationMgr Manager(string layout)
+        /// <summary>
+        /// The start with the plug-in active, the output folder set, the PDF open and the profile
+        /// written as SaveProfile writes it (its rules from BUILDVBCODE_*, its settings, the layout)
+        /// and loaded; then "Extract data" is clicked.
+        /// </summary>
+        static acAccountingControlPanel Extract(MainForm mainForm, string folder, string pdfFile, DocumentType docType, string layout)
+        {
+            // Mono's settings provider saves the settings left at their default as empty, so after
+            // an earlier run's save these names are empty (reported: the plug-in's settings).
+            PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default.LogFile = "DatatractLog.txt";
+            PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default.PDFTextExtractorLibConfigFile = "PDFTextExtractorLib.xml";
+            LicensedPlugin plugin = new LicensedPlugin();
+            mainForm.Show();
+            mainForm.ActivatePlugin(plugin);
+            Application.DoEvents();
+            acAccountingControlPanel panel = plugin.ControlPanel;
+            panel.PathOutput = folder;
+            mainForm.OpenDocument(pdfFile);
+
+            panel.docType = docType;
+            RulesMgr rules = new RulesMgr();
+            rules.AddRule("Do_InitializeDocument", "Do_InitializeDocument", panel.BUILDVBCODE_InitializeDocument(docType.ToString()));
+            rules.AddRule("Do_DataExtraction", "Do_DataExtraction", panel.BUILDVBCODE_ExtractDataFromLayout());
+            rules.AddRule("HandleTabularFields", "HandleTabularFields", panel.BUILDVBCODE_HandleTabularFields());
+            rules.AddRule("Do_FinalizeDocument", "Do_FinalizeDocument", panel.BUILDVBCODE_FinalizeDocument());
+            rules.StartElementAttributes.Add(new AttributeValuePair("documentType", docType.ToString()));
+            rules.StartElementAttributes.Add(new AttributeValuePair("cultureInfo", "en-US"));
+            rules.StartElementAttributes.Add(new AttributeValuePair("currency", "USD"));
+            rules.SaveAdditionalElementsEvent += writer => writer.WriteRaw(layout);
+            string profile = Path.Combine(folder, "doc.profile");
+            Assert.True(rules.Save(profile));
+            panel.LoadProfile(profile);
+
+            Find<Button>(panel, "btExtractData").PerformClick();
+            return panel;
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        static void Run(Action<MainForm, string> job)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
-            ValidationMgr vMgr = new ValidationMgr(Path.Combine(Folder, "PDFTextExtractorLib.xml"));
-            vMgr.config.TemplateFileName = Path.Combine(Folder, "_PDFTextExtractorLib.vb");
-            vMgr.config.OutputFolder = folder;
-            vMgr.config.OutputDataFilename = Path.Combine(folder, "doc_outputData.xml");
-            vMgr.config.AdditionaParameters["cultureInfo"] = "en-US";
-            vMgr.config.AdditionaParameters["atDatatractLayout_instance"] = atDatatractLayout.load(new MemoryStream(Encoding.UTF8.GetBytes(layout)));
-            vMgr.config.AdditionalAssemblies.Add(Extractor.Value);
-            return vMgr;
+            using (MainForm mainForm = new MainForm())
+                job(mainForm, folder);
         }
 
-        /// <summary>The rules SaveProfile builds for the document type, then the custom code as a rule without method.</summary>
-        static RulesMgr Rules(string docType, string customCode)
+        static string InvoicePdf(string folder)
         {
-            RulesMgr rules = new RulesMgr();
-            rules.AddRule("Do_InitializeDocument", "Do_InitializeDocument", "\t Sub Do_InitializeDocument\n\t\t extractor.InitializeDocument(\"" + docType + "\")\n\t End Sub\n");
-            rules.AddRule("Do_DataExtraction", "Do_DataExtraction", "\t Sub Do_DataExtraction\n\t\t extractor.ExtractDataFromLayout()\n\t End Sub\n");
-            string table = docType == "BankStatement" ? "extractor.GetBankTransactionItems()\n\t\t extractor.WriteBankTransactionsToXml()"
-                : "extractor.GetInvoiceItems()\n\t\t extractor.WriteInvoiceTableToXml()";
-            rules.AddRule("HandleTabularFields", "HandleTabularFields", "\t Sub HandleTabularFields\n\t\t " + table + "\n\t End Sub\n");
-            rules.AddRule("Do_FinalizeDocument", "Do_FinalizeDocument", "\t Sub Do_FinalizeDocument\n\t\t extractor.FinalizeDocument()\n\t End Sub\n");
-            if (customCode != null)
-                rules.AddRule("", "", customCode);
-            return rules;
-        }
-
-        static XmlDocument Extract(AxPDFCreactiveX pdf, string docType, string layout, string customCode)
-        {
-            ValidationMgr vMgr = Manager(layout);
-            Assert.True(vMgr.Run(pdf, Rules(docType, customCode)));
-            Assert.Equal(0, (int)vMgr.config.AdditionaParameters["Report_LogErrors"]);
-            XmlDocument output = new XmlDocument();
-            output.Load(vMgr.config.OutputDataFilename);
-            return output;
-        }
-
-        static AxPDFCreactiveX InvoicePdf()
-        {
-            return OpenPdf(new[] {
+            return MakePdf(folder, new[] {
                 new object[] { 50, 100, "Invoice" }, new object[] { 200, 100, "INV-1001" },
                 new object[] { 50, 120, "Date" }, new object[] { 200, 120, "03/15/2024" },
                 new object[] { 50, 140, "Vendor" }, new object[] { 200, 140, "Acme Supplies" },
@@ -127,76 +130,71 @@ namespace Tests
             });
         }
 
-        static readonly string InvoiceLayout = "<layout><page applyTo='all'>" +
-            Frame("field", 190, 400, 100, 100, "name='InvoiceNo' type='string'/>") +
-            Frame("field", 190, 400, 120, 120, "name='Date' type='date'/>") +
-            Frame("field", 190, 400, 140, 140, "name='VendorName' type='string'/>") +
-            Frame("field", 190, 400, 300, 300, "name='Total' type='double'/>") +
-            Frame("table", 40, 500, 220, 240, "name='items' hasRowLineseparators='true'>") +
-            Frame("field", 40, 90, 220, 240, "name='Quantity' type='int'/>") +
-            Frame("field", 90, 300, 220, 240, "name='ItemDescription' type='string'/>") +
-            Frame("field", 300, 400, 220, 240, "name='Price' type='double'/>") +
-            Frame("field", 400, 500, 220, 240, "name='LineAmount' type='double'/>") +
-            "</table></page></layout>";
-
-        [Fact]
-        public void InvoiceProfileGivesHeaderFieldsAndTwoItems()
+        /// <summary>The invoice layout; a field's custom code goes in its code element.</summary>
+        static string InvoiceLayout(string totalCode, string vendorCode)
         {
-            XmlDocument invoice = Extract(InvoicePdf(), "PurchaseInvoice", InvoiceLayout, null);
-
-            Assert.Equal("Purchase", invoice.SelectSingleNode("/Invoice/@invoiceType").Value);
-            Assert.Equal("INV-1001", invoice.SelectSingleNode("/Invoice/InvoiceNo").InnerText);
-            Assert.Equal("3/15/2024", invoice.SelectSingleNode("/Invoice/Date").InnerText);
-            Assert.Equal("Acme Supplies", invoice.SelectSingleNode("/Invoice/VendorName").InnerText);
-            Assert.Equal("1125.00", invoice.SelectSingleNode("/Invoice/Total").InnerText);
-            XmlNodeList items = invoice.SelectNodes("/Invoice/Items/Item");
-            Assert.Equal(2, items.Count);
-            Assert.Equal("2|Widget|12.50|25.00", Row(items[0], "Quantity", "Description", "Price", "Amount"));
-            Assert.Equal("1|Gadget|1100.00|1100.00", Row(items[1], "Quantity", "Description", "Price", "Amount"));
+            return "<layout><page applyTo='all'>" +
+                Frame("field", 190, 400, 100, 100, "name='InvoiceNo' type='string'/>") +
+                Frame("field", 190, 400, 120, 120, "name='Date' type='date'/>") +
+                Frame("field", 190, 400, 140, 140, "name='VendorName' type='string'><code>" + vendorCode + "</code></field>") +
+                Frame("field", 190, 400, 300, 300, "name='Total' type='double'><code>" + totalCode + "</code></field>") +
+                Frame("table", 40, 500, 220, 240, "name='items' hasRowLineseparators='true'>") +
+                Frame("field", 40, 90, 220, 240, "name='Quantity' type='int'/>") +
+                Frame("field", 90, 300, 220, 240, "name='ItemDescription' type='string'/>") +
+                Frame("field", 300, 400, 220, 240, "name='Price' type='double'/>") +
+                Frame("field", 400, 500, 220, 240, "name='LineAmount' type='double'/>") +
+                "</table></page></layout>";
         }
 
-        static string Row(XmlNode item, params string[] names)
+        [Fact]
+        public void InvoiceProfileFillsTheInvoiceViewWithHeaderFieldsAndTwoItems()
         {
-            List<string> values = new List<string>();
-            foreach (string name in names)
-                values.Add(item[name] == null ? "-" : item[name].InnerText);
-            return string.Join("|", values);
+            Run((mainForm, folder) =>
+            {
+                acAccountingControlPanel panel = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice, InvoiceLayout("", ""));
+
+                Invoice invoice = panel.InvoiceObj;
+                Assert.Equal("INV-1001|3/15/2024|Acme Supplies|1125", string.Join("|", invoice.InvoiceNo, invoice.Date, invoice.VendorName, invoice.Total));
+                Assert.Equal(new[] { "2 Widget 12.5 25", "1 Gadget 1100 1100" },
+                    invoice.itemsList.item.Select(i => i.Quantity + " " + i.Description + " " + i.Price + " " + i.Amount));
+                Assert.Equal("Acme Supplies", Find<TextBox>(panel.DisplayPanel, "tbVendorCustomer").Text);
+                Assert.Equal(2, Find<DataGridView>(panel.DisplayPanel, "dgvInvoiceItems").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.True(Find<Button>(panel, "btCheckStatement").Enabled);
+            });
         }
 
         [Fact]
         public void BankStatementTableOverTwoPagesGivesAllTransactions()
         {
-            AxPDFCreactiveX pdf = OpenPdf(new[] {
-                new object[] { 50, 60, "First Bank" }, new object[] { 200, 80, "01/01/2024 - 01/31/2024" },
-                new object[] { 50, 200, "01/05" }, new object[] { 100, 200, "Coffee shop" }, new object[] { 320, 200, "4.50" },
-                new object[] { 50, 220, "01/07" }, new object[] { 100, 220, "Salary" }, new object[] { 420, 220, "2,000.00" },
-            }, new[] {
-                new object[] { 50, 200, "01/15" }, new object[] { 100, 200, "Rent" }, new object[] { 320, 200, "800.00" },
-                new object[] { 50, 220, "01/20" }, new object[] { 100, 220, "Groceries" }, new object[] { 320, 220, "55.20" },
-                new object[] { 100, 235, "Store #12" },
+            Run((mainForm, folder) =>
+            {
+                string pdf = MakePdf(folder, new[] {
+                    new object[] { 50, 60, "First Bank" }, new object[] { 200, 80, "01/01/2024 - 01/31/2024" },
+                    new object[] { 50, 200, "01/05" }, new object[] { 100, 200, "Coffee shop" }, new object[] { 320, 200, "4.50" },
+                    new object[] { 50, 220, "01/07" }, new object[] { 100, 220, "Salary" }, new object[] { 420, 220, "2,000.00" },
+                }, new[] {
+                    new object[] { 50, 200, "01/15" }, new object[] { 100, 200, "Rent" }, new object[] { 320, 200, "800.00" },
+                    new object[] { 50, 220, "01/20" }, new object[] { 100, 220, "Groceries" }, new object[] { 320, 220, "55.20" },
+                    new object[] { 100, 235, "Store #12" },
+                });
+                string layout = "<layout><page applyTo='all'>" +
+                    Frame("field", 40, 300, 60, 60, "name='BankName' type='string'/>") +
+                    Frame("field", 190, 400, 80, 80, "name='DatePeriod' type='dateperiod'/>") +
+                    Frame("table", 40, 500, 200, 240, "name='transactions' keyColumnName='TransDate'>") +
+                    Frame("field", 40, 90, 200, 240, "name='TransDate' type='date'/>") +
+                    Frame("field", 90, 300, 200, 240, "name='Description' type='string'/>") +
+                    Frame("field", 300, 400, 200, 240, "name='Withdrawal' type='double'/>") +
+                    Frame("field", 400, 500, 200, 240, "name='Deposit' type='double'/>") +
+                    "</table></page></layout>";
+
+                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.BankStatement, layout);
+
+                BankStatement statement = panel.BankStatementObj;
+                Assert.Equal("First Bank|1/1/2024|1/31/2024", string.Join("|", statement.bankName, statement.startingDate, statement.endingDate));
+                Assert.Equal(new[] { "01/05 2024 Coffee shop 4.5 0", "01/07 2024 Salary 0 2000", "01/15 2024 Rent 800 0", "01/20 2024 Groceries Store #12 55.2 0" },
+                    statement.transactionsList.transactions.Select(t => t.transactionDate + " " + t.description + " " + t.withdrawal + " " + t.deposit));
+                Assert.Equal(4, Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             });
-            string layout = "<layout><page applyTo='all'>" +
-                Frame("field", 40, 300, 60, 60, "name='BankName' type='string'/>") +
-                Frame("field", 190, 400, 80, 80, "name='DatePeriod' type='dateperiod'/>") +
-                Frame("table", 40, 500, 200, 240, "name='transactions' keyColumnName='TransDate'>") +
-                Frame("field", 40, 90, 200, 240, "name='TransDate' type='date'/>") +
-                Frame("field", 90, 300, 200, 240, "name='Description' type='string'/>") +
-                Frame("field", 300, 400, 200, 240, "name='Withdrawal' type='double'/>") +
-                Frame("field", 400, 500, 200, 240, "name='Deposit' type='double'/>") +
-                "</table></page></layout>";
-
-            XmlDocument statement = Extract(pdf, "BankStatement", layout, null);
-
-            Assert.Equal("First Bank", statement.SelectSingleNode("/BankStatement/BankName").InnerText);
-            Assert.Equal("1/1/2024", statement.SelectSingleNode("/BankStatement/StartingDate").InnerText);
-            Assert.Equal("1/31/2024", statement.SelectSingleNode("/BankStatement/EndingDate").InnerText);
-            XmlNodeList transactions = statement.SelectNodes("/BankStatement/Transactions/Trans");
-            Assert.Equal(4, transactions.Count);
-            string[] names = { "Date", "Description", "Withdrawal", "Deposit" };
-            Assert.Equal("01/05|Coffee shop|4.50|-", Row(transactions[0], names));
-            Assert.Equal("01/07|Salary|-|2000.00", Row(transactions[1], names));
-            Assert.Equal("01/15|Rent|800.00|-", Row(transactions[2], names));
-            Assert.Equal("01/20|Groceries Store #12|55.20|-", Row(transactions[3], names));
         }
 
         [Fact]
@@ -208,27 +206,29 @@ namespace Tests
                 "\textractor.fieldText = extractor.fieldText.ToUpper()\r\n" +
                 "\tWriteFieldToXml( extractor.field.name, extractor.fieldText, \"type\", extractor.field.type )\r\n" +
                 "End Sub\r\n";
+            Run((mainForm, folder) =>
+            {
+                acAccountingControlPanel panel = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice, InvoiceLayout("", code));
 
-            XmlDocument invoice = Extract(InvoicePdf(), "PurchaseInvoice", InvoiceLayout, code);
-
-            Assert.Equal("ACME SUPPLIES", invoice.SelectSingleNode("/Invoice/VendorName").InnerText);
-            Assert.Equal("INV-1001", invoice.SelectSingleNode("/Invoice/InvoiceNo").InnerText);
+                Assert.Equal("ACME SUPPLIES|INV-1001", panel.InvoiceObj.VendorName + "|" + panel.InvoiceObj.InvoiceNo);
+            });
         }
 
         [Fact]
-        public void RuleWithSyntaxErrorGivesCompileExceptionWithItsLine()
+        public void RuleWithSyntaxErrorIsLoggedWithItsLineAndGivesNoOutput()
         {
-            string code = "Sub Customize_Total\r\n\tDim x As = 1\r\nEnd Sub\r\n";
+            Run((mainForm, folder) =>
+            {
+                acAccountingControlPanel panel = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice,
+                    InvoiceLayout("Sub Customize_Total\r\n\tDim x As = 1\r\nEnd Sub\r\n", ""));
 
-            ValidationMgr vMgr = Manager(InvoiceLayout);
-
-            PDFValidatioMgrCompileException ex = Assert.Throws<PDFValidatioMgrCompileException>(() =>
-                vMgr.Run(InvoicePdf(), Rules("PurchaseInvoice", code)));
-
-            int line = Array.FindIndex(File.ReadAllLines(vMgr.config.TemplateGeneratedFilename), l => l.Contains("Dim x As = 1")) + 1;
-            Assert.Contains("Line: " + line + " ", ex.Message);
-            Assert.False(File.Exists(vMgr.config.OutputDataFilename));
-            Assert.Contains("Code: Dim x As = 1", ex.Message);
+                int line = Array.FindIndex(File.ReadAllLines(Path.Combine(folder, "__PDFTextExtractorLib.vb")), l => l.Contains("Dim x As = 1")) + 1;
+                string log = ((FormLog)Application.OpenForms["FormLog"]).RtbLog.Text;
+                Assert.Contains("Line: " + line + " ", log);
+                Assert.Contains("Code: Dim x As = 1", log);
+                Assert.False(File.Exists(panel.OutputDataFileName));
+                Assert.False(Find<Button>(panel, "btCheckStatement").Enabled);
+            });
         }
     }
 }

@@ -334,7 +334,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 
             if (result)
             {
-                Helper.WriteLogForm(1, string.Format(Resources.MSG_PROFILE_OPENED, newProfileFile), null, null, true, null);
+                Helper.WriteLogForm(1, string.Format(Resources.MSG_PROFILE_OPENED, newProfileFile, this.tbDocType.Text), null, null, true, null);
                 // The preselected accounts file is expected to sit next to the profile, and the
                 // setting is saved only after a successful load.
                 pluginSettings.PreselectAccountsFile = Path.Combine(Path.GetDirectoryName(newProfileFile), "PreselectAccounts.xml");
