@@ -103,9 +103,15 @@ namespace Cyritra.PDFValidatorLib
             return success;
         }
 
+        /// <summary>
+        /// The exception a rule threw, out of the invocation wrappers (a hook the extractor called
+        /// is wrapped twice).
+        /// </summary>
         private static Exception Inner(Exception ex)
         {
-            return ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+            while (ex is TargetInvocationException && ex.InnerException != null)
+                ex = ex.InnerException;
+            return ex;
         }
 
         /// <summary>
