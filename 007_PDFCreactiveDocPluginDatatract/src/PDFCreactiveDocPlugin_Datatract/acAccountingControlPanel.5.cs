@@ -542,22 +542,19 @@ namespace PDFCreactiveDocPlugin_Datatract
         {
             // treeViewLayout.Tag holds the list of highlighted nodes. Whenever it is non-null it
             // must be a List<TreeNode>, otherwise highlightedNodes is null here.
+            Color backColor = treeViewLayout.BackColor;
             if (treeViewLayout.Tag != null)
             {
                 List<TreeNode> highlightedNodes = treeViewLayout.Tag as List<TreeNode>;
                 if (highlightedNodes.Exists(x => x == e.Node))
                 {
-                    e.Node.BackColor = Color.Aqua;
-                }
-                else
-                {
-                    e.Node.BackColor = treeViewLayout.BackColor;
+                    backColor = Color.Aqua;
                 }
             }
-            else
-            {
-                e.Node.BackColor = treeViewLayout.BackColor;
-            }
+            // Mono repaints the tree on every BackColor assignment, even of the same colour, so
+            // assigning it unchanged here would repaint without end.
+            if (e.Node.BackColor != backColor)
+                e.Node.BackColor = backColor;
             // Only the back colour is customised. The system still draws the node.
             e.DrawDefault = true;
         }
