@@ -49,48 +49,50 @@ namespace atPlainBooksLib
             public string Account;
             public double Debit;
             public double Credit;
-            public string Currency;
             public double ExchangeRate;
             public bool Exported;
         }
 
         #region Open and close
 
+        /// <summary>
+        /// A failed open logs its message.
+        /// </summary>
         public override bool open(string datafile, string userName, string pwd)
         {
             m_isOpen = false;
             m_name = "";
             m_data = null;
 
+            PlainBooksCompany data = null;
             if (string.IsNullOrEmpty(datafile) || !File.Exists(datafile))
             {
                 m_openMessage = "Company data file not found: " + datafile;
+            }
+            else
+            {
+                try
+                {
+                    data = PlainBooksCompany.Load(datafile);
+                    if (data.DataVersion != DATA_VERSION)
+                        m_openMessage = string.Format("The data file version {0} is not {1}", data.DataVersion, DATA_VERSION);
+                    else if (!data.Users.Exists(u => string.Equals(u.Name, userName, StringComparison.OrdinalIgnoreCase) && u.Password == pwd))
+                        m_openMessage = "Invalid user name or password";
+                    else
+                        m_openMessage = "";
+                }
+                catch (Exception ex)
+                {
+                    m_openMessage = "Cannot read the company data file " + datafile + ": " + ex.Message;
+                }
+            }
+            if (m_openMessage != "")
+            {
+                Log(1, m_openMessage, Color.Red);
                 return false;
             }
 
-            PlainBooksCompany data;
-            try
-            {
-                data = PlainBooksCompany.Load(datafile);
-            }
-            catch (Exception ex)
-            {
-                m_openMessage = "Cannot read the company data file " + datafile + ": " + ex.Message;
-                return false;
-            }
-
-            if (data.DataVersion != DATA_VERSION)
-            {
-                m_openMessage = string.Format("The data file version {0} is not {1}", data.DataVersion, DATA_VERSION);
-                return false;
-            }
-
-            PlainBooksUser user = data.Users.Find(u => string.Equals(u.Name, userName, StringComparison.OrdinalIgnoreCase));
-            if (user == null || user.Password != pwd)
-            {
-                m_openMessage = "Invalid user name or password";
-                return false;
-            }
+            PlainBooksUser user = data.Users.Find(u => string.Equals(u.Name, userName, StringComparison.OrdinalIgnoreCase) && u.Password == pwd);
 
             m_data = data;
             m_dataFile = datafile;
@@ -356,6 +358,8 @@ namespace atPlainBooksLib
                 Log(1, "The statement's account '" + statementAccount + "' is not in the books", Color.Red);
                 return;
             }
+            // The amounts are in the statement's currency, the currency of its account.
+            string currencyCode = CurrencyOf(FindAccount(account)).sCurrCode;
 
             List<int> checkedRows = grid != null && grid.Rows.Count == lines.Count ? Helper.GetIndexesOfCheckedRows(grid) : null;
             List<int> postedNow = new List<int>();
@@ -381,7 +385,6 @@ namespace atPlainBooksLib
                     continue;
                 }
 
-                string currencyCode = string.IsNullOrEmpty(line.Currency) ? CurrencyOf(FindAccount(account)).sCurrCode : line.Currency;
                 List<PlainBooksLine> entryLines = new List<PlainBooksLine>() { statementSide, new PlainBooksLine(Helper.ExtractAccountId(line.Account).Trim(), line.Credit, line.Debit) };
                 entry = Post(date.Value, string.Format(SOURCE_LINE, line.Row + 1), string.Format(DESCRIPTION_LINE, line.Row + 1, line.Description),
                     currencyCode, RateOf(currencyCode, date.Value, line.ExchangeRate), entryLines);
@@ -699,8 +702,9 @@ namespace atPlainBooksLib
         }
 
         /// <summary>
-        /// Adds a balanced entry whose accounts are all in the books and updates their balances,
-        /// in the account's currency when it is the entry's, else in the home currency.
+        /// Adds a balanced entry whose accounts are all in the books and updates their balances in
+        /// each account's currency: an account in another currency than the entry's gets the home
+        /// amount, turned into its own currency at the books' rate.
         /// </summary>
         private PlainBooksEntry Post(DateTime date, string source, string description, string currencyCode, double rate, List<PlainBooksLine> lines)
         {
@@ -736,8 +740,13 @@ namespace atPlainBooksLib
             {
                 Account account = FindAccount(line.Account);
                 double amount = line.Debit - line.Credit;
-                if (!string.Equals(CurrencyOf(account).sCurrCode, currencyCode, StringComparison.OrdinalIgnoreCase))
+                Currency accountCurrency = CurrencyOf(account);
+                if (!string.Equals(accountCurrency.sCurrCode, currencyCode, StringComparison.OrdinalIgnoreCase))
+                {
                     amount *= rate;
+                    if (!accountCurrency.bHome)
+                        amount /= RateOf(accountCurrency.sCurrCode, date, 0);
+                }
                 if (account.group != AccountGroup.Asset && account.group != AccountGroup.Expense && account.group != AccountGroup.NotDefined)
                     amount = -amount;
                 account.balance = Math.Round(account.balance + amount, 2);
@@ -779,7 +788,7 @@ namespace atPlainBooksLib
             {
                 transaction t = obj.transactionsList.transactions[i];
                 lines.Add(new StatementLine() { Row = i, Date = t.transactionDate, Description = t.description, Account = t.accountNumber,
-                    Debit = t.deposit, Credit = t.withdrawal, Currency = t.currency, ExchangeRate = t.exchangeRate, Exported = t.markedAsExported });
+                    Debit = t.deposit, Credit = t.withdrawal, ExchangeRate = t.exchangeRate, Exported = t.markedAsExported });
             }
             return lines;
         }
@@ -794,8 +803,7 @@ namespace atPlainBooksLib
             {
                 CreditCardStatement.Item item = obj.itemsList.items[i];
                 lines.Add(new StatementLine() { Row = i, Date = item.TransactionDate, Description = item.Details, Account = item.AccountNumber,
-                    Debit = item.Amount < 0 ? -item.Amount : 0, Credit = item.Amount > 0 ? item.Amount : 0,
-                    Currency = string.IsNullOrEmpty(item.currency) ? obj.currency.ToString() : item.currency, ExchangeRate = item.exchangeRate, Exported = item.markedAsExported });
+                    Debit = item.Amount < 0 ? -item.Amount : 0, Credit = item.Amount > 0 ? item.Amount : 0, ExchangeRate = item.exchangeRate, Exported = item.markedAsExported });
             }
             return lines;
         }
