@@ -242,6 +242,8 @@ namespace Tests
             }
             finally
             {
+                // The save opened the log window in the control panel's log panel.
+                Application.OpenForms["FormLog"]?.Close();
                 settings.CurrentLogFile = previousLogFile;
                 File.Delete(profile);
             }
@@ -252,12 +254,10 @@ namespace Tests
         {
             var settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
             int previous = settings.SearchMinusNDays;
-            // Mono's Save writes a string setting that was never read as empty, so each one is
-            // read first to keep the other tests' settings as they are.
+            // Mono's Save writes a setting still at its default as empty (a string then reads
+            // back as ""), so each one is set to its value first to keep the other tests' settings.
             foreach (SettingsProperty property in settings.Properties)
-            {
-                object unused = settings[property.Name];
-            }
+                settings[property.Name] = settings[property.Name];
             try
             {
                 var form = new FormUserPreferences();
