@@ -255,9 +255,9 @@ namespace Tests
             var settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
             int previous = settings.SearchMinusNDays;
             // Mono's Save writes a setting still at its default as empty (a string then reads
-            // back as ""), so each one is set to its value first to keep the other tests' settings.
-            foreach (SettingsProperty property in settings.Properties)
-                settings[property.Name] = settings[property.Name];
+            // back as ""), so each value is marked as set first to keep the other tests' settings.
+            foreach (SettingsPropertyValue value in settings.PropertyValues)
+                value.PropertyValue = value.PropertyValue;
             try
             {
                 var form = new FormUserPreferences();

@@ -55,23 +55,32 @@ namespace PDFCreactiveDocPlugin_Datatract
                 return;
             }
 
-            Settings settings = Settings.Default;
-            settings.PreselectAccountsFile = tbPreselectAccountsFile.Text;
-            settings.PathOutput = tbOutputFolder.Text;
-            settings.SearchMinusNDays = (int)nudSearchMinusNDays.Value;
-            settings.SageDateFormat = tbDateFormat.Text;
-            settings.ToleranceInCents = tolerance;
-            settings.UseOCR = chkbUseOCR.Checked;
-            settings.UseSystemFonts = chkbUseSystemFonts.Checked;
-            settings.ReconcileRelatedJouranlEntry = chkbReconcileRelatedEntries.Checked;
-            settings.CheckAllLinesByDefault = chkbCheckAllLines.Checked;
-            settings.DeleteDataOnExit = chkbDeleteDataOnExit.Checked;
-            settings.ShowDEBUGLogMessages = chkbShowDebugLog.Checked;
-            settings.AdvancedMode = chkbAdvancedMode.Checked;
-            settings.Save();
+            SetIfChanged(nameof(Settings.PreselectAccountsFile), tbPreselectAccountsFile.Text);
+            SetIfChanged(nameof(Settings.PathOutput), tbOutputFolder.Text);
+            SetIfChanged(nameof(Settings.SearchMinusNDays), (int)nudSearchMinusNDays.Value);
+            SetIfChanged(nameof(Settings.SageDateFormat), tbDateFormat.Text);
+            SetIfChanged(nameof(Settings.ToleranceInCents), tolerance);
+            SetIfChanged(nameof(Settings.UseOCR), chkbUseOCR.Checked);
+            SetIfChanged(nameof(Settings.UseSystemFonts), chkbUseSystemFonts.Checked);
+            SetIfChanged(nameof(Settings.ReconcileRelatedJouranlEntry), chkbReconcileRelatedEntries.Checked);
+            SetIfChanged(nameof(Settings.CheckAllLinesByDefault), chkbCheckAllLines.Checked);
+            SetIfChanged(nameof(Settings.DeleteDataOnExit), chkbDeleteDataOnExit.Checked);
+            SetIfChanged(nameof(Settings.ShowDEBUGLogMessages), chkbShowDebugLog.Checked);
+            SetIfChanged(nameof(Settings.AdvancedMode), chkbAdvancedMode.Checked);
+            Settings.Default.Save();
 
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        /// <summary>
+        /// Only a changed value is written, so the control panel's settings handlers (OCR, fonts,
+        /// preselect file) run for real changes alone.
+        /// </summary>
+        private static void SetIfChanged(string settingName, object value)
+        {
+            if (!Equals(Settings.Default[settingName], value))
+                Settings.Default[settingName] = value;
         }
 
         private void btCancel_Click(object sender, EventArgs e)
