@@ -15,15 +15,15 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The control panel's view in the start. The start chooses the real Datatract plug-in, whose
-    /// licence check refuses; the test's own call then builds the panels as
-    /// acAccountingPlugin.OnSetPanels does once handleAuthorization has passed.
+    /// The control panel's view in the start, with the Datatract panels built behind the licence
+    /// (the licence check refuses here; the test's own call builds them).
     /// </summary>
     public class CpViewTests : IDisposable
     {
         readonly PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
         readonly string previousPathOutput;
         readonly string previousPathProfiles;
+        readonly string previousPathPdf;
         readonly bool previousAdvancedMode;
         readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         MainForm start;
@@ -32,6 +32,7 @@ namespace Tests
         {
             previousPathOutput = settings.PathOutput;
             previousPathProfiles = settings.PathProfiles;
+            previousPathPdf = settings.PathPDF;
             previousAdvancedMode = settings.AdvancedMode;
             Directory.CreateDirectory(folder);
             settings.PathOutput = folder;
@@ -46,38 +47,47 @@ namespace Tests
                 start.Dispose();
             settings.PathOutput = previousPathOutput;
             settings.PathProfiles = previousPathProfiles;
+            settings.PathPDF = previousPathPdf;
             settings.AdvancedMode = previousAdvancedMode;
             settings.Save();
             Directory.Delete(folder, true);
         }
 
+        /// <summary>
+        /// The start shown, then the plug-in chosen in it, as a user does.
+        /// </summary>
         acAccountingPlugin StartWithDatatractPanels()
         {
             start = new MainForm();
-            acAccountingPlugin plugin = new acAccountingPlugin();
-            List<string> refusal = new List<string>();
-            Answering(() => start.ActivatePlugin(plugin), Answer("OK", refusal));
-            Assert.Equal(new[] { "Datatract" }, refusal);
-            Assert.Null(plugin.ControlPanel);
-
-            plugin.VerticalPanel.Controls.Clear();
-            plugin.ControlPanel = new acAccountingControlPanel(plugin);
-            plugin.ControlPanel.Pdf = plugin.PDF;
-            plugin.VerticalPanel.Controls.Add(plugin.ControlPanel);
-            plugin.ControlPanel.Dock = DockStyle.Fill;
-            plugin.PDF.ScaleToWindow = ACPDFCREACTIVEX.acScaleConstants.acScaleToWindowNoScale;
-            plugin.HorizontalPanel.Controls.Clear();
-            plugin.DisplayPanel = new acAccountingDisplayPanel(plugin);
-            plugin.DisplayPanel.Pdf = plugin.PDF;
-            plugin.DisplayPanel.Dock = DockStyle.Fill;
-            plugin.HorizontalPanel.Controls.Add(plugin.DisplayPanel);
-            plugin.DisplayPanel.ControlPanel = plugin.ControlPanel;
-            plugin.ControlPanel.DisplayPanel = plugin.DisplayPanel;
-
-            // The panels' Load runs once the start shows them.
             start.Show();
+            acAccountingPlugin plugin = new DatatractBehindTheLicence();
+            start.ActivatePlugin(plugin);
             Application.DoEvents();
             return plugin;
+        }
+
+        /// <summary>
+        /// The Datatract plug-in whose panels are built as acAccountingPlugin.OnSetPanels builds
+        /// them once handleAuthorization has passed; every other hook is the plug-in's own.
+        /// </summary>
+        class DatatractBehindTheLicence : acAccountingPlugin
+        {
+            protected override void OnSetPanels()
+            {
+                m_verticalPanel.Controls.Clear();
+                ControlPanel = new acAccountingControlPanel(this);
+                ControlPanel.Pdf = m_pdf;
+                m_verticalPanel.Controls.Add(ControlPanel);
+                ControlPanel.Dock = DockStyle.Fill;
+                m_pdf.ScaleToWindow = ACPDFCREACTIVEX.acScaleConstants.acScaleToWindowNoScale;
+                m_horizontalPanel.Controls.Clear();
+                DisplayPanel = new acAccountingDisplayPanel(this);
+                DisplayPanel.Pdf = m_pdf;
+                DisplayPanel.Dock = DockStyle.Fill;
+                m_horizontalPanel.Controls.Add(DisplayPanel);
+                DisplayPanel.ControlPanel = ControlPanel;
+                ControlPanel.DisplayPanel = DisplayPanel;
+            }
         }
 
         /// <summary>

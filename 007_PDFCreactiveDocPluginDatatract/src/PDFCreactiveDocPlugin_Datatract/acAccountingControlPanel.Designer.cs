@@ -201,7 +201,6 @@ namespace PDFCreactiveDocPlugin_Datatract
             // 
             // btUserPreference
             // 
-            this.btUserPreference.BorderSize = 0;
             this.btUserPreference.ImageAsDefault = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.preferences;
             this.btUserPreference.Location = new System.Drawing.Point(61, 84);
             this.btUserPreference.Name = "btUserPreference";
@@ -212,7 +211,6 @@ namespace PDFCreactiveDocPlugin_Datatract
             // 
             // btCloseDB
             // 
-            this.btCloseDB.BorderSize = 0;
             this.btCloseDB.Enabled = false;
             this.btCloseDB.ImageAsChecked = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.close_data;
             this.btCloseDB.ImageAsDefault = global::PDFCreactiveDocPlugin_Datatract.Properties.Resources.data;
@@ -246,16 +244,16 @@ namespace PDFCreactiveDocPlugin_Datatract
             // 
             this.label4.Location = new System.Drawing.Point(8, 20);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(80, 20);
+            this.label4.Size = new System.Drawing.Size(86, 20);
             this.label4.TabIndex = 0;
-            this.label4.Text = "Profile";
+            this.label4.Text = "Name";
             // 
             // tbTemplateSaveName
             // 
-            this.tbTemplateSaveName.Location = new System.Drawing.Point(92, 20);
+            this.tbTemplateSaveName.Location = new System.Drawing.Point(96, 20);
             this.tbTemplateSaveName.Name = "tbTemplateSaveName";
             this.tbTemplateSaveName.ReadOnly = true;
-            this.tbTemplateSaveName.Size = new System.Drawing.Size(180, 20);
+            this.tbTemplateSaveName.Size = new System.Drawing.Size(176, 20);
             this.tbTemplateSaveName.TabIndex = 1;
             this.tbTemplateSaveName.TabStop = false;
             // 
@@ -263,16 +261,16 @@ namespace PDFCreactiveDocPlugin_Datatract
             // 
             this.label1.Location = new System.Drawing.Point(8, 46);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(80, 20);
+            this.label1.Size = new System.Drawing.Size(86, 20);
             this.label1.TabIndex = 2;
-            this.label1.Text = "Document type";
+            this.label1.Text = "Type";
             // 
             // tbDocType
             // 
-            this.tbDocType.Location = new System.Drawing.Point(92, 46);
+            this.tbDocType.Location = new System.Drawing.Point(96, 46);
             this.tbDocType.Name = "tbDocType";
             this.tbDocType.ReadOnly = true;
-            this.tbDocType.Size = new System.Drawing.Size(180, 20);
+            this.tbDocType.Size = new System.Drawing.Size(176, 20);
             this.tbDocType.TabIndex = 3;
             this.tbDocType.TabStop = false;
             // 
