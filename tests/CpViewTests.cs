@@ -192,6 +192,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheFileViewerOpensTheFileItsItemNames()
+        {
+            acAccountingControlPanel cp = StartWithDatatractPanels().ControlPanel;
+            cp.OutputDataFileName = Path.Combine(folder, "invoice_outputData.xml");
+            File.WriteAllText(cp.OutputDataFileName, "<Invoice />");
+
+            Find<ComboBox>(cp, "cbbOpenFile").SelectedIndex = 6;
+
+            Form viewer = Application.OpenForms["FormWebBrowser"];
+            Assert.Equal("Output data : " + cp.OutputDataFileName, viewer.Text);
+            viewer.Close();
+        }
+
+        [Fact]
         public void ClosingTheStartWithAnUnsavedLayoutAsksAndCancelKeepsItOpen()
         {
             acAccountingPlugin plugin = StartWithDatatractPanels();
