@@ -24,6 +24,8 @@ namespace Tests
         readonly string previousPathOutput;
         readonly string previousPathProfiles;
         readonly string previousPathPdf;
+        readonly string previousLogFile;
+        readonly string previousOutputFolder;
         readonly bool previousAdvancedMode;
         readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         MainForm start;
@@ -33,6 +35,8 @@ namespace Tests
             previousPathOutput = settings.PathOutput;
             previousPathProfiles = settings.PathProfiles;
             previousPathPdf = settings.PathPDF;
+            previousLogFile = settings.CurrentLogFile;
+            previousOutputFolder = settings.CurrentOutputFolder;
             previousAdvancedMode = settings.AdvancedMode;
             Directory.CreateDirectory(folder);
             settings.PathOutput = folder;
@@ -48,6 +52,9 @@ namespace Tests
             settings.PathOutput = previousPathOutput;
             settings.PathProfiles = previousPathProfiles;
             settings.PathPDF = previousPathPdf;
+            // Load points the log and the output folder into this test's folder.
+            settings.CurrentLogFile = previousLogFile;
+            settings.CurrentOutputFolder = previousOutputFolder;
             settings.AdvancedMode = previousAdvancedMode;
             settings.Save();
             Directory.Delete(folder, true);
