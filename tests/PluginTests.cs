@@ -290,6 +290,20 @@ namespace Tests
             File.Delete(preselect);
         }
 
+        [Fact]
+        public void SettingsSavedWithoutBeingReadKeepTheirValues()
+        {
+            string logFile = new PDFCreactiveDocPlugin_Datatract.Properties.Settings().LogFile;
+
+            // The program saves a changed setting before most others were read.
+            var settings = new PDFCreactiveDocPlugin_Datatract.Properties.Settings();
+            settings.AdvancedMode = settings.AdvancedMode;
+            settings.Save();
+
+            Assert.Equal("DatatractLog.txt", logFile);
+            Assert.Equal(logFile, new PDFCreactiveDocPlugin_Datatract.Properties.Settings().LogFile);
+        }
+
         // ---- the log ----
 
         [Fact]
