@@ -155,6 +155,8 @@ namespace Tests
 
                 Invoice invoice = panel.InvoiceObj;
                 Assert.Equal("INV-1001|3/15/2024|Acme Supplies|1125", string.Join("|", invoice.InvoiceNo, invoice.Date, invoice.VendorName, invoice.Total));
+                // The profile's currency.
+                Assert.Equal(eCurrency.USD, invoice.currency);
                 Assert.Equal(new[] { "2 Widget 12.5 25", "1 Gadget 1100 1100" },
                     invoice.itemsList.item.Select(i => i.Quantity + " " + i.Description + " " + i.Price + " " + i.Amount));
                 Assert.Equal("Acme Supplies", Find<TextBox>(panel.DisplayPanel, "tbVendorCustomer").Text);

@@ -78,6 +78,10 @@ public class atDataExtractor
         xml.AppendChild(xml.CreateElement(root));
         if (root == "Invoice")
             xml.DocumentElement.SetAttribute("invoiceType", docType == "SaleInvoice" ? "Sale" : "Purchase");
+        // The profile's currency is the document's, unless a field of the layout gives another.
+        string currency = config.AdditionaParameters["currency"] as string;
+        if ((root == "Invoice" || root == "CreditCardStatement") && !string.IsNullOrEmpty(currency))
+            WriteFieldToXml("currencyId", currency, null, null);
     }
 
     /// <summary>
