@@ -395,7 +395,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                                             missingColumns.Replace(",", "\r\n -") +
                                             "\r\n";
                 if (DialogResult.No == MessageBox.Show(
-                                            string.Format(Properties.Resources.DIA_CONFIRM_MISSING_COLUMNS, missedColumns),
+                                            string.Format(Properties.Resources.DIA_CONFIRM_MISSING_COLUMNS, docType, missedColumns),
                                             "Confirmation",
                                             MessageBoxButtons.YesNo,
                                             MessageBoxIcon.Question,
@@ -485,7 +485,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 displayPanel.PanelXml.BringToFront();
                 displayPanel.ShowRightPanel(false);
                 displayPanel.chkbShowProfile.Checked = true;
-                Helper.WriteLogForm(3, string.Format(Properties.Resources.MSG_PROFILE_SAVED_AT, profileNameToSave));
+                Helper.WriteLogForm(3, string.Format(Properties.Resources.MSG_PROFILE_SAVED_AT, profileNameToSave, this.tbDocType.Text));
             }
             else
             {
