@@ -476,12 +476,14 @@ namespace PDFCreactiveDocPlugin_Datatract
             {
                 this.generateRulesFromCustomCodeInDatatractLayoutTree();
                 displayPanel.UpdateLoadedProfileName(profileNameToSave);
+                // The display panel is shown before the profile text goes into it: Mono's
+                // RichTextBox throws when its text is coloured at a height of 0.
+                mainForm.SetHorizonalPanelHeight(363);
+                mainForm.ShowHorizontalPanel();
                 Helper.ReadXmlFileToRichTextBox(profileNameToSave, displayPanel.RtbProfile);
                 btExtractData.Enabled = true;
                 pdf.ReportState = (ACPDFCREACTIVEX.ReportStateConstants)0;
                 displayPanel.chkbShowProfile.Enabled = b;
-                mainForm.SetHorizonalPanelHeight(363);
-                mainForm.ShowHorizontalPanel();
                 displayPanel.PanelXml.BringToFront();
                 displayPanel.ShowRightPanel(false);
                 displayPanel.chkbShowProfile.Checked = true;
