@@ -22,7 +22,7 @@ namespace Tests
     public class LayoutTests : IDisposable
     {
         readonly PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
-        readonly string previousPathOutput, previousPathProfiles, previousLogFile;
+        readonly string previousPathOutput, previousPathProfiles, previousPathPdf, previousLogFile, previousOutputFolder;
         readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         MainForm start;
 
@@ -30,20 +30,24 @@ namespace Tests
         {
             previousPathOutput = settings.PathOutput;
             previousPathProfiles = settings.PathProfiles;
-            previousLogFile = settings.LogFile;
+            previousPathPdf = settings.PathPDF;
+            previousLogFile = settings.CurrentLogFile;
+            previousOutputFolder = settings.CurrentOutputFolder;
             Directory.CreateDirectory(folder);
             settings.PathOutput = folder;
             settings.PathProfiles = folder;
-            settings.LogFile = "DatatractLog.txt";
         }
 
+        /// <summary>The settings the start's panel points into the test's folder are set back.</summary>
         public void Dispose()
         {
             if (start != null)
                 start.Dispose();
             settings.PathOutput = previousPathOutput;
             settings.PathProfiles = previousPathProfiles;
-            settings.LogFile = previousLogFile;
+            settings.PathPDF = previousPathPdf;
+            settings.CurrentLogFile = previousLogFile;
+            settings.CurrentOutputFolder = previousOutputFolder;
             settings.Save();
             Directory.Delete(folder, true);
         }
