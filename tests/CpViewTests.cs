@@ -74,30 +74,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// The Datatract plug-in whose panels are built as acAccountingPlugin.OnSetPanels builds
-        /// them once handleAuthorization has passed; every other hook is the plug-in's own.
-        /// </summary>
-        class DatatractBehindTheLicence : acAccountingPlugin
-        {
-            protected override void OnSetPanels()
-            {
-                m_verticalPanel.Controls.Clear();
-                ControlPanel = new acAccountingControlPanel(this);
-                ControlPanel.Pdf = m_pdf;
-                m_verticalPanel.Controls.Add(ControlPanel);
-                ControlPanel.Dock = DockStyle.Fill;
-                m_pdf.ScaleToWindow = ACPDFCREACTIVEX.acScaleConstants.acScaleToWindowNoScale;
-                m_horizontalPanel.Controls.Clear();
-                DisplayPanel = new acAccountingDisplayPanel(this);
-                DisplayPanel.Pdf = m_pdf;
-                DisplayPanel.Dock = DockStyle.Fill;
-                m_horizontalPanel.Controls.Add(DisplayPanel);
-                DisplayPanel.ControlPanel = ControlPanel;
-                ControlPanel.DisplayPanel = DisplayPanel;
-            }
-        }
-
-        /// <summary>
         /// Runs action; each modal window it opens is handed in turn to the next answer, which
         /// closes it. A window beyond the answers is closed and fails the test.
         /// </summary>

@@ -21,30 +21,6 @@ namespace Tests
     /// </summary>
     public class ExtractionTests
     {
-        /// <summary>
-        /// The plug-in with its panels built as acAccountingPlugin.OnSetPanels builds them once
-        /// handleAuthorization has passed; the licence check refuses here, so this is the test's own call.
-        /// </summary>
-        class LicensedPlugin : acAccountingPlugin
-        {
-            protected override void OnSetPanels()
-            {
-                m_verticalPanel.Controls.Clear();
-                ControlPanel = new acAccountingControlPanel(this);
-                ControlPanel.Pdf = m_pdf;
-                m_verticalPanel.Controls.Add(ControlPanel);
-                ControlPanel.Dock = DockStyle.Fill;
-                m_pdf.ScaleToWindow = ACPDFCREACTIVEX.acScaleConstants.acScaleToWindowNoScale;
-                m_horizontalPanel.Controls.Clear();
-                DisplayPanel = new acAccountingDisplayPanel(this);
-                DisplayPanel.Pdf = m_pdf;
-                DisplayPanel.Dock = DockStyle.Fill;
-                m_horizontalPanel.Controls.Add(DisplayPanel);
-                DisplayPanel.ControlPanel = ControlPanel;
-                ControlPanel.DisplayPanel = DisplayPanel;
-            }
-        }
-
         /// <summary>Text lines of each page: x and y from the top in points, then the text.</summary>
         static string MakePdf(string folder, params object[][][] pages)
         {
@@ -74,11 +50,7 @@ namespace Tests
         /// </summary>
         static acAccountingControlPanel Extract(MainForm mainForm, string folder, string pdfFile, DocumentType docType, string layout)
         {
-            // Mono's settings provider saves the settings left at their default as empty, so after
-            // an earlier run's save these names are empty (reported: the plug-in's settings).
-            PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default.LogFile = "DatatractLog.txt";
-            PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default.PDFTextExtractorLibConfigFile = "PDFTextExtractorLib.xml";
-            LicensedPlugin plugin = new LicensedPlugin();
+            DatatractBehindTheLicence plugin = new DatatractBehindTheLicence();
             mainForm.Show();
             mainForm.ActivatePlugin(plugin);
             Application.DoEvents();

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PDFCreactiveDocPlugin_Datatract;
 using Xunit;
@@ -288,6 +290,36 @@ namespace Tests
             // The credit card conditions are left alone.
             Assert.Equal("", Helper.FindPredefinedAccountNumber("CAD", "CreditCardConditions", "City parking lot", preselect));
             File.Delete(preselect);
+        }
+
+        [Fact]
+        public void DatatractChosenInTheStartShowsTheLicenceRefusalAndBuildsNoPanels()
+        {
+            using (var start = new PDFCreactiveDoc.Net.MainForm())
+            {
+                start.Show();
+                var plugin = new acAccountingPlugin();
+                string shown = null;
+                // The message box of the licence check, read and closed as a user would.
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (box == null || shown != null)
+                        return;
+                    shown = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                    box.Close();
+                };
+                timer.Start();
+                start.ActivatePlugin(plugin);
+                timer.Dispose();
+
+                Assert.Equal("Datatract: " + PDFCreactiveDocPlugin_Datatract.Properties.Resources.MSG_LICENSE_NOT_FOUND, shown);
+                Assert.Null(plugin.ControlPanel);
+                Assert.Null(plugin.DisplayPanel);
+                Assert.Empty(plugin.VerticalPanel.Controls);
+                Assert.Empty(plugin.HorizontalPanel.Controls);
+            }
         }
 
         [Fact]
