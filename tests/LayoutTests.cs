@@ -376,6 +376,31 @@ namespace Tests
         }
 
         [Fact]
+        public void APageChangeDrawsTheFramesOfThatPagesLayout()
+        {
+            MainForm mainForm = start = new MainForm();
+            acAccountingPlugin plugin = new DatatractBehindTheLicence();
+            mainForm.ActivatePlugin(plugin);
+            mainForm.Show();
+            Application.DoEvents();
+            acAccountingControlPanel cp = plugin.ControlPanel;
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            builder.AddPage(PageSize.Letter);
+            builder.AddPage(PageSize.Letter);
+            string pdfFile = Path.Combine(folder, "two pages.pdf"), profile = Path.Combine(folder, "two pages.profile");
+            File.WriteAllBytes(pdfFile, builder.Build());
+            mainForm.OpenDocument(pdfFile);
+            File.WriteAllText(profile, "<rules documentType='BankStatement'><rule/><layout>" +
+                "<page applyTo='1'><field name='PageOneField' l='1300' t='1150' r='4200' b='1600'/></page>" +
+                "<page applyTo='2'><field name='PageTwoField' l='1300' t='1150' r='4200' b='1600'/></page></layout></rules>");
+            cp.LoadProfile(profile);
+
+            cp.Pdf.CurrentPage = 2;
+
+            Assert.Equal(new[] { "PageTwoField" }, ((ACPDFCREACTIVEX.acObject[])cp.Pdf["Pages[2]", "Objects"]).Select(o => o.Name));
+        }
+
+        [Fact]
         public void RemoveDeletesTheNodeAndItsFrame()
         {
             acAccountingControlPanel cp = NewProfile();

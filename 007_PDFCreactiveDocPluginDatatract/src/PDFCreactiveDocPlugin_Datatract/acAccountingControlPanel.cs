@@ -874,18 +874,18 @@ namespace PDFCreactiveDocPlugin_Datatract
                         m_idleAction = onIdleActions.redraw;
                     }
                 }
+            }
 
-                if ((refreshReasons & (int)RefreshEventReasonConstants.acNewPage) != 0)  //new page
+            if ((refreshReasons & (int)RefreshEventReasonConstants.acNewPage) != 0)  //new page
+            {
+                if (datatractLayout != null)
                 {
-                    if (datatractLayout != null)
-                    {
-                        // On a page change the overlays are redrawn for the layout of the page now
-                        // shown, if a layout is loaded.
-                        drawPageLayout(datatractLayout.getPageLayoutForPageNumber(pdf.CurrentPage));
-                    }
-
-
+                    // On a page change the overlays are redrawn for the layout of the page now
+                    // shown, if a layout is loaded.
+                    drawPageLayout(datatractLayout.getPageLayoutForPageNumber(pdf.CurrentPage));
                 }
+
+
             }
 
             if ((refreshReasons & (int)RefreshEventReasonConstants.acToolReset) != 0)
