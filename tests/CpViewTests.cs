@@ -11,6 +11,7 @@ using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 using Xunit;
+using static Tests.ModalWindows;
 
 namespace Tests
 {
@@ -73,49 +74,6 @@ namespace Tests
             return plugin;
         }
 
-        /// <summary>
-        /// Runs action; each modal window it opens is handed in turn to the next answer, which
-        /// closes it. A window beyond the answers is closed and fails the test.
-        /// </summary>
-        static void Answering(Action action, params Action<Form>[] answers)
-        {
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            List<Form> seen = new List<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (dialog == null)
-                    return;
-                seen.Add(dialog);
-                if (queue.Count > 0)
-                    queue.Dequeue()(dialog);
-                else
-                    dialog.Close();
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            Assert.Empty(queue);
-            Assert.Equal(answers.Length, seen.Count);
-        }
-
-        /// <summary>A message box, answered with the button of that text; its caption is noted.</summary>
-        static Action<Form> Answer(string button, List<string> captions)
-        {
-            return dialog =>
-            {
-                captions.Add(dialog.Text);
-                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-            };
-        }
-
         /// <summary>The open file dialog, answered with the file.</summary>
         static Action<Form> OpenFile(string file)
         {
@@ -164,7 +122,7 @@ namespace Tests
             builder.AddPage(PageSize.A4).AddText("Invoice", 12, new PdfPoint(72, 720), builder.AddStandard14Font(Standard14Font.Helvetica));
             File.WriteAllBytes(pdfFile, builder.Build());
 
-            Answering(() => Find<Button>(cp, "btOpenPdf").PerformClick(), OpenFile(pdfFile));
+            Modal(() => Find<Button>(cp, "btOpenPdf").PerformClick(), OpenFile(pdfFile));
 
             Assert.Equal(pdfFile, cp.SourceFile);
             Assert.Equal(1, cp.Pdf.PageCount);
@@ -198,7 +156,7 @@ namespace Tests
             cp.setDirty(true);
 
             List<string> asked = new List<string>();
-            Answering(() => start.Close(), Answer("Cancel", asked));
+            Modal(() => start.Close(), dialog => { asked.Add(dialog.Text); Answer("Cancel")(dialog); });
 
             Assert.Equal(new[] { "Loaded profile" }, asked);
             Assert.False(start.IsDisposed);

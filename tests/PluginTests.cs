@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PDFCreactiveDocPlugin_Datatract;
 using Xunit;
@@ -300,19 +298,12 @@ namespace Tests
                 start.Show();
                 var plugin = new acAccountingPlugin();
                 string shown = null;
-                // The message box of the licence check, read and closed as a user would.
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
+                // The message box of the licence check, read and answered as a user would.
+                ModalWindows.Modal(() => start.ActivatePlugin(plugin), box =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (box == null || shown != null)
-                        return;
-                    shown = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                    box.Close();
-                };
-                timer.Start();
-                start.ActivatePlugin(plugin);
-                timer.Dispose();
+                    shown = box.Text + ": " + ModalWindows.MessageText(box);
+                    ModalWindows.Answer("OK")(box);
+                });
 
                 Assert.Equal("Datatract: " + PDFCreactiveDocPlugin_Datatract.Properties.Resources.MSG_LICENSE_NOT_FOUND, shown);
                 Assert.Null(plugin.ControlPanel);
