@@ -133,6 +133,31 @@ namespace Tests
         }
 
         [Fact]
+        public void ChosenWithAPdfOpenThePluginHasItAndASecondChoiceBuildsWorkingPanels()
+        {
+            start = DatatractBehindTheLicence.Start();
+            string pdfFile = Path.Combine(folder, "invoice.pdf");
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            builder.AddPage(PageSize.A4);
+            File.WriteAllBytes(pdfFile, builder.Build());
+            start.OpenDocument(pdfFile);
+
+            Assert.Equal(pdfFile, DatatractBehindTheLicence.Choose(start).ControlPanel.SourceFile);
+            acAccountingPlugin plugin = DatatractBehindTheLicence.Choose(start);
+
+            acAccountingControlPanel cp = plugin.ControlPanel;
+            Assert.Equal(pdfFile, cp.SourceFile);
+            Assert.True(cp.Visible);
+            Assert.Same(plugin.HorizontalPanel, plugin.DisplayPanel.Parent);
+            // Load ran with the display panel: advanced mode shows the file panel.
+            Assert.True(Find<Panel>(cp, "pnFile").Visible);
+            // New profile goes straight to the new-profile settings.
+            List<string> asked = new List<string>();
+            Modal(() => Find<Button>(cp, "btNewProfile").PerformClick(), form => { asked.Add(form.Name); Click("btCancel")(form); });
+            Assert.Equal(new[] { "FormDocSettings" }, asked);
+        }
+
+        [Fact]
         public void TheFileViewerOpensTheFileItsItemNames()
         {
             acAccountingControlPanel cp = StartWithDatatractPanels().ControlPanel;

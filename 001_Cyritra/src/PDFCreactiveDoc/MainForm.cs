@@ -30,6 +30,7 @@ namespace PDFCreactiveDoc.Net
 		private acPDFCreactiveDocPanel m_horizontalPanel;
 		private List<IacPDFCreactiveDocPlugin> m_plugins = new List<IacPDFCreactiveDocPlugin>();
 		private IacPDFCreactiveDocPlugin m_activePlugin;
+		private string m_fileName;
 
 		public MainForm()
 		{
@@ -198,11 +199,23 @@ namespace PDFCreactiveDoc.Net
 			m_activePlugin = plugin;
 			plugin.PDF = m_pdf;
 			plugin.Reset();
+			// The plug-in fills new panels, put in place once filled: under Mono a control added
+			// to a panel that was shown before loads at once, before the plug-in has joined it.
+			splitContainer.Panel1.Controls.Remove(m_verticalPanel);
+			mainSplitContainer.Panel2.Controls.Remove(m_horizontalPanel);
+			m_verticalPanel = new acPDFCreactiveDocPanel();
+			m_horizontalPanel = new acPDFCreactiveDocPanel();
+			m_verticalPanel.Dock = m_horizontalPanel.Dock = DockStyle.Fill;
 			plugin.SetPanels(m_horizontalPanel, m_verticalPanel);
+			splitContainer.Panel1.Controls.Add(m_verticalPanel);
+			mainSplitContainer.Panel2.Controls.Add(m_horizontalPanel);
 			splitContainer.Panel1Collapsed = (plugin.PanelsNeeded & acPDFCreactiveDocPanelType.Vertical) == 0;
 			mainSplitContainer.Panel2Collapsed = (plugin.PanelsNeeded & acPDFCreactiveDocPanelType.Horizontal) == 0;
 			foreach (ToolStripMenuItem item in menuItemPlugins.DropDownItems)
 				item.Checked = item.Tag == plugin;
+			// A document already open is handed to the plug-in as File > Open hands it.
+			if (m_fileName != null)
+				plugin.NotifyCurrentFileNameChanged(m_fileName);
 		}
 
 		private void menuItemPlugin_Click(object sender, EventArgs e)
@@ -229,6 +242,7 @@ namespace PDFCreactiveDoc.Net
 				MessageBox.Show(this, "The file " + fileName + " could not be opened:\n" + e.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
+			m_fileName = fileName;
 			Text = Path.GetFileName(fileName) + " - PDFCreactiveDoc.Net";
 			if (m_activePlugin != null)
 			{
