@@ -84,6 +84,30 @@ namespace Tests
             };
         }
 
+        /// <summary>A one-page PDF in the test's folder.</summary>
+        string Pdf(string name)
+        {
+            string file = Path.Combine(folder, name);
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            builder.AddPage(PageSize.A4);
+            File.WriteAllBytes(file, builder.Build());
+            return file;
+        }
+
+        /// <summary>
+        /// A profile of the document type: the start element SaveProfile writes, a rule and a
+        /// layout with one field.
+        /// </summary>
+        string Profile(string docType)
+        {
+            string file = Path.Combine(folder, docType + ".profile");
+            File.WriteAllText(file, "<rules assemblyName=\"PDFCreactiveDocPlugin_Datatract\" assemblyVersion=\"1.0.0.0\" assemblyFileVersion=\"1.0.0.0\" " +
+                "documentType=\"" + docType + "\" useOCR=\"False\" useSystemFonts=\"False\" cultureInfo=\"en-US\" currency=\"CAD\">" +
+                "<rule><name>Do_InitializeDocument</name><method>Do_InitializeDocument</method><code>Sub Do_InitializeDocument\n extractor.InitializeDocument(\"" + docType + "\")\nEnd Sub</code></rule>" +
+                "<layout><page applyTo='all'><field name='" + docType + "Field' l='1300' t='1150' r='4200' b='1600'/></page></layout></rules>");
+            return file;
+        }
+
         static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
@@ -136,10 +160,7 @@ namespace Tests
         public void ChosenWithAPdfOpenThePluginHasItAndASecondChoiceBuildsWorkingPanels()
         {
             start = DatatractBehindTheLicence.Start();
-            string pdfFile = Path.Combine(folder, "invoice.pdf");
-            PdfDocumentBuilder builder = new PdfDocumentBuilder();
-            builder.AddPage(PageSize.A4);
-            File.WriteAllBytes(pdfFile, builder.Build());
+            string pdfFile = Pdf("invoice.pdf");
             start.OpenDocument(pdfFile);
 
             Assert.Equal(pdfFile, DatatractBehindTheLicence.Choose(start).ControlPanel.SourceFile);
@@ -155,6 +176,25 @@ namespace Tests
             List<string> asked = new List<string>();
             Modal(() => Find<Button>(cp, "btNewProfile").PerformClick(), form => { asked.Add(form.Name); Click("btCancel")(form); });
             Assert.Equal(new[] { "FormDocSettings" }, asked);
+        }
+
+        [Fact]
+        public void ProfilesOfEachDocumentTypeOpenOneAfterAnotherInAFreshStart()
+        {
+            start = DatatractBehindTheLicence.Start();
+            acAccountingControlPanel cp = DatatractBehindTheLicence.Choose(start).ControlPanel;
+            start.OpenDocument(Pdf("statement.pdf"));
+            // A narrow window: the profile's long lines would wrap.
+            start.Width = 500;
+
+            foreach (string docType in new[] { "AccountingEntries", "BankStatement", "PurchaseInvoice", "CreditCardStatement" })
+            {
+                Modal(() => Find<Button>(cp, "btOpenProfile").PerformClick(), OpenFile(Profile(docType)));
+
+                Assert.Equal(docType, cp.docType.ToString());
+                Assert.Equal(docType + "Field", Find<TreeView>(cp, "treeViewLayout").Nodes[0].Nodes[0].Text);
+                Assert.Contains("documentType=\"" + docType + "\"", cp.DisplayPanel.RtbProfile.Text);
+            }
         }
 
         [Fact]

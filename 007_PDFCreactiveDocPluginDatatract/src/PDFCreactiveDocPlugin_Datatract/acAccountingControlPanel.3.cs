@@ -531,6 +531,10 @@ namespace PDFCreactiveDocPlugin_Datatract
             drawPageLayout(this.datatractLayout.getPageLayoutForPageNumber(pdf.CurrentPage));
             
             displayPanel.UpdateLoadedProfileName(fileName);
+            // The display panel is shown before the profile text goes into it, as SaveProfile does:
+            // Mono's RichTextBox throws when its text is coloured at a height of 0.
+            mainForm.SetHorizonalPanelHeight(363);
+            mainForm.ShowHorizontalPanel();
             Helper.ReadXmlFileToRichTextBox(fileName, displayPanel.RtbProfile);
             btExtractData.Enabled = true;
             setDirty(false);

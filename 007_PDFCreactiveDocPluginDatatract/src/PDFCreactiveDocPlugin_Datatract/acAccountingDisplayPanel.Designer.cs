@@ -278,6 +278,8 @@ namespace PDFCreactiveDocPlugin_Datatract
             this.rtbProfile.Size = new System.Drawing.Size(413, 276);
             this.rtbProfile.TabIndex = 0;
             this.rtbProfile.Text = "";
+            // Mono's RichTextBox throws when wrapped lines are coloured.
+            this.rtbProfile.WordWrap = false;
             this.rtbProfile.TextChanged += new System.EventHandler(this.rtbProfile_TextChanged);
             // 
             // panelLeftHeader
