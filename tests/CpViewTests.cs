@@ -74,16 +74,6 @@ namespace Tests
             return plugin;
         }
 
-        /// <summary>The open file dialog, answered with the file.</summary>
-        static Action<Form> OpenFile(string file)
-        {
-            return dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-            };
-        }
-
         /// <summary>A one-page PDF in the test's folder.</summary>
         string Pdf(string name)
         {

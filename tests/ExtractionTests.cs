@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Cyritra.PDFValidatorLib;
 using PDFCreactiveDoc.Net;
@@ -134,6 +135,53 @@ namespace Tests
                 Assert.Equal("Acme Supplies", Find<TextBox>(panel.DisplayPanel, "tbVendorCustomer").Text);
                 Assert.Equal(2, Find<DataGridView>(panel.DisplayPanel, "dgvInvoiceItems").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.True(Find<Button>(panel, "btCheckStatement").Enabled);
+            });
+        }
+
+        /// <summary>A double-click on a cell, raised through the grid's CellDoubleClick as its mouse handling raises it.</summary>
+        static void DoubleClick(DataGridView grid, int row, string column)
+        {
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        /// <summary>The picker answered with the row of that text, then OK.</summary>
+        static Action<Form> Pick(string text)
+        {
+            return picker =>
+            {
+                Find<ListView>(picker, "lvMain").FindItemWithText(text).Selected = true;
+                ModalWindows.Click("btOK")(picker);
+            };
+        }
+
+        [Fact]
+        public void InvoiceGridItemNoAndTaxCodePickersKeepTheChoiceAndACancelledPickerChangesNothing()
+        {
+            Run((mainForm, folder) =>
+            {
+                acAccountingControlPanel panel = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice, InvoiceLayout("", ""));
+                DataGridView grid = panel.DisplayPanel.InvoiceGridView;
+                string company = Path.Combine(folder, "SampleCompany.sai");
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ExtractionTests).Assembly.Location), "../../../stubs/Adapters/PlainBooks/SampleCompany.sai"), company);
+
+                // No books are open: a double-click on the amount asks nothing; on the item number it
+                // asks for the books, then the picker shows.
+                ModalWindows.Modal(() => DoubleClick(grid, 0, "openingBalance"));
+                Action<Form> openTheSampleCompany = dialog =>
+                {
+                    ModalWindows.Click("btBrowse")(dialog);
+                    Find<TextBox>(dialog, "tbUser").Text = "sysadmin";
+                    Find<TextBox>(dialog, "tbPwd").Text = "secret";
+                    ModalWindows.Click("btOK")(dialog);
+                };
+                ModalWindows.Modal(() => DoubleClick(grid, 0, "itemNumber"), openTheSampleCompany, ModalWindows.OpenFile(company), Pick("P-200"));
+                ModalWindows.Modal(() => DoubleClick(grid, 0, "Tax"), Pick("H"));
+                ModalWindows.Modal(() => DoubleClick(grid, 0, "itemNumber"), ModalWindows.Click("btCancel"));
+                ModalWindows.Modal(() => DoubleClick(grid, 0, "Tax"), ModalWindows.Click("btCancel"));
+
+                Assert.Equal("P-200|H", grid.Rows[0].Cells["itemNumber"].Value + "|" + grid.Rows[0].Cells["Tax"].Value);
+                Invoice.Item item = panel.InvoiceObj.itemsList.item[0];
+                Assert.Equal("P-200|H", item.ItemNumber + "|" + item.TaxCode);
             });
         }
 

@@ -76,6 +76,16 @@ namespace Tests
             return form => form.Controls.Find(button, true).OfType<Button>().Single().PerformClick();
         }
 
+        /// <summary>The open file dialog, answered with the file.</summary>
+        public static Action<Form> OpenFile(string file)
+        {
+            return dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+        }
+
         /// <summary>A message box answered with the button of that text.</summary>
         public static Action<Form> Answer(string text, List<string> messages = null)
         {

@@ -308,7 +308,13 @@ namespace PDFCreactiveDocPlugin_Datatract
                 if (inventoryList is null)
                     return;
                 resultList.InventoryList = inventoryList;
-                resultList.ShowDialog();
+                dresult = resultList.ShowDialog();
+                if (DialogResult.OK != dresult)
+                    return;
+                dgvInvoiceItems.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = resultList.SelectedAccount.id;
+                dgvInvoiceItems.RefreshEdit();
+                controlPanel.InvoiceObj.itemsList.item[e.RowIndex].ItemNumber = resultList.SelectedAccount.id;
+                controlPanel.IsStatementChecked = false;
             }
             else if (colName == "Tax Code")
             {
@@ -323,11 +329,9 @@ namespace PDFCreactiveDocPlugin_Datatract
                 dresult = resultList.ShowDialog();
                 if (DialogResult.OK != dresult)
                     return;
-                // A tax code pick is read from SelectedAccount.name and is stored in ItemNumber,
-                // not in TaxCode.
                 dgvInvoiceItems.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = resultList.SelectedAccount.name;
                 dgvInvoiceItems.RefreshEdit();
-                controlPanel.InvoiceObj.itemsList.item[e.RowIndex].ItemNumber = resultList.SelectedAccount.name;
+                controlPanel.InvoiceObj.itemsList.item[e.RowIndex].TaxCode = resultList.SelectedAccount.name;
                 controlPanel.IsStatementChecked = false;
 
             }

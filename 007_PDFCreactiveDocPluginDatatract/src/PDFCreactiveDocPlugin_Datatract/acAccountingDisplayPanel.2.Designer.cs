@@ -223,13 +223,13 @@ namespace PDFCreactiveDocPlugin_Datatract
             this.Tax2.Width = 95;
             dataGridViewCellStyle9.ForeColor = Color.Black;
             this.TaxAmount.DefaultCellStyle = dataGridViewCellStyle9;
-            this.TaxAmount.HeaderText = "Tax openingBalance";
+            this.TaxAmount.HeaderText = "Tax Amount";
             this.TaxAmount.Name = "TaxAmount";
             this.TaxAmount.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.TaxAmount.Width = 50;
             dataGridViewCellStyle10.ForeColor = Color.Black;
             this.openingBalance.DefaultCellStyle = dataGridViewCellStyle10;
-            this.openingBalance.HeaderText = "openingBalance";
+            this.openingBalance.HeaderText = "Amount";
             this.openingBalance.Name = "openingBalance";
             this.openingBalance.SortMode = DataGridViewColumnSortMode.NotSortable;
             this.openingBalance.Width = 60;
@@ -342,7 +342,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             this.colHdrDetails.Text = "Details";
             this.colHdrDetails.Width = 400;
             // colHdrCreditCardAmount
-            this.colHdrCreditCardAmount.Text = "openingBalance";
+            this.colHdrCreditCardAmount.Text = "Amount";
             this.colHdrCreditCardAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.colHdrCreditCardAmount.Width = 80;
             // colHdrAccNumber
@@ -422,10 +422,10 @@ namespace PDFCreactiveDocPlugin_Datatract
             this.colHdrTax2.Text = "Tax 2";
             this.colHdrTax2.Width = 70;
             // colHdrTaxAmount
-            this.colHdrTaxAmount.Text = "Tax openingBalance";
+            this.colHdrTaxAmount.Text = "Tax Amount";
             this.colHdrTaxAmount.Width = 70;
             // colHdrAmount
-            this.colHdrAmount.Text = "openingBalance";
+            this.colHdrAmount.Text = "Amount";
             this.colHdrAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.colHdrAmount.Width = 70;
             lvGenericItem.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
