@@ -90,6 +90,16 @@ namespace Tests
                 job(mainForm, folder);
         }
 
+        /// <summary>A run in advanced mode (the display panel's view buttons shown), set back afterwards.</summary>
+        static void RunAdvanced(Action<MainForm, string> job)
+        {
+            PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
+            bool previous = settings.AdvancedMode;
+            settings.AdvancedMode = true;
+            try { Run(job); }
+            finally { settings.AdvancedMode = previous; settings.Save(); }
+        }
+
         static string InvoicePdf(string folder)
         {
             return MakePdf(folder, new[] {
@@ -250,6 +260,66 @@ namespace Tests
                 Assert.Contains("Code: Dim x As = 1", log);
                 Assert.False(File.Exists(panel.OutputDataFileName));
                 Assert.False(Find<Button>(panel, "btCheckStatement").Enabled);
+            });
+        }
+
+        [Fact]
+        public void XmlViewAfterTheProfileViewShowsTheResultXml()
+        {
+            RunAdvanced((mainForm, folder) =>
+            {
+                acAccountingDisplayPanel display = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice, InvoiceLayout("", "")).DisplayPanel;
+
+                foreach (RadioButton view in new[] { display.chkbShowResullXml, display.chkbShowProfile, display.chkbShowResullXml })
+                {
+                    view.Focus();
+                    view.PerformClick();
+                    Application.DoEvents();
+                }
+
+                SplitContainer split = Find<SplitContainer>(display, "splitContainer4Result");
+                Assert.Equal("True False", split.Panel1Collapsed + " " + split.Panel2Collapsed);
+                Assert.True(display.RtbResult.Visible);
+                Assert.Contains("INV-1001", display.RtbResult.Text);
+            });
+        }
+
+        [Fact]
+        public void ItemsOfAccountingEntriesFillTheTabularListAndTheEntriesStay()
+        {
+            RunAdvanced((mainForm, folder) =>
+            {
+                string pdf = MakePdf(folder, new[] {
+                    new object[] { 50, 60, "Journal" }, new object[] { 200, 60, "JV-7" },
+                    new object[] { 50, 200, "1" }, new object[] { 80, 200, "03/01/2024" }, new object[] { 150, 200, "Rent" }, new object[] { 270, 200, "5100" }, new object[] { 330, 200, "800.00" }, new object[] { 490, 200, "March" },
+                    new object[] { 50, 220, "1" }, new object[] { 80, 220, "03/01/2024" }, new object[] { 150, 220, "Bank" }, new object[] { 270, 220, "1060" }, new object[] { 420, 220, "800.00" }, new object[] { 490, 220, "March" },
+                });
+                // A comment and a currency column: the tabular list names its groups from the
+                // seventh value of an entry, and an empty amount is left out of the output.
+                string layout = "<layout><page applyTo='all'>" +
+                    Frame("field", 190, 400, 60, 60, "name='sourceOfTransaction' type='string'/>") +
+                    Frame("table", 40, 580, 200, 220, "name='entries' hasRowLineseparators='true'>") +
+                    Frame("field", 40, 70, 200, 220, "name='group' type='string'/>") +
+                    Frame("field", 70, 140, 200, 220, "name='entryDate' type='date'/>") +
+                    Frame("field", 140, 260, 200, 220, "name='name' type='string'/>") +
+                    Frame("field", 260, 320, 200, 220, "name='accNo' type='string'/>") +
+                    Frame("field", 320, 400, 200, 220, "name='debit' type='double'/>") +
+                    Frame("field", 400, 480, 200, 220, "name='credit' type='double'/>") +
+                    Frame("field", 480, 540, 200, 220, "name='comment' type='string'/>") +
+                    Frame("field", 540, 580, 200, 220, "name='currencyId' type='string'/>") +
+                    "</table></page></layout>";
+                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.AccountingEntries, layout);
+                ListView entries = panel.DisplayPanel.ListViewFinalDataAEItems;
+                Assert.Equal(2, entries.Items.Count);
+
+                Find<Button>(panel.DisplayPanel, "btViewInTreeView").PerformClick();
+                TreeNode items = panel.tvResult.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Items");
+                typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel.tvResult, new object[] { new TreeNodeMouseClickEventArgs(items, MouseButtons.Left, 2, 0, 0) });
+
+                Assert.Equal(new[] { "Rent", "Bank" }, Find<ListView>(panel.DisplayPanel, "lvTabularAEItems").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
+                Assert.Equal(2, entries.Items.Count);
+                Assert.True(panel.DisplayPanel.IsDataExtracted());
             });
         }
     }

@@ -560,11 +560,13 @@ namespace PDFCreactiveDocPlugin_Datatract
         public void ShowRightPanel(bool val)
         {
             splitContainer4Result.Panel2Collapsed = !val;
+            if (!val) ShowLeftPanel(true);
         }
 
         public void ShowLeftPanel(bool val)
         {
             splitContainer4Result.Panel1Collapsed = !val;
+            if (!val) ShowRightPanel(true);
         }
 
         #endregion

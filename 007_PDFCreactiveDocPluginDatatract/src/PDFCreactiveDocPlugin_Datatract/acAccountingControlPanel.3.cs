@@ -890,15 +890,15 @@ namespace PDFCreactiveDocPlugin_Datatract
         private void treeViewResult_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             treeViewResult.SelectedNode = e.Node;
-            // Only the Transactions and Items nodes open the tabular view. All four list views are
-            // cleared before they are refilled from the output file.
+            // Only the Transactions and Items nodes open the tabular view. The tabular list views are
+            // cleared before they are refilled from the output file (the accounting entries' one by
+            // FillTabularFielsListViewWithXml).
             if (e.Node.Text == "Transactions" || e.Node.Text == "Items")
             {
                 this.displayPanel.PanelTabularItems.BringToFront();
                 this.displayPanel.ListViewBankStatementItems.Items.Clear();
                 this.displayPanel.ListViewInvoiceItems.Items.Clear();
                 this.displayPanel.ListViewCreditCardItems.Items.Clear();
-                this.displayPanel.ListViewFinalDataAEItems.Items.Clear();         
 
                 this.displayPanel.FillTabularFielsListViewWithXml(this.OutputDataFileName);
                 displayPanel.chkbShowTabular.Enabled = true;
