@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Cyritra.PDFValidatorLib;
 using PDFCreactiveDoc.Net;
 using PDFCreactiveDocPlugin_Datatract;
@@ -12,6 +13,7 @@ using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
 using UglyToad.PdfPig.Writer;
 using Xunit;
+using static Tests.ModalWindows;
 
 namespace Tests
 {
@@ -226,6 +228,49 @@ namespace Tests
                 Assert.Equal(new[] { "01/05 2024 Coffee shop 4.5 0", "01/07 2024 Salary 0 2000", "01/15 2024 Rent 800 0", "01/20 2024 Groceries Store #12 55.2 0" },
                     statement.transactionsList.transactions.Select(t => t.transactionDate + " " + t.description + " " + t.withdrawal + " " + t.deposit));
                 Assert.Equal(4, Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            });
+        }
+
+        /// <summary>A cell typed into as a user does: entered, edited, left.</summary>
+        static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void AConditionTypedInTheBankConditionsEditorIsSavedWithItsDefaultsAndGivesTheLineItsAccount()
+        {
+            Run((mainForm, folder) =>
+            {
+                string pdf = MakePdf(folder, new[] {
+                    new object[] { 50, 200, "01/05" }, new object[] { 100, 200, "Monthly bank fee" }, new object[] { 320, 200, "4.50" },
+                    new object[] { 50, 220, "01/07" }, new object[] { 100, 220, "Salary" }, new object[] { 420, 220, "2,000.00" },
+                });
+                string layout = "<layout><page applyTo='all'>" +
+                    Frame("table", 40, 500, 200, 220, "name='transactions' keyColumnName='TransDate'>") +
+                    Frame("field", 40, 90, 200, 220, "name='TransDate' type='date'/>") +
+                    Frame("field", 90, 300, 200, 220, "name='Description' type='string'/>") +
+                    Frame("field", 300, 400, 200, 220, "name='Withdrawal' type='double'/>") +
+                    Frame("field", 400, 500, 200, 220, "name='Deposit' type='double'/>") +
+                    "</table></page></layout>";
+                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.BankStatement, layout);
+
+                Modal(() => Find<Button>(panel.DisplayPanel, "btModifyBankStmPreselect").PerformClick(), editor =>
+                {
+                    DataGridView presets = Find<DataGridView>(editor, "dgvPresets");
+                    Type(presets, presets.NewRowIndex, "colTitle", "Bank fee");
+                    Type(presets, 0, "colAccount", "5700");
+                    Click("btOK")(editor);
+                });
+
+                XmlDocument saved = new XmlDocument();
+                saved.Load(panel.DisplayPanel.PreselectAccountsFile);
+                Assert.Equal("Bank fee|5700|Contains|USD", string.Join("|", saved.SelectSingleNode("//BankStatementConditions/Items/Item").ChildNodes.Cast<XmlNode>().Select(n => n.InnerText)));
+                Assert.Equal("5700", Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt").Rows[0].Cells["bankItemAccNo"].Value);
+                Assert.Equal("5700", panel.BankStatementObj.transactionsList.transactions[0].accountNumber);
             });
         }
 

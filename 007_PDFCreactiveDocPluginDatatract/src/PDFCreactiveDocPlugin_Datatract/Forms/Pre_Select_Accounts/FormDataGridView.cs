@@ -141,6 +141,7 @@ namespace PDFCreactiveDocPlugin_Datatract.Forms.Pre_Select_Accounts
         private void dgvPresets_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
         {
             // New presets start like the ones the statement grids write.
+            // Mono raises UserAddedRow, not DefaultValuesNeeded, when the new row is entered.
             e.Row.Cells["colMatchOption"].Value = "Contains";
             AddMissingItem(colCurrencyOption, controlPanel.GetCurrency());
             e.Row.Cells["colCurrencyOption"].Value = controlPanel.GetCurrency();
@@ -260,6 +261,7 @@ namespace PDFCreactiveDocPlugin_Datatract.Forms.Pre_Select_Accounts
             this.dgvPresets.TabIndex = 0;
             this.dgvPresets.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvPresets_DataError);
             this.dgvPresets.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvPresets_DefaultValuesNeeded);
+            this.dgvPresets.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvPresets_DefaultValuesNeeded);
             this.dgvPresets.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvPresets_UserDeletingRow);
             // 
             // colTitle
