@@ -124,6 +124,46 @@ namespace Tests
             Assert.Contains("Statement checked", log.RtbLog.Text);
         }
 
+        /// <summary>The colour the screen shows at a point of the control, once its windows are drawn.</summary>
+        static Color OnScreen(Control control, Point point)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            using (Bitmap shot = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(shot))
+                    g.CopyFromScreen(control.PointToScreen(point), Point.Empty, new Size(1, 1));
+                return shot.GetPixel(0, 0);
+            }
+        }
+
+        [Fact]
+        public void TheLogUndockedShowsOnTopAndDockedAgainFillsItsPanelWithItsText()
+        {
+            acAccountingControlPanel cp = StartWithDatatractPanels().ControlPanel;
+            Helper.WriteLogForm(1, "Statement checked", Color.Black, cp.PanelLog);
+            FormLog log = (FormLog)Application.OpenForms["FormLog"];
+            Button dockUnDock = Find<Button>(log, "btDockUnDock");
+
+            dockUnDock.PerformClick();
+
+            Assert.Null(log.Parent);
+            Assert.True(log.Visible);
+            // The log's own window is drawn over the start: its empty lines are white there.
+            Assert.Equal(log.RtbLog.BackColor.ToArgb(), OnScreen(log.RtbLog, new Point(log.RtbLog.Width / 2, log.RtbLog.Height - 10)).ToArgb());
+
+            dockUnDock.PerformClick();
+
+            Assert.Same(cp.PanelLog, log.Parent);
+            Assert.True(log.Visible);
+            Assert.Equal(log.ClientSize, Find<Panel>(log, "panel3").Size);
+            Assert.Contains("Statement checked", log.RtbLog.Text);
+            Assert.Equal(log.RtbLog.BackColor.ToArgb(), OnScreen(log.RtbLog, new Point(log.RtbLog.Width / 2, log.RtbLog.Height - 10)).ToArgb());
+        }
+
         [Fact]
         public void OpenPdfThroughThePanelSetsTheSourceFileAndTheOutputDataFileName()
         {

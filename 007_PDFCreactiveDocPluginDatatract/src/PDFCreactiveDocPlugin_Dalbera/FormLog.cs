@@ -123,10 +123,14 @@ namespace PDFCreactiveDocPlugin_Datatract
             {
                 // TopLevel must be false before the form is added to another control's Controls.
                 TopLevel = false;
+                // Mono hides a form when TopLevel goes false, and lays it out again for its new
+                // border only when asked (PerformLayout below).
+                Show();
                 FormBorderStyle = FormBorderStyle.None;
                 parentControl.Controls.Add(this);
                 this.Dock = DockStyle.Fill;
                 this.BringToFront();
+                PerformLayout();
                 this.btDockUnDock.ResetImage();
                 this.btDockUnDock.Text = "UnDock";
                 chkBoxExpandLog.Visible = true;
@@ -168,6 +172,9 @@ namespace PDFCreactiveDocPlugin_Datatract
             this.btDockUnDock.Text = "Dock";
 
             TopLevel = true;
+            // Mono leaves the window it made for the docked form under a hidden parent: a new
+            // one is made as a top-level window.
+            RecreateHandle();
             this.BringToFront();
 
             chkBoxExpandLog.Visible = false;
