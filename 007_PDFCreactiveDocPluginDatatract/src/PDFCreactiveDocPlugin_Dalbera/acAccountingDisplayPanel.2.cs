@@ -560,13 +560,15 @@ namespace PDFCreactiveDocPlugin_Datatract
         public void ShowRightPanel(bool val)
         {
             splitContainer4Result.Panel2Collapsed = !val;
-            if (!val) ShowLeftPanel(true);
+            if (!val)
+                ShowLeftPanel(true);
         }
 
         public void ShowLeftPanel(bool val)
         {
             splitContainer4Result.Panel1Collapsed = !val;
-            if (!val) ShowRightPanel(true);
+            if (!val)
+                ShowRightPanel(true);
         }
 
         #endregion
