@@ -334,36 +334,40 @@ namespace Tests
         {
             RunAdvanced((mainForm, folder) =>
             {
+                // Each line has a debit or a credit, not both; the seventh column, the comment,
+                // names the group.
                 string pdf = MakePdf(folder, new[] {
                     new object[] { 50, 60, "Journal" }, new object[] { 200, 60, "JV-7" },
                     new object[] { 50, 200, "1" }, new object[] { 80, 200, "03/01/2024" }, new object[] { 150, 200, "Rent" }, new object[] { 270, 200, "5100" }, new object[] { 330, 200, "800.00" }, new object[] { 490, 200, "March" },
                     new object[] { 50, 220, "1" }, new object[] { 80, 220, "03/01/2024" }, new object[] { 150, 220, "Bank" }, new object[] { 270, 220, "1060" }, new object[] { 420, 220, "800.00" }, new object[] { 490, 220, "March" },
+                    new object[] { 50, 240, "2" }, new object[] { 80, 240, "04/01/2024" }, new object[] { 150, 240, "Power" }, new object[] { 270, 240, "5200" }, new object[] { 330, 240, "95.50" }, new object[] { 490, 240, "April" },
+                    new object[] { 50, 260, "2" }, new object[] { 80, 260, "04/01/2024" }, new object[] { 150, 260, "Bank" }, new object[] { 270, 260, "1060" }, new object[] { 420, 260, "95.50" }, new object[] { 490, 260, "April" },
                 });
-                // A comment and a currency column: the tabular list names its groups from the
-                // seventh value of an entry, and an empty amount is left out of the output.
                 string layout = "<layout><page applyTo='all'>" +
                     Frame("field", 190, 400, 60, 60, "name='sourceOfTransaction' type='string'/>") +
-                    Frame("table", 40, 580, 200, 220, "name='entries' hasRowLineseparators='true'>") +
-                    Frame("field", 40, 70, 200, 220, "name='group' type='string'/>") +
-                    Frame("field", 70, 140, 200, 220, "name='entryDate' type='date'/>") +
-                    Frame("field", 140, 260, 200, 220, "name='name' type='string'/>") +
-                    Frame("field", 260, 320, 200, 220, "name='accNo' type='string'/>") +
-                    Frame("field", 320, 400, 200, 220, "name='debit' type='double'/>") +
-                    Frame("field", 400, 480, 200, 220, "name='credit' type='double'/>") +
-                    Frame("field", 480, 540, 200, 220, "name='comment' type='string'/>") +
-                    Frame("field", 540, 580, 200, 220, "name='currencyId' type='string'/>") +
+                    Frame("table", 40, 540, 200, 260, "name='entries' hasRowLineseparators='true'>") +
+                    Frame("field", 40, 70, 200, 260, "name='group' type='string'/>") +
+                    Frame("field", 70, 140, 200, 260, "name='entryDate' type='date'/>") +
+                    Frame("field", 140, 260, 200, 260, "name='name' type='string'/>") +
+                    Frame("field", 260, 320, 200, 260, "name='accNo' type='string'/>") +
+                    Frame("field", 320, 400, 200, 260, "name='debit' type='double'/>") +
+                    Frame("field", 400, 480, 200, 260, "name='credit' type='double'/>") +
+                    Frame("field", 480, 540, 200, 260, "name='comment' type='string'/>") +
                     "</table></page></layout>";
                 acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.AccountingEntries, layout);
                 ListView entries = panel.DisplayPanel.ListViewFinalDataAEItems;
-                Assert.Equal(2, entries.Items.Count);
+                Assert.Equal(4, entries.Items.Count);
 
                 Find<Button>(panel.DisplayPanel, "btViewInTreeView").PerformClick();
                 TreeNode items = panel.tvResult.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Items");
                 typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(panel.tvResult, new object[] { new TreeNodeMouseClickEventArgs(items, MouseButtons.Left, 2, 0, 0) });
 
-                Assert.Equal(new[] { "Rent", "Bank" }, Find<ListView>(panel.DisplayPanel, "lvTabularAEItems").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
-                Assert.Equal(2, entries.Items.Count);
+                ListView tabular = Find<ListView>(panel.DisplayPanel, "lvTabularAEItems");
+                Assert.Equal(new[] { "Rent|800.00||March", "Bank||800.00|March", "Power|95.50||April", "Bank||95.50|April" },
+                    tabular.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems[2].Text, i.SubItems[4].Text, i.SubItems[5].Text, i.Group.Header)));
+                Assert.DoesNotContain("Error filling", ((FormLog)Application.OpenForms["FormLog"]).RtbLog.Text);
+                Assert.Equal(4, entries.Items.Count);
                 Assert.True(panel.DisplayPanel.IsDataExtracted());
             });
         }

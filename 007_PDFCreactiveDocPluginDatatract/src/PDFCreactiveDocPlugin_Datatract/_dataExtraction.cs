@@ -411,10 +411,9 @@ public class atDataExtractor
         foreach (List<string[]> item in items)
         {
             XmlElement element = (XmlElement)list.AppendChild(xml.CreateElement(itemName));
-            // An empty number is left out, as XmlSerializer can't read it.
+            // An empty number is written as 0, which XmlSerializer can read, so a row keeps every column.
             foreach (string[] value in item)
-                if (value[1].Length > 0 || !IsNumeric(value[2]))
-                    element.AppendChild(xml.CreateElement(XmlConvert.EncodeLocalName(value[0]))).InnerText = value[1];
+                element.AppendChild(xml.CreateElement(XmlConvert.EncodeLocalName(value[0]))).InnerText = value[1].Length > 0 || !IsNumeric(value[2]) ? value[1] : "0";
         }
     }
 
