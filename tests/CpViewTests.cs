@@ -144,14 +144,23 @@ namespace Tests
         public void TheLogUndockedShowsOnTopAndDockedAgainFillsItsPanelWithItsText()
         {
             acAccountingControlPanel cp = StartWithDatatractPanels().ControlPanel;
-            Helper.WriteLogForm(1, "Statement checked", Color.Black, cp.PanelLog);
+            Helper.WriteLogForm(1, "Statement checked", Color.Green, cp.PanelLog);
             FormLog log = (FormLog)Application.OpenForms["FormLog"];
             Button dockUnDock = Find<Button>(log, "btDockUnDock");
+            Func<Color> colour = () =>
+            {
+                log.RtbLog.Select(log.RtbLog.Text.IndexOf("Statement checked"), 9);
+                return log.RtbLog.SelectionColor;
+            };
 
             dockUnDock.PerformClick();
 
             Assert.Null(log.Parent);
             Assert.True(log.Visible);
+            Assert.Equal(Color.Green.ToArgb(), colour().ToArgb());
+            // The footer shows the reload button inside it, left of "Clear log".
+            Control reload = Find<Control>(log, "btReloadLogFile");
+            Assert.True(reload.Left >= 0 && reload.Right <= Find<Control>(log, "btClearLog").Left, reload.Bounds + " " + reload.Parent.ClientSize);
             // The log's own window is drawn over the start: its empty lines are white there.
             Assert.Equal(log.RtbLog.BackColor.ToArgb(), OnScreen(log.RtbLog, new Point(log.RtbLog.Width / 2, log.RtbLog.Height - 10)).ToArgb());
 
@@ -161,6 +170,7 @@ namespace Tests
             Assert.True(log.Visible);
             Assert.Equal(log.ClientSize, Find<Panel>(log, "panel3").Size);
             Assert.Contains("Statement checked", log.RtbLog.Text);
+            Assert.Equal(Color.Green.ToArgb(), colour().ToArgb());
             Assert.Equal(log.RtbLog.BackColor.ToArgb(), OnScreen(log.RtbLog, new Point(log.RtbLog.Width / 2, log.RtbLog.Height - 10)).ToArgb());
         }
 

@@ -329,32 +329,39 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// An accounting-entries document of four lines in two groups, each line with a debit or
+        /// a credit, not both; the seventh column, the comment, names the group.
+        /// </summary>
+        static acAccountingControlPanel ExtractAccountingEntries(MainForm mainForm, string folder)
+        {
+            string pdf = MakePdf(folder, new[] {
+                new object[] { 50, 60, "Journal" }, new object[] { 200, 60, "JV-7" },
+                new object[] { 50, 200, "1" }, new object[] { 80, 200, "03/01/2024" }, new object[] { 150, 200, "Rent" }, new object[] { 270, 200, "5100" }, new object[] { 330, 200, "800.00" }, new object[] { 490, 200, "March" },
+                new object[] { 50, 220, "1" }, new object[] { 80, 220, "03/01/2024" }, new object[] { 150, 220, "Bank" }, new object[] { 270, 220, "1060" }, new object[] { 420, 220, "800.00" }, new object[] { 490, 220, "March" },
+                new object[] { 50, 240, "2" }, new object[] { 80, 240, "04/01/2024" }, new object[] { 150, 240, "Power" }, new object[] { 270, 240, "5200" }, new object[] { 330, 240, "95.50" }, new object[] { 490, 240, "April" },
+                new object[] { 50, 260, "2" }, new object[] { 80, 260, "04/01/2024" }, new object[] { 150, 260, "Bank" }, new object[] { 270, 260, "1060" }, new object[] { 420, 260, "95.50" }, new object[] { 490, 260, "April" },
+            });
+            string layout = "<layout><page applyTo='all'>" +
+                Frame("field", 190, 400, 60, 60, "name='sourceOfTransaction' type='string'/>") +
+                Frame("table", 40, 540, 200, 260, "name='entries' hasRowLineseparators='true'>") +
+                Frame("field", 40, 70, 200, 260, "name='group' type='string'/>") +
+                Frame("field", 70, 140, 200, 260, "name='entryDate' type='date'/>") +
+                Frame("field", 140, 260, 200, 260, "name='name' type='string'/>") +
+                Frame("field", 260, 320, 200, 260, "name='accNo' type='string'/>") +
+                Frame("field", 320, 400, 200, 260, "name='debit' type='double'/>") +
+                Frame("field", 400, 480, 200, 260, "name='credit' type='double'/>") +
+                Frame("field", 480, 540, 200, 260, "name='comment' type='string'/>") +
+                "</table></page></layout>";
+            return Extract(mainForm, folder, pdf, DocumentType.AccountingEntries, layout);
+        }
+
         [Fact]
         public void ItemsOfAccountingEntriesFillTheTabularListAndTheEntriesStay()
         {
             RunAdvanced((mainForm, folder) =>
             {
-                // Each line has a debit or a credit, not both; the seventh column, the comment,
-                // names the group.
-                string pdf = MakePdf(folder, new[] {
-                    new object[] { 50, 60, "Journal" }, new object[] { 200, 60, "JV-7" },
-                    new object[] { 50, 200, "1" }, new object[] { 80, 200, "03/01/2024" }, new object[] { 150, 200, "Rent" }, new object[] { 270, 200, "5100" }, new object[] { 330, 200, "800.00" }, new object[] { 490, 200, "March" },
-                    new object[] { 50, 220, "1" }, new object[] { 80, 220, "03/01/2024" }, new object[] { 150, 220, "Bank" }, new object[] { 270, 220, "1060" }, new object[] { 420, 220, "800.00" }, new object[] { 490, 220, "March" },
-                    new object[] { 50, 240, "2" }, new object[] { 80, 240, "04/01/2024" }, new object[] { 150, 240, "Power" }, new object[] { 270, 240, "5200" }, new object[] { 330, 240, "95.50" }, new object[] { 490, 240, "April" },
-                    new object[] { 50, 260, "2" }, new object[] { 80, 260, "04/01/2024" }, new object[] { 150, 260, "Bank" }, new object[] { 270, 260, "1060" }, new object[] { 420, 260, "95.50" }, new object[] { 490, 260, "April" },
-                });
-                string layout = "<layout><page applyTo='all'>" +
-                    Frame("field", 190, 400, 60, 60, "name='sourceOfTransaction' type='string'/>") +
-                    Frame("table", 40, 540, 200, 260, "name='entries' hasRowLineseparators='true'>") +
-                    Frame("field", 40, 70, 200, 260, "name='group' type='string'/>") +
-                    Frame("field", 70, 140, 200, 260, "name='entryDate' type='date'/>") +
-                    Frame("field", 140, 260, 200, 260, "name='name' type='string'/>") +
-                    Frame("field", 260, 320, 200, 260, "name='accNo' type='string'/>") +
-                    Frame("field", 320, 400, 200, 260, "name='debit' type='double'/>") +
-                    Frame("field", 400, 480, 200, 260, "name='credit' type='double'/>") +
-                    Frame("field", 480, 540, 200, 260, "name='comment' type='string'/>") +
-                    "</table></page></layout>";
-                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.AccountingEntries, layout);
+                acAccountingControlPanel panel = ExtractAccountingEntries(mainForm, folder);
                 ListView entries = panel.DisplayPanel.ListViewFinalDataAEItems;
                 Assert.Equal(4, entries.Items.Count);
 
@@ -370,6 +377,53 @@ namespace Tests
                 Assert.Equal(4, entries.Items.Count);
                 Assert.True(panel.DisplayPanel.IsDataExtracted());
             });
+        }
+
+        [Fact]
+        public void AdvancedModeTurnedOnAfterAnExtractionShowsTheViewButtonsInTheirPanelsAndTheyShowTheTree()
+        {
+            PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
+            bool previous = settings.AdvancedMode;
+            settings.AdvancedMode = false;
+            try
+            {
+                Run((mainForm, folder) =>
+                {
+                    acAccountingControlPanel panel = ExtractAccountingEntries(mainForm, folder);
+                    // The window is made large after the plug-in has restored its saved size.
+                    mainForm.Size = new System.Drawing.Size(1280, 1000);
+                    Modal(() => Find<Button>(panel, "btUserPreference").PerformClick(), form =>
+                    {
+                        Find<CheckBox>(form, "chkbAdvancedMode").Checked = true;
+                        Click("btOK")(form);
+                    });
+
+                    acAccountingDisplayPanel display = panel.DisplayPanel;
+                    // The entries' view is shown after the extraction; the XML and Profile views are chosen.
+                    RadioButton[] views = { null, display.chkbShowResullXml, display.chkbShowProfile };
+                    string[] names = { "btViewInTreeView", "btDetail", "btProfileInTreeView" };
+                    for (int i = 0; i < names.Length; i++)
+                    {
+                        views[i]?.Focus();
+                        views[i]?.PerformClick();
+                        Application.DoEvents();
+                        Control button = Find<Control>(display, names[i]);
+                        Assert.True(button.Parent.ClientRectangle.Contains(button.Bounds), names[i] + " " + button.Bounds + " in " + button.Parent.ClientSize);
+                        // The control a user's click at the button's middle reaches, from the main window down.
+                        System.Drawing.Point middle = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+                        Control reached = mainForm;
+                        for (Control child; (child = reached.GetChildAtPoint(reached.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; )
+                            reached = child;
+                        Assert.True(button == reached, names[i] + " is under " + reached.Name);
+
+                        panel.tvResult.Nodes.Clear();
+                        ((Button)reached).PerformClick();
+                        Assert.NotEmpty(panel.tvResult.Nodes);
+                        Assert.Equal(0, panel.PanelTreeViewObject.Parent.Controls.GetChildIndex(panel.PanelTreeViewObject));
+                    }
+                });
+            }
+            finally { settings.AdvancedMode = previous; settings.Save(); }
         }
     }
 }

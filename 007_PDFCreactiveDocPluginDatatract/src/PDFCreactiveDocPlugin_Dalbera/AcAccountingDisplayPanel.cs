@@ -79,6 +79,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         {
             this.plugin = plugin;
             InitializeComponent();
+            Helper.KeepDistancesToTheRight(this);
 
             var a = System.Reflection.Assembly.GetExecutingAssembly();
             // The resource base name must match the assembly's embedded resources name, otherwise

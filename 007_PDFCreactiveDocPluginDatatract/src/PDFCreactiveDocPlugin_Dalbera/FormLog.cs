@@ -34,6 +34,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         public FormLog(Control dockControl)
         {
             InitializeComponent();
+            Helper.KeepDistancesToTheRight(this);
 
             this.parentControl = dockControl;
             Control c = dockControl;
@@ -113,6 +114,8 @@ namespace PDFCreactiveDocPlugin_Datatract
 
         private void BtDockUnDock_Click(object sender, EventArgs e)
         {
+            // Mono makes new windows for the log either way, and its text would lose its colours.
+            string rtf = rtbLog.Rtf;
             // The button text holds the state: "UnDock" means the form is currently docked.
             if (this.btDockUnDock.Text == "UnDock")
             {
@@ -143,6 +146,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 btReloadLogFile.Visible = false;
                 pnFooter.BorderStyle = BorderStyle.None;
             }
+            rtbLog.Rtf = rtf;
         }
 
         public void UndockForm()

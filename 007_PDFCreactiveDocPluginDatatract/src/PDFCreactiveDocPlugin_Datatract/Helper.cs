@@ -1601,5 +1601,29 @@ namespace PDFCreactiveDocPlugin_Datatract
 				pwd = subStrings[2].Substring(4, subStrings[2].Length - 4);
 			}
 		}
+
+		/// <summary>
+		/// Mono takes a control's distance to its parent's right edge from where the control was left: a
+		/// hidden control is not laid out, and one squeezed to no width loses the rest. Each control under
+		/// the root that is anchored right keeps the distance it has now, set again whenever its parent
+		/// lays out.
+		/// </summary>
+		public static void KeepDistancesToTheRight(Control root)
+		{
+			foreach (Control control in root.Controls)
+			{
+				KeepDistancesToTheRight(control);
+				if (control.Dock != DockStyle.None || (control.Anchor & AnchorStyles.Right) == 0)
+					continue;
+				int distance = root.DisplayRectangle.Right - control.Right;
+				root.Layout += (sender, e) =>
+				{
+					if ((control.Anchor & AnchorStyles.Left) == 0)
+						control.Left = root.DisplayRectangle.Right - distance - control.Width;
+					else
+						control.Width = Math.Max(0, root.DisplayRectangle.Right - distance - control.Left);
+				};
+			}
+		}
 	}
 }
