@@ -92,12 +92,15 @@ namespace Tests
                 job(mainForm, folder);
         }
 
-        /// <summary>A run in advanced mode (the display panel's view buttons shown), set back afterwards.</summary>
-        static void RunAdvanced(Action<MainForm, string> job)
+        /// <summary>
+        /// A run with advanced mode on (the display panel's view buttons shown) or off, set back
+        /// afterwards.
+        /// </summary>
+        static void RunWithAdvancedMode(bool advancedMode, Action<MainForm, string> job)
         {
             PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
             bool previous = settings.AdvancedMode;
-            settings.AdvancedMode = true;
+            settings.AdvancedMode = advancedMode;
             try { Run(job); }
             finally { settings.AdvancedMode = previous; settings.Save(); }
         }
@@ -311,7 +314,7 @@ namespace Tests
         [Fact]
         public void XmlViewAfterTheProfileViewShowsTheResultXml()
         {
-            RunAdvanced((mainForm, folder) =>
+            RunWithAdvancedMode(true, (mainForm, folder) =>
             {
                 acAccountingDisplayPanel display = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice, InvoiceLayout("", "")).DisplayPanel;
 
@@ -359,7 +362,7 @@ namespace Tests
         [Fact]
         public void ItemsOfAccountingEntriesFillTheTabularListAndTheEntriesStay()
         {
-            RunAdvanced((mainForm, folder) =>
+            RunWithAdvancedMode(true, (mainForm, folder) =>
             {
                 acAccountingControlPanel panel = ExtractAccountingEntries(mainForm, folder);
                 ListView entries = panel.DisplayPanel.ListViewFinalDataAEItems;
@@ -382,48 +385,41 @@ namespace Tests
         [Fact]
         public void AdvancedModeTurnedOnAfterAnExtractionShowsTheViewButtonsInTheirPanelsAndTheyShowTheTree()
         {
-            PDFCreactiveDocPlugin_Datatract.Properties.Settings settings = PDFCreactiveDocPlugin_Datatract.Properties.Settings.Default;
-            bool previous = settings.AdvancedMode;
-            settings.AdvancedMode = false;
-            try
+            RunWithAdvancedMode(false, (mainForm, folder) =>
             {
-                Run((mainForm, folder) =>
+                acAccountingControlPanel panel = ExtractAccountingEntries(mainForm, folder);
+                // The window is made large after the plug-in has restored its saved size.
+                mainForm.Size = new System.Drawing.Size(1280, 1000);
+                Modal(() => Find<Button>(panel, "btUserPreference").PerformClick(), form =>
                 {
-                    acAccountingControlPanel panel = ExtractAccountingEntries(mainForm, folder);
-                    // The window is made large after the plug-in has restored its saved size.
-                    mainForm.Size = new System.Drawing.Size(1280, 1000);
-                    Modal(() => Find<Button>(panel, "btUserPreference").PerformClick(), form =>
-                    {
-                        Find<CheckBox>(form, "chkbAdvancedMode").Checked = true;
-                        Click("btOK")(form);
-                    });
-
-                    acAccountingDisplayPanel display = panel.DisplayPanel;
-                    // The entries' view is shown after the extraction; the XML and Profile views are chosen.
-                    RadioButton[] views = { null, display.chkbShowResullXml, display.chkbShowProfile };
-                    string[] names = { "btViewInTreeView", "btDetail", "btProfileInTreeView" };
-                    for (int i = 0; i < names.Length; i++)
-                    {
-                        views[i]?.Focus();
-                        views[i]?.PerformClick();
-                        Application.DoEvents();
-                        Control button = Find<Control>(display, names[i]);
-                        Assert.True(button.Parent.ClientRectangle.Contains(button.Bounds), names[i] + " " + button.Bounds + " in " + button.Parent.ClientSize);
-                        // The control a user's click at the button's middle reaches, from the main window down.
-                        System.Drawing.Point middle = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
-                        Control reached = mainForm;
-                        for (Control child; (child = reached.GetChildAtPoint(reached.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; )
-                            reached = child;
-                        Assert.True(button == reached, names[i] + " is under " + reached.Name);
-
-                        panel.tvResult.Nodes.Clear();
-                        ((Button)reached).PerformClick();
-                        Assert.NotEmpty(panel.tvResult.Nodes);
-                        Assert.Equal(0, panel.PanelTreeViewObject.Parent.Controls.GetChildIndex(panel.PanelTreeViewObject));
-                    }
+                    Find<CheckBox>(form, "chkbAdvancedMode").Checked = true;
+                    Click("btOK")(form);
                 });
-            }
-            finally { settings.AdvancedMode = previous; settings.Save(); }
+
+                acAccountingDisplayPanel display = panel.DisplayPanel;
+                // The entries' view is shown after the extraction; the XML and Profile views are chosen.
+                RadioButton[] views = { null, display.chkbShowResullXml, display.chkbShowProfile };
+                string[] names = { "btViewInTreeView", "btDetail", "btProfileInTreeView" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    views[i]?.Focus();
+                    views[i]?.PerformClick();
+                    Application.DoEvents();
+                    Control button = Find<Control>(display, names[i]);
+                    Assert.True(button.Parent.ClientRectangle.Contains(button.Bounds), names[i] + " " + button.Bounds + " in " + button.Parent.ClientSize);
+                    // The control a user's click at the button's middle reaches, from the main window down.
+                    System.Drawing.Point middle = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+                    Control reached = mainForm;
+                    for (Control child; (child = reached.GetChildAtPoint(reached.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; )
+                        reached = child;
+                    Assert.True(button == reached, names[i] + " is under " + reached.Name);
+
+                    panel.tvResult.Nodes.Clear();
+                    ((Button)reached).PerformClick();
+                    Assert.NotEmpty(panel.tvResult.Nodes);
+                    Assert.Equal(0, panel.PanelTreeViewObject.Parent.Controls.GetChildIndex(panel.PanelTreeViewObject));
+                }
+            });
         }
     }
 }
