@@ -42,6 +42,8 @@ namespace Tests
             Directory.CreateDirectory(folder);
             settings.PathOutput = folder;
             settings.PathProfiles = "";
+            // Open PDF's dialog starts here, not where the machine's file dialog was last.
+            settings.PathPDF = folder;
             // Advanced mode shows the file panel with Open PDF.
             settings.AdvancedMode = true;
         }

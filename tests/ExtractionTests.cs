@@ -182,6 +182,8 @@ namespace Tests
                 // No books are open: a double-click on the amount asks nothing; on the item number it
                 // asks for the books, then the picker shows.
                 ModalWindows.Modal(() => DoubleClick(grid, 0, "openingBalance"));
+                // Browse starts here, not where the machine's file dialog was last.
+                panel.PathSage = folder;
                 Action<Form> openTheSampleCompany = dialog =>
                 {
                     ModalWindows.Click("btBrowse")(dialog);
