@@ -130,10 +130,10 @@ namespace Cyritra.acControls
 			Graphics lDestGraphics;
 			lDestGraphics = Graphics.FromImage(aImage);
 			// The gradient spans Width-1 by Height-1 while the fill covers the client area.
-			// Example: a 75x50 button gets a 74x49 gradient rectangle. Both sizes must be at least
-			// 2, because LinearGradientBrush rejects a zero-sized rectangle.
+			// Example: a 75x50 button gets a 74x49 gradient rectangle. Each size is kept at least
+			// 1, because LinearGradientBrush rejects a zero-sized rectangle.
 			LinearGradientBrush lGrBrush = new LinearGradientBrush(
-					new Rectangle(0, 0, Width - 1, Height - 1), aColor1, aColor2,
+					new Rectangle(0, 0, Math.Max(1, Width - 1), Math.Max(1, Height - 1)), aColor1, aColor2,
 					(aGradientDirection == GradientDirection.Vertical) ?
 					  LinearGradientMode.Vertical : LinearGradientMode.Horizontal);
 
