@@ -643,9 +643,12 @@ namespace Cyritra.acControls
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            // Only the rectangle is recomputed here. Buttons and panels are moved only inside
-            // AddCategories.
+            // The rectangle is recomputed here, and the buttons and panels are moved to match
+            // the new size.
+            if (fCategories != null)
+                SetButtonsLocations();
             CreatePanelRectangle();
+            SetPanelsLocations();
         }
 
 
