@@ -28,6 +28,7 @@ namespace Cyritra.acPropDlg
         private int fCurrentIndex = -1;
         protected int fValue;
         private int fLeftButtonsLimit;
+        private bool fTextOverlapApplied;
 
 
         /// <summary>
@@ -156,9 +157,9 @@ namespace Cyritra.acPropDlg
                     aImageButton.Width = 50;
                 }
 
-                // Example with 7 aliases: iAlias 6, 5, 4 and 3 satisfy iAlias+1 > 4 and go in the
-                // lower row; at iAlias 3, 7-3 equals 4, so aLeft resets to the right edge and
-                // aliases 2, 1 and 0 fill the top row from the right.
+                // Example with 7 aliases: iAlias 6, 5 and 4 satisfy iAlias+1 > 4 and go in the
+                // lower row; at iAlias 3, iAlias+1 equals 4, so aLeft resets to the right edge and
+                // aliases 3, 2, 1 and 0 fill the top row from the right.
                 if (fAliases.Length > cMaxButtonsInFirstRow)
                 {
                     if(iAlias+1 > cMaxButtonsInFirstRow-1)
@@ -166,7 +167,7 @@ namespace Cyritra.acPropDlg
                     else
                         currentTop = 0;
 
-                    if (fAliases.Length - iAlias == cMaxButtonsInFirstRow-1)
+                    if (iAlias + 1 == cMaxButtonsInFirstRow-1)
                     {
                         aLeft = this.Width;
                     }
@@ -239,7 +240,7 @@ namespace Cyritra.acPropDlg
                     if (ChangeAttributeValue != null)
                         ChangeAttributeValue(facAttribute);
 
-                    UpdateInternals(fCurrentIndex);
+                    UpdateInternals(fValues[fCurrentIndex]);
                 }
                 else
                 {
@@ -295,7 +296,7 @@ namespace Cyritra.acPropDlg
                         if (ChangeAttributeValue != null)
                             ChangeAttributeValue(facAttribute);
                     }
-                    UpdateInternals(fCurrentIndex);
+                    UpdateInternals(value);
                 }
                 else
                 {
@@ -425,13 +426,14 @@ namespace Cyritra.acPropDlg
         /// </summary>
         private void CheckTextOverlap()
         {
-            if (fLabel.Width > fLeftButtonsLimit)
+            if (fLabel.Width > fLeftButtonsLimit && !fTextOverlapApplied)
             {
                 foreach (Control aButton in fButtons)
                 {
                     aButton.Top += (fLabel.Top + fLabel.Height + cTopMargin);
                 }
                 this.Height += (fLabel.Top + fLabel.Height + cTopMargin);
+                fTextOverlapApplied = fButtons.Count > 0;
             }
         }
 
