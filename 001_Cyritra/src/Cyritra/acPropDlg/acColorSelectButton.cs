@@ -94,9 +94,8 @@ namespace Cyritra.acPropDlg
                 }
                 set
                 {
-                    // The value stored is the opposite of the value assigned, so the getter does
-                    // not return what was set.
-                    fReadOnly = !value;
+                    // The value assigned is stored as is, so the getter returns what was set.
+                    fReadOnly = value;
                 }
             }
 
@@ -120,7 +119,7 @@ namespace Cyritra.acPropDlg
                 EAttributeTypes t = (EAttributeTypes)facAttribute.Type;
                 fInitialValue = ColorTranslator.FromWin32((int) facAttribute.Value);
                 ForeColor = fInitialValue;
-                // Init sets fReadOnly directly, not through ReadOnly, so the inverting setter does
+                // Init sets fReadOnly directly, not through ReadOnly, so the setter does
                 // not apply. It also disables the button when read-only.
                 Enabled = !fReadOnly;
             }
