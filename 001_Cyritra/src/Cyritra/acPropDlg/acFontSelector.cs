@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using ACPDFCREACTIVEX;
 using Cyritra.acControls.Properties;
 
@@ -194,7 +195,7 @@ namespace Cyritra.acPropDlg
 			if (aFont == null) return false;
 
 			aFontString = aFont.Name + ",";
-			aFontString = aFontString + Convert.ToString(aFont.Size) + ",";
+			aFontString = aFontString + Convert.ToString(aFont.Size, CultureInfo.InvariantCulture) + ",";
 
 			lStrBool = (aFont.Bold == true) ? "700" : "400";
 			aFontString = aFontString + lStrBool + ",";
@@ -242,7 +243,7 @@ namespace Cyritra.acPropDlg
 
 			// The string needs at least five fields, since the size and all three flags are read
 			// unconditionally.
-			float lSize = Convert.ToSingle(lValues[1]);
+			float lSize = Convert.ToSingle(lValues[1], CultureInfo.InvariantCulture);
 
 			// Any weight of 700 or more counts as bold. Italic and underline count only when
 			// exactly 1.
