@@ -212,9 +212,15 @@ namespace Cyritra.acPropDlg
 
             // Throws ArgumentOutOfRangeException when the initial value is outside the set Minimum
             // and Maximum.
-            fNumericUpDown.Value = (decimal)fInitialValue;
-            fNumericUpDown.Enabled = !fReadOnly;
-            this.EnableEvents();
+            try
+            {
+                fNumericUpDown.Value = (decimal)fInitialValue;
+            }
+            finally
+            {
+                fNumericUpDown.Enabled = !fReadOnly;
+                this.EnableEvents();
+            }
         }
 
         protected override void Dispose(bool disposing)
