@@ -155,7 +155,8 @@ namespace Cyritra.acPropDlg
         /// </summary>
         void aPropEditor_ChangeAttributeValue(acAttribute aacAttribute)
         {
-            fObject.Refresh();
+            if (fObject != null)
+                fObject.Refresh();
         }
 
         /// <summary>
