@@ -281,11 +281,15 @@ namespace Tests
             {
                 Find<ComboBox>(tab, "comboBoxDocumentProtection").SelectedIndex = 2;
                 Find<TextBox>(tab, "textBoxOwnerPassword").Text = "owner";
-                Find<TextBox>(tab, "textBoxOwnerPasswordConfirm").Text = "other";
-                string message = null;
-                Modal(() => Find<Button>(dialog, "buttonOK").PerformClick(), box => message = box.Text + box.Controls.OfType<Control>().Aggregate("", (text, c) => text + c.Text));
-                Assert.NotNull(message);
-                Assert.True(dialog.Visible);
+                // An empty confirm box refuses the password as a different one does.
+                foreach (string confirm in new[] { "", "other" })
+                {
+                    Find<TextBox>(tab, "textBoxOwnerPasswordConfirm").Text = confirm;
+                    string message = null;
+                    Modal(() => Find<Button>(dialog, "buttonOK").PerformClick(), box => message = box.Text + box.Controls.OfType<Control>().Aggregate("", (text, c) => text + c.Text));
+                    Assert.NotNull(message);
+                    Assert.True(dialog.Visible);
+                }
             });
             Assert.Equal((short)0, ((IacAttribute)plugin.PDF.Document.get_Evaluate("Security")).Value);
             Assert.Equal("", ((IacAttribute)plugin.PDF.Document.get_Evaluate("OwnerPassword")).Value);

@@ -297,10 +297,10 @@ namespace PDFCreactiveDoc.Net
 				if (sOwnerPassword != textBoxOwnerPassword.Text)
 				{
 					bChanged = true;
-					// A mismatch is rejected only when both boxes hold text, so an empty confirm
-					// box lets the new password through. Returning false here leaves the document
+					// A mismatch is rejected whenever the new password holds text, so an empty
+					// confirm box does not let it through. Returning false here leaves the document
 					// untouched, because Encrypt has not run yet.
-					if (textBoxOwnerPassword.Text.Length > 0 && textBoxOwnerPasswordConfirm.Text.Length>0 && textBoxOwnerPassword.Text != textBoxOwnerPasswordConfirm.Text)
+					if (textBoxOwnerPassword.Text.Length > 0 && textBoxOwnerPassword.Text != textBoxOwnerPasswordConfirm.Text)
 					{
 						MessageBox.Show("Please the owner password.");
 						textBoxOwnerPasswordConfirm.Focus();
@@ -312,7 +312,7 @@ namespace PDFCreactiveDoc.Net
 				if (sUserPassword != textBoxUserPassword.Text)
 				{
 					bChanged = true;
-					if (textBoxUserPassword.Text.Length > 0 && textBoxUserPasswordConfirm.Text.Length>0 && textBoxUserPassword.Text != textBoxUserPasswordConfirm.Text)
+					if (textBoxUserPassword.Text.Length > 0 && textBoxUserPassword.Text != textBoxUserPasswordConfirm.Text)
 					{
 						MessageBox.Show("Please the user password.");
 						textBoxUserPasswordConfirm.Focus();
