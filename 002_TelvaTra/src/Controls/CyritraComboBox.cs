@@ -24,8 +24,8 @@ namespace TelvaTra.Controls
         public CyritraComboBox()
         {
             // OwnerDrawFixed is required, or OnDrawItem is never called. DrawMode is hidden by a
-            // new auto-property, so this assignment sets that property rather than the base one.
-            DrawMode = DrawMode.OwnerDrawFixed;
+            // new auto-property, so this assignment goes to the base property directly.
+            base.DrawMode = DrawMode.OwnerDrawFixed;
             FlatStyle = FlatStyle.Flat;
             BackColorWhenDisabled = Color.FromArgb(2, 138, 190);
             BackColorWhenEnabled = Color.FromArgb(2, 138, 190);
@@ -185,8 +185,11 @@ namespace TelvaTra.Controls
             graph.FillRectangle((e.State & DrawItemState.Selected) == DrawItemState.Selected
                 ? new SolidBrush(SelectedColor)
                 : new SolidBrush(BackColor), e.Bounds);
-            // e.Index is used directly as an index into Items, so a call with an index outside
-            // Items will throw.
+            // e.Index is used directly as an index into Items; -1 means no item, so no text.
+            if (e.Index < 0)
+            {
+                return;
+            }
             graph.DrawString(Items[e.Index].ToString(), Font, new SolidBrush(ForeColor), e.Bounds.X, e.Bounds.Y);
         }
 
