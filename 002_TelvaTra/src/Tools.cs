@@ -16,12 +16,10 @@ namespace TelvaTra
             // Throws FormatException when the text is not valid base64, and ArgumentNullException
             // on null.
             var imageBytes = Convert.FromBase64String(base64String);
-            using (var memoryStream = new MemoryStream(imageBytes, 0, imageBytes.Length))
-            {
-                // The stream is disposed on return, although GDI+ expects the stream to stay open
-                // for the image's lifetime; validateImageData is true, so bad bytes fail here.
-                return Image.FromStream(memoryStream, true);
-            }
+            var memoryStream = new MemoryStream(imageBytes, 0, imageBytes.Length);
+            // The stream is left open, as GDI+ expects the stream to stay open for the image's
+            // lifetime; validateImageData is true, so bad bytes fail here.
+            return Image.FromStream(memoryStream, true);
         }
         /// <summary>
         /// Returns a blank bitmap sized to the largest width and largest height among the three
