@@ -77,7 +77,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                         new ListViewItem(new[]
                         {
                             date,
-                            item.dExchRate.ToString("N6", CultureInfo.CurrentCulture)
+                            item != null ? item.dExchRate.ToString("N6", CultureInfo.CurrentCulture) : ""
                         }));
 
                     index++;
