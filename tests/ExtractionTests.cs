@@ -169,6 +169,25 @@ namespace Tests
             };
         }
 
+        /// <summary>
+        /// The answers to the books dialog that a first picker asks for: Browse to a copy of the
+        /// sample company in the folder, its user and password, OK.
+        /// </summary>
+        static Action<Form>[] OpenTheSampleCompany(acAccountingControlPanel panel, string folder)
+        {
+            string company = Path.Combine(folder, "SampleCompany.sai");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ExtractionTests).Assembly.Location), "../../../stubs/Adapters/PlainBooks/SampleCompany.sai"), company);
+            // Browse starts here, not where the machine's file dialog was last.
+            panel.PathSage = folder;
+            return new Action<Form>[] { dialog =>
+            {
+                ModalWindows.Click("btBrowse")(dialog);
+                Find<TextBox>(dialog, "tbUser").Text = "sysadmin";
+                Find<TextBox>(dialog, "tbPwd").Text = "secret";
+                ModalWindows.Click("btOK")(dialog);
+            }, ModalWindows.OpenFile(company) };
+        }
+
         [Fact]
         public void InvoiceGridItemNoAndTaxCodePickersKeepTheChoiceAndACancelledPickerChangesNothing()
         {
@@ -176,22 +195,11 @@ namespace Tests
             {
                 acAccountingControlPanel panel = Extract(mainForm, folder, InvoicePdf(folder), DocumentType.PurchaseInvoice, InvoiceLayout("", ""));
                 DataGridView grid = panel.DisplayPanel.InvoiceGridView;
-                string company = Path.Combine(folder, "SampleCompany.sai");
-                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ExtractionTests).Assembly.Location), "../../../stubs/Adapters/PlainBooks/SampleCompany.sai"), company);
 
                 // No books are open: a double-click on the amount asks nothing; on the item number it
                 // asks for the books, then the picker shows.
                 ModalWindows.Modal(() => DoubleClick(grid, 0, "openingBalance"));
-                // Browse starts here, not where the machine's file dialog was last.
-                panel.PathSage = folder;
-                Action<Form> openTheSampleCompany = dialog =>
-                {
-                    ModalWindows.Click("btBrowse")(dialog);
-                    Find<TextBox>(dialog, "tbUser").Text = "sysadmin";
-                    Find<TextBox>(dialog, "tbPwd").Text = "secret";
-                    ModalWindows.Click("btOK")(dialog);
-                };
-                ModalWindows.Modal(() => DoubleClick(grid, 0, "itemNumber"), openTheSampleCompany, ModalWindows.OpenFile(company), Pick("P-200"));
+                ModalWindows.Modal(() => DoubleClick(grid, 0, "itemNumber"), OpenTheSampleCompany(panel, folder).Concat(new[] { Pick("P-200") }).ToArray());
                 ModalWindows.Modal(() => DoubleClick(grid, 0, "Tax"), Pick("H"));
                 ModalWindows.Modal(() => DoubleClick(grid, 0, "itemNumber"), ModalWindows.Click("btCancel"));
                 ModalWindows.Modal(() => DoubleClick(grid, 0, "Tax"), ModalWindows.Click("btCancel"));
@@ -276,6 +284,32 @@ namespace Tests
                 Assert.Equal("Bank fee|5700|Contains|USD", string.Join("|", saved.SelectSingleNode("//BankStatementConditions/Items/Item").ChildNodes.Cast<XmlNode>().Select(n => n.InnerText)));
                 Assert.Equal("5700", Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt").Rows[0].Cells["bankItemAccNo"].Value);
                 Assert.Equal("5700", panel.BankStatementObj.transactionsList.transactions[0].accountNumber);
+            });
+        }
+
+        [Fact]
+        public void AnAccountPickedForALineGoesToEveryLineWithItsDescription()
+        {
+            Run((mainForm, folder) =>
+            {
+                string pdf = MakePdf(folder, new[] {
+                    new object[] { 50, 200, "01/05" }, new object[] { 100, 200, "Bank fee" }, new object[] { 320, 200, "4.50" },
+                    new object[] { 50, 220, "01/07" }, new object[] { 100, 220, "Salary" }, new object[] { 420, 220, "2,000.00" },
+                    new object[] { 50, 240, "01/09" }, new object[] { 100, 240, "Bank fee" }, new object[] { 320, 240, "1.50" },
+                });
+                string layout = "<layout><page applyTo='all'>" +
+                    Frame("table", 40, 500, 200, 240, "name='transactions' keyColumnName='TransDate'>") +
+                    Frame("field", 40, 90, 200, 240, "name='TransDate' type='date'/>") +
+                    Frame("field", 90, 300, 200, 240, "name='Description' type='string'/>") +
+                    Frame("field", 300, 400, 200, 240, "name='Withdrawal' type='double'/>") +
+                    Frame("field", 400, 500, 200, 240, "name='Deposit' type='double'/>") +
+                    "</table></page></layout>";
+                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.BankStatement, layout);
+
+                DataGridView grid = Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt");
+                Modal(() => DoubleClick(grid, 0, "bankItemAccNo"), OpenTheSampleCompany(panel, folder).Concat(new[] { Pick("1070") }).ToArray());
+
+                Assert.Equal(new[] { "1070", "", "1070" }, panel.BankStatementObj.transactionsList.transactions.Select(t => t.accountNumber ?? ""));
             });
         }
 

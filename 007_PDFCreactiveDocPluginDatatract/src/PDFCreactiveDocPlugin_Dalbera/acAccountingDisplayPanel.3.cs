@@ -111,12 +111,17 @@ namespace PDFCreactiveDocPlugin_Datatract
 
                     dgvBanksStmt.RefreshEdit();
                     // Every row whose description equals this row's gets the same account cell
-                    // value, including this row. Only the grid cells change; the transaction
-                    // objects of the other rows are not updated here.
+                    // value, including this row. The transaction objects of those rows are
+                    // updated to match.
                     foreach (DataGridViewRow dataRow in dgvBanksStmt.Rows)
                     {
                         if (dataRow.Cells["bankItemDescription"].Value.ToString() == dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemDescription"].Value.ToString())
+                        {
                             dataRow.Cells[e.ColumnIndex].Value = dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                            transaction rowTransaction = controlPanel.BankStatementObj.transactionsList.transactions[dataRow.Index];
+                            rowTransaction.accountNumber = f2.SelectedAccount.id;
+                            rowTransaction.currency = f2.SelectedAccount.currencyName;
+                        }
                     }
                     dgvBanksStmt.CellValueChanged += new DataGridViewCellEventHandler(dgvBanksStmt_CellValueChanged);
                     return;
@@ -134,7 +139,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 
                 f4.ExRateList = exchangeRateList;
 
-                Currency foreignCurrency = activeDatabase.queryCurrency("USD");
+                Currency foreignCurrency = activeDatabase.queryCurrency(currencyCode);
                 f4.SetForeignCurrency(foreignCurrency);
 
                 DialogResult rc4 = f4.ShowDialog();

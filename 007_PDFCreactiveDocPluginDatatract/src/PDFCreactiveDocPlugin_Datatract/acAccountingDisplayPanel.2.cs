@@ -95,11 +95,14 @@ namespace PDFCreactiveDocPlugin_Datatract
                     foreach (DataGridViewRow row in this.dgvCreditCard.Rows)
                     {
                         // Every row whose details text matches gets the same account value,
-                        // including the clicked row itself. The preset saved above is also keyed
-                        // by that details text.
+                        // including the clicked row itself, and its item gets the account too. The
+                        // preset saved above is also keyed by that details text.
                         if (row.Cells["creditColDetails"].Value.ToString() == this.dgvCreditCard.Rows[e.RowIndex].Cells["creditColDetails"].Value.ToString())
                         {
                             row.Cells[e.ColumnIndex].Value = this.dgvCreditCard.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                            CreditCardStatement.Item rowItem = this.controlPanel.CreditCardObj.itemsList.items[row.Index];
+                            rowItem.AccountNumber = queryForm.SelectedAccount.id;
+                            rowItem.currency = queryForm.SelectedAccount.currencyName;
                         }
                     }
                     this.dgvCreditCard.CellValueChanged += dgvCreditCard_CellValueChanged;
