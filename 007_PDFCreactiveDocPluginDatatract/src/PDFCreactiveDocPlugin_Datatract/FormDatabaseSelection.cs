@@ -131,15 +131,20 @@ namespace PDFCreactiveDocPlugin_Datatract
             progressBar1.Visible = true;
 
             // Opening runs on a worker thread while the marquee bar shows. DialogResult is OK
-            // whatever the open outcome. Close is marshalled to the UI thread.
+            // whatever the open outcome. DialogResult and Close are marshalled to the UI thread.
+            string dataFile = tbCompany.Tag.ToString();
+            string userName = tbUser.Text;
+            string pwd = tbPwd.Text;
             Thread thread = new Thread(new ThreadStart(() =>
             {
-                OpenAccountingDatabase2(tbCompany.Tag.ToString(), tbUser.Text, tbPwd.Text);
-                this.DialogResult = DialogResult.OK;
+                OpenAccountingDatabase2(dataFile, userName, pwd);
                 if (InvokeRequired)
-                    this.BeginInvoke(new Action(() => this.Close()));
+                    this.BeginInvoke(new Action(() => { this.DialogResult = DialogResult.OK; this.Close(); }));
                 else
+                {
+                    this.DialogResult = DialogResult.OK;
                     this.Close();
+                }
             }));
             thread.Start();
         }
@@ -328,7 +333,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 settings.SageLastUserName = userName;
                 // The password is stored only while RememberSageDatabasePwd is set, and is blanked
                 // otherwise. The settings are saved even when the open failed.
-                settings.SageDatabasePwd = settings.RememberSageDatabasePwd ? tbPwd.Text : "";
+                settings.SageDatabasePwd = settings.RememberSageDatabasePwd ? pwd : "";
                 settings.Save();
 
                 //Clear interface after connection atempt
@@ -366,6 +371,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 
                     if (controlPanel.DatabasesManager.ActiveDatabase.open(controlPanel, odbcConnectionString, Properties.Settings.Default.RememberOdbcPwd))
                     {
+                        DialogResult = DialogResult.OK;
                         Close();
                     }
                 }
