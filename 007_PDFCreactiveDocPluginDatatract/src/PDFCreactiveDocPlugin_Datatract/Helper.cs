@@ -115,7 +115,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 			if (!File.Exists(preselectXmlFile))
 				return;
 
-			string newLine = string.Format("<{0}>{1}</{0}>", stringToMatch, newNodeName, value);
+			string newLine = string.Format("<{1}>{2}</{1}>", stringToMatch, newNodeName, value);
 
 			List<string> lines = File.ReadAllLines(preselectXmlFile).ToList();
 			int n = lines.Count;
@@ -1096,11 +1096,12 @@ namespace PDFCreactiveDocPlugin_Datatract
 
 			if (xSrcNode != null)
 			{
-				XmlDoc.Load(filename);
+				if (xCondNode == null)
+					XmlDoc.Load(filename);
 				XmlElement root = XmlDoc.DocumentElement;
 				XmlNodeList xInvoiceConds = XmlDoc.GetElementsByTagName("InvoiceConditions");
 				XmlNode node = root.OwnerDocument.ImportNode(xSrcNode, true);
-				root.AppendChild(xSrcNode);
+				root.AppendChild(node);
 			}
 			XmlDoc.Save(filename);
 
@@ -1412,6 +1413,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 					nominalAcc = lv.Items[i].SubItems[0].Text;	// next group
 				}
 			}
+			oneGrpList.Add(count);	// save number of elements of the last group
 			return oneGrpList;
 		}
 
