@@ -241,6 +241,7 @@ namespace Tests
                 Assert.Equal(new[] { "01/05 2024 Coffee shop 4.5 0", "01/07 2024 Salary 0 2000", "01/15 2024 Rent 800 0", "01/20 2024 Groceries Store #12 55.2 0" },
                     statement.transactionsList.transactions.Select(t => t.transactionDate + " " + t.description + " " + t.withdrawal + " " + t.deposit));
                 Assert.Equal(4, Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                Assert.DoesNotContain("No Dates are extracted", ((FormLog)Application.OpenForms["FormLog"]).RtbLog.Text);
             });
         }
 

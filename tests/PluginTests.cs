@@ -152,7 +152,7 @@ namespace Tests
             // The preselected accounts are written back into the statement.
             Assert.Equal("5100", bank.transactionsList.transactions[0].accountNumber);
             Assert.Equal("1060", bank.bankAccountId);
-            Assert.True(panel.IsDateColumnEmpty());
+            Assert.False(panel.IsDateColumnEmpty());
             File.Delete(preselect);
         }
 

@@ -130,33 +130,32 @@ namespace PDFCreactiveDocPlugin_Datatract
         #endregion
 
         /// <summary>
-        /// Despite its name, returns true when the extracted document has at least one date, and
-        /// false when every date is empty; the extract handler then warns that no dates were
-        /// extracted. Document types without dates return true.
+        /// Returns true when every date of the extracted document is empty; the extract handler
+        /// then warns that no dates were extracted. Document types without dates return false.
         /// </summary>
         public bool IsDateColumnEmpty()
         {
             switch (controlPanel.docType)
             {
                 case DocumentType.BankStatement:
-                    return HasDate(dgvBanksStmt, "bankItemDate");
+                    return !HasDate(dgvBanksStmt, "bankItemDate");
 
                 case DocumentType.CreditCardStatement:
-                    return HasDate(dgvCreditCard, "creditColTransactionDate");
+                    return !HasDate(dgvCreditCard, "creditColTransactionDate");
 
                 case DocumentType.SaleInvoice:
                 case DocumentType.PurchaseInvoice:
-                    return tbDate.Text != "";
+                    return tbDate.Text == "";
 
                 case DocumentType.AccountingEntries:
                     foreach (ListViewItem lvi in lvFinalDataAEItems.Items)
                     {
                         if (lvi.SubItems[2].Text != "")
-                            return true;
+                            return false;
                     }
-                    return false;
+                    return true;
             }
-            return true;
+            return false;
         }
 
         private bool HasDate(DataGridView dgv, string dateColumnName)

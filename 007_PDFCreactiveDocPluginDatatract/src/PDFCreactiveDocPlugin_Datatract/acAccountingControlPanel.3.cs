@@ -171,7 +171,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     displayPanel.CheckAllRow();
 
                     // Check if data was properly extracted
-                    if (!displayPanel.IsDateColumnEmpty())
+                    if (displayPanel.IsDateColumnEmpty())
                     {
                         Helper.WriteLogForm(1, string.Format("No Dates are extracted. Please verify if the current setting of Language and Region ({0}) are correct.", this.requestedCultureInfo), Color.Red, null, true, null);
                         return;
@@ -674,7 +674,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         private void Export()
         {
             // Check for database connector existance.
-            if (databasesManager == null)
+            if (databasesManager == null || databasesManager.ActiveDatabase == null)
                 return;
 
             // Update de los parámetros del manejador de base de datos activo
