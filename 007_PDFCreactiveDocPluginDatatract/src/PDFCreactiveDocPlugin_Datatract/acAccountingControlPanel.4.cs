@@ -308,7 +308,8 @@ namespace PDFCreactiveDocPlugin_Datatract
                     // the end date's year is used instead, keeping the parsed month and day. For
                     // example, a start of 03/12 parsed as 1111-12-03 with an end of 2024-01-15
                     // becomes 2024-12-03. If the end date failed to parse, yearEnding is still 0
-                    // and the DateTime constructor throws.
+                    // and no year is borrowed: yearStarting is reset to 0.
+                    if (yearStarting == 1111 && yearEnding == 0) yearStarting = 0;
                     if (yearStarting == 1111)
                     {
                         yearStarting = yearEnding;
@@ -411,7 +412,8 @@ namespace PDFCreactiveDocPlugin_Datatract
 
                     // A start year of 1111 means the start date had no year, so the end date's
                     // year is used with the parsed month and day. If the end date did not parse,
-                    // yearEnding is 0 and the DateTime constructor throws.
+                    // yearEnding is 0, no year is borrowed and yearStarting is reset to 0.
+                    if (yearStarting == 1111 && yearEnding == 0) yearStarting = 0;
                     if (yearStarting == 1111)
                     {
                         yearStarting = yearEnding;
@@ -497,7 +499,9 @@ namespace PDFCreactiveDocPlugin_Datatract
                     // A start year of 1111 means the start date had no year, so the end date's
                     // year is borrowed. Unlike the statement branches, the rewritten startingDate
                     // uses the accounting date format from the settings, not the culture's short
-                    // date pattern.
+                    // date pattern. If the end date did not parse, yearEnding is 0, no year is
+                    // borrowed and yearStarting is reset to 0.
+                    if (yearStarting == 1111 && yearEnding == 0) yearStarting = 0;
                     if (yearStarting == 1111)
                     {
                         yearStarting = yearEnding;
