@@ -120,7 +120,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 if (this.exchangeRateList == null) this.exchangeRateList = activeDatabase.queryExchangeRate();
                 if (this.exchangeRateList == null) return;
                 formCurrency.ExRateList = this.exchangeRateList;
-                Currency tempCurrency = activeDatabase.queryCurrency("USD");
+                Currency tempCurrency = activeDatabase.queryCurrency(currencyIso);
                 formCurrency.SetForeignCurrency(tempCurrency);
                 DialogResult resultOfDialog = formCurrency.ShowDialog();
                 if (resultOfDialog == DialogResult.OK && formCurrency.SelectedString != String.Empty)
