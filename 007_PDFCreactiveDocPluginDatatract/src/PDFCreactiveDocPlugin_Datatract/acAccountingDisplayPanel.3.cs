@@ -357,7 +357,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                             xn.LocalName == "Amount" || xn.LocalName == "Price" || xn.LocalName == "Tax1" ||
                             xn.LocalName == "Tax2" || xn.LocalName == "TaxAmount")
                         {
-                            succeed = double.TryParse(xn.InnerText, out number);
+                            succeed = double.TryParse(xn.InnerText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number);
                             if (succeed)
                             {
                                 numberStr = number.ToString("N2", CultureInfo.CurrentCulture);
