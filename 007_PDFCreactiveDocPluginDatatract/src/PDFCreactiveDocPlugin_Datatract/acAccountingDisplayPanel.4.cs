@@ -72,9 +72,8 @@ namespace PDFCreactiveDocPlugin_Datatract
                    var options = new PresetOptions();
                    options.title = tbCardName.Text;
                    options.account = selectedAccount;
-                   // Uses the document currency read before the confirmation, not the account's
-                   // currency.
-                   options.currencyOption = currency;
+                   // Uses the linked account's currency, which the document now carries.
+                   options.currencyOption = foundCurrency;
                    UpdateBankAndCreditCardConditionsFile(options, preselectAccountsFile);
                 }
 
