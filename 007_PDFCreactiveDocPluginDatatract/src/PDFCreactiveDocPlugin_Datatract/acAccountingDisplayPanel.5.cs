@@ -824,6 +824,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     {
                         return;
                     }
+                    controlPanel.BankStatementObj.bankAccountId = acc;
                 }
                 else
                 {
@@ -832,13 +833,13 @@ namespace PDFCreactiveDocPlugin_Datatract
                 controlPanel.ResetImageOnCheckStatementButton();
 
                 // A preset is saved only when the bank name is known. The currency saved is the
-                // one read before any change made by the dialog.
+                // account's, which the document now carries.
                 if (controlPanel.BankStatementObj.bankName != "")
                 {
                     PresetOptions presetObj = new PresetOptions();
                     presetObj.title = controlPanel.BankStatementObj.bankName;
                     presetObj.account = tbBankAccId.Text;
-                    presetObj.currencyOption = currency;
+                    presetObj.currencyOption = accCurr;
                     UpdateBankAndCreditCardConditionsFile(presetObj, preselectAccountsFile);
                 }
                 controlPanel.IsStatementChecked = false;
