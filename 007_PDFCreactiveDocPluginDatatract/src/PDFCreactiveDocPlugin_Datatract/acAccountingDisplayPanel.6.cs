@@ -75,7 +75,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 {
                     title = tbBankName.Text,
                     account = accountText,
-                    currencyOption = curr1
+                    currencyOption = str
                 };
                 UpdateBankAndCreditCardConditionsFile(preset, preselectAccountsFile);//2018-08-01 14049
             }
