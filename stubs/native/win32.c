@@ -1,6 +1,6 @@
 /* Stand-in for the two Win32 functions the code calls and Mono lacks: MulDiv of kernel32.dll
- * (001_Cyritra/src/PDFCreactiveDoc/Net/acConversions.cs) and SendMessage of User32.dll
- * (007_PDFCreactiveDocPluginDatatract/.../Helper.cs). Built as libwin32.so; the calling assembly's
+ * (PDFCreactiveDoc.Net/Net/acConversions.cs) and SendMessage of User32.dll
+ * (PDFCreactiveDocPlugin_Datatract/.../Helper.cs). Built as libwin32.so; the calling assembly's
  * .config maps each DllImport to it with Mono's <dllmap>/<dllentry>. */
 #include <stdint.h>
 
