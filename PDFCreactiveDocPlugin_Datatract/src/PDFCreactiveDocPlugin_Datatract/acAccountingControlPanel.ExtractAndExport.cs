@@ -289,7 +289,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             this.PathProfiles = Path.GetDirectoryName(LoadedProfileFile);
             Helper.AddLogSeparator(true);
 
-            // Patch for demo. Because "number" type is not supported in 12.15. Change the name="number" to name="group" --- 2018-07-20
+            // Patch for demo. Because "number" type is not supported in 12.15. Change the name="number" to name="group"
             Helper.FindAndReplace("name=\"number\"", "name=\"group\"", LoadedProfileFile);
 
             LoadProfile(LoadedProfileFile);

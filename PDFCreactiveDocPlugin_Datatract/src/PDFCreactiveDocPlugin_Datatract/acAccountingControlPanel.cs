@@ -929,8 +929,8 @@ namespace PDFCreactiveDocPlugin_Datatract
 
         private void btNewProfile_Click(object sender, EventArgs e)
         {
-            #region Bug #8712: New Profile does not work if reusing the process of the plugin.
-            //// Work Around for bug #8712: New Profile does not work if reusing the process of the plugin.
+            #region New Profile does not work if reusing the process of the plugin.
+            //// Work around: New Profile does not work if reusing the process of the plugin.
                        
             //// This bug it seems is due to the fact that PDFCreactive ActualPDFPrinter is not released, yet, for the first document.
             //// So for this reason if a document has not been loaded yet, first we will we open a new one.

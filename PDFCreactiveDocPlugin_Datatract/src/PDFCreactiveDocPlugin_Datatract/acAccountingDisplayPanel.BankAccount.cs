@@ -11,7 +11,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 {
     public partial class acAccountingDisplayPanel : UserControl
     {
-        private void tbBankAccId_DoubleClick(object sender, EventArgs e)           // 2018-05-11 1880
+        private void tbBankAccId_DoubleClick(object sender, EventArgs e)
         {
             if (!controlPanel.DatabaseOpened && !AccessAccountingDatabase()) {
                 return; 
@@ -55,7 +55,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 && !string.IsNullOrEmpty(frmResult.SelectedAccount.name)
                 && !string.IsNullOrEmpty(frmResult.SelectedAccount.currencyName)))
                 return;
-            controlPanel.ResetImageOnCheckStatementButton();//2018-02-13 2772
+            controlPanel.ResetImageOnCheckStatementButton();
             string curr1 = controlPanel.GetCurrency();
             string str = database.queryCurrencyCode(frmResult.SelectedAccount.currencyId);
             // A different account currency needs confirmation, and declining returns before the
@@ -77,19 +77,19 @@ namespace PDFCreactiveDocPlugin_Datatract
                     account = accountText,
                     currencyOption = str
                 };
-                UpdateBankAndCreditCardConditionsFile(preset, preselectAccountsFile);//2018-08-01 14049
+                UpdateBankAndCreditCardConditionsFile(preset, preselectAccountsFile);
             }
 
-            BankStatement bankStatementObj = controlPanel.BankStatementObj;//2018-12-12 1880
+            BankStatement bankStatementObj = controlPanel.BankStatementObj;
             bankStatementObj.bankAccountId = (string)frmResult.SelectedAccount.id;
 
             // A new account invalidates any earlier statement check.
-            controlPanel.IsStatementChecked = false;//2019-08-12 7144
+            controlPanel.IsStatementChecked = false;
 
             // The grid is refilled only when the currency differed, so it shows the new currency.
             if (str != curr1)
             {
-                FillBankStatementGridView(controlPanel.BankStatementObj, true);//2019-08-13 7144
+                FillBankStatementGridView(controlPanel.BankStatementObj, true);
             }
         }
     }

@@ -105,7 +105,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 
                     // The handler is detached so that writing the chosen account, and copying it
                     // to matching rows, does not fire dgvBanksStmt_CellValueChanged for each cell.
-                    // It is reattached at 105.
+                    // It is reattached after the loop below.
                     dgvBanksStmt.CellValueChanged -= new DataGridViewCellEventHandler(dgvBanksStmt_CellValueChanged);
                     dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = selectedAccount;
 
