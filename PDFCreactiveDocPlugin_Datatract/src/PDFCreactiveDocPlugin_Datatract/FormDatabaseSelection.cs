@@ -162,26 +162,26 @@ namespace PDFCreactiveDocPlugin_Datatract
 
             // Set when some listed SDK already matches the data version; the package is fetched
             // only when nothing matches.
-            bool needDownloadVersion = false;
+            bool versionFound = false;
             foreach (var item in cbbAccountingSystem.Items)
             {
                 // Each item is a KeyValuePair, whose ToString gives "[Key, Value]", so the data
                 // version may match either the friendly name or the DLL name.
                 if (item.ToString().Contains(datafileVersion))
                 {
-                    needDownloadVersion = true;
+                    versionFound = true;
                     break;
                 }
                 else if (datafileVersion == "23202")
                 {
                     if (item.ToString().Contains("23201"))
                     {
-                        needDownloadVersion = true;
+                        versionFound = true;
                         break;
                     }
                 }
             }
-            if (!needDownloadVersion)
+            if (!versionFound)
             {
                 try
                 {

@@ -43,14 +43,14 @@ namespace PDFCreactiveDocPlugin_Datatract
                 c = c.Parent;
             }
 
-            Control _tempControl;
+            Control controlPanel;
             if (this.parentControl != null)
             {
-                _tempControl = FindControlPanel(this.parentControl, typeof(acAccountingControlPanel));
-                if(_tempControl != null)
+                controlPanel = FindControlPanel(this.parentControl, typeof(acAccountingControlPanel));
+                if(controlPanel != null)
                 {
-                    this.currentWidth = _tempControl.Width;
-                    this.minWidth = _tempControl.Width;
+                    this.currentWidth = controlPanel.Width;
+                    this.minWidth = controlPanel.Width;
                 }
             }
 

@@ -215,14 +215,14 @@ namespace PDFCreactiveDocPlugin_Datatract
 			foreach (XmlNode line in nodeList)
 			{
 				XmlNode conditionNode = line.SelectSingleNode("ItemCondition");
-				XmlNode vendorNode = conditionNode.SelectSingleNode("Vendor");
-				string vendorInFile = vendorNode != null ? vendorNode.InnerText : string.Empty;
-				vendorNode = conditionNode.SelectSingleNode("Customer");
-				string customerInFile = vendorNode != null ? vendorNode.InnerText : string.Empty;
-				vendorNode = conditionNode.SelectSingleNode("ItemCurrency");
-				string currencyInFile = vendorNode != null ? vendorNode.InnerText : string.Empty;
-				vendorNode = conditionNode.SelectSingleNode("ItemPaymentMethod");
-				string paymentMethodInFile = vendorNode != null ? vendorNode.InnerText : string.Empty;
+				XmlNode fieldNode = conditionNode.SelectSingleNode("Vendor");
+				string vendorInFile = fieldNode != null ? fieldNode.InnerText : string.Empty;
+				fieldNode = conditionNode.SelectSingleNode("Customer");
+				string customerInFile = fieldNode != null ? fieldNode.InnerText : string.Empty;
+				fieldNode = conditionNode.SelectSingleNode("ItemCurrency");
+				string currencyInFile = fieldNode != null ? fieldNode.InnerText : string.Empty;
+				fieldNode = conditionNode.SelectSingleNode("ItemPaymentMethod");
+				string paymentMethodInFile = fieldNode != null ? fieldNode.InnerText : string.Empty;
 
 				if (vendorInFile == string.Empty || (vendorInFile == vendor))
 				{
@@ -303,9 +303,9 @@ namespace PDFCreactiveDocPlugin_Datatract
 
 			xmlDoc.Load(xmlFileName);
 
-			XmlNode Indication = xmlDoc.DocumentElement;
+			XmlNode root = xmlDoc.DocumentElement;
 			if (attributeName != "")
-				Indication.Attributes[attributeName].Value = newValue;
+				root.Attributes[attributeName].Value = newValue;
 			xmlDoc.Save(xmlFileName);
 		}
 		
@@ -1066,8 +1066,8 @@ namespace PDFCreactiveDocPlugin_Datatract
 		public static void UpdateInvoiceConditions(TreeView tv, string filename)
 		{
 			XmlDocument XmlDoc = new();
-			XmlNode xCondNode = null;
-			XmlNode xSrcNode = null;
+			XmlNode creditCardConditions = null;
+			XmlNode bankStatementConditions = null;
 			XmlNodeList nl;
 
 			if (System.IO.File.Exists(filename))
@@ -1075,32 +1075,32 @@ namespace PDFCreactiveDocPlugin_Datatract
 				XmlDoc.Load(filename);
 				nl = XmlDoc.GetElementsByTagName("CreditCardConditions");
 				if (nl.Count > 0)
-					xCondNode = nl[0];
+					creditCardConditions = nl[0];
 
 				nl = XmlDoc.GetElementsByTagName("BankStatementConditions");
 				if (nl.Count > 0)
-					xSrcNode = nl[0];
+					bankStatementConditions = nl[0];
 			}
 
 			// The two condition sections are read before this export overwrites the file, then
 			// appended back after the tree content.
 			exportToXml(tv, filename);
-			if (xCondNode != null)
+			if (creditCardConditions != null)
 			{
 				XmlDoc.Load(filename);
 				XmlElement root = XmlDoc.DocumentElement;
 				XmlNodeList xInvoiceConds = XmlDoc.GetElementsByTagName("InvoiceConditions");
-				XmlNode node = root.OwnerDocument.ImportNode(xCondNode, true);
+				XmlNode node = root.OwnerDocument.ImportNode(creditCardConditions, true);
 				root.AppendChild(node);
 			}
 
-			if (xSrcNode != null)
+			if (bankStatementConditions != null)
 			{
-				if (xCondNode == null)
+				if (creditCardConditions == null)
 					XmlDoc.Load(filename);
 				XmlElement root = XmlDoc.DocumentElement;
 				XmlNodeList xInvoiceConds = XmlDoc.GetElementsByTagName("InvoiceConditions");
-				XmlNode node = root.OwnerDocument.ImportNode(xSrcNode, true);
+				XmlNode node = root.OwnerDocument.ImportNode(bankStatementConditions, true);
 				root.AppendChild(node);
 			}
 			XmlDoc.Save(filename);

@@ -313,10 +313,10 @@ namespace PDFCreactiveDocPlugin_Datatract
                     if (yearStarting == 1111)
                     {
                         yearStarting = yearEnding;
-                        var dbtDate = new DateTime(yearEnding, dtStarting.Value.Month, dtStarting.Value.Day);
-                        BankStatementObj.dtStartDate = dbtDate;
+                        var startDate = new DateTime(yearEnding, dtStarting.Value.Month, dtStarting.Value.Day);
+                        BankStatementObj.dtStartDate = startDate;
                         //Default for Datatract is this formatting
-                        BankStatementObj.startingDate = dbtDate.ToString(
+                        BankStatementObj.startingDate = startDate.ToString(
                             new CultureInfo(requestedCultureInfo).DateTimeFormat.ShortDatePattern);
                     }
                 }
@@ -417,9 +417,9 @@ namespace PDFCreactiveDocPlugin_Datatract
                     if (yearStarting == 1111)
                     {
                         yearStarting = yearEnding;
-                        var dbtDate = new DateTime(yearEnding, dtStarting.Value.Month, dtStarting.Value.Day);
-                        CreditCardObj.dtStartDate = dbtDate;
-                        CreditCardObj.startingDate = dbtDate.ToString(
+                        var startDate = new DateTime(yearEnding, dtStarting.Value.Month, dtStarting.Value.Day);
+                        CreditCardObj.dtStartDate = startDate;
+                        CreditCardObj.startingDate = startDate.ToString(
                             new CultureInfo(requestedCultureInfo).DateTimeFormat.ShortDatePattern);
                     }
                 }
@@ -505,9 +505,9 @@ namespace PDFCreactiveDocPlugin_Datatract
                     if (yearStarting == 1111)
                     {
                         yearStarting = yearEnding;
-                        var dbtDate = new DateTime(yearEnding, dtStarting.Value.Month, dtStarting.Value.Day);
-                        AccountingEntryObj.dtStartDate = dbtDate;
-                        AccountingEntryObj.startingDate = dbtDate.ToString(pluginSettings.SageDateFormat);
+                        var startDate = new DateTime(yearEnding, dtStarting.Value.Month, dtStarting.Value.Day);
+                        AccountingEntryObj.dtStartDate = startDate;
+                        AccountingEntryObj.startingDate = startDate.ToString(pluginSettings.SageDateFormat);
                     }
                 }
                 else

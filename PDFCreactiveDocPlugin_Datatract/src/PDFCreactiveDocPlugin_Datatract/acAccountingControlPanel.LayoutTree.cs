@@ -137,15 +137,15 @@ namespace PDFCreactiveDocPlugin_Datatract
                 }
             }
 
-            string error;
+            string newName;
             acObject frame;
             foreach (atDatatractLayoutField field in pageLayout.fields)
             {
-                error = "";
+                newName = "";
                 // The alternate license is switched on only for the CreateObjectEx2 call and
                 // switched back to 0 right after. deleteTreeNode wraps DeleteObject the same way.
                 pdf.UseAlternateLicense(1);
-                frame = pdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, field.name, 0, 0, out error);
+                frame = pdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, field.name, 0, 0, out newName);
                 pdf.UseAlternateLicense(0);
                 frame.set_Attribute("Left", field.l);
                 frame.set_Attribute("Top", field.t);
@@ -158,7 +158,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 frame.set_Attribute("SizingGripsOnEdgeCenters", 1);
                 // Frames are later found by field name (GetObjectByName, DeleteObject,
                 // fieldNamesMap[o.Name]), so the frame's Name has to match field.name.
-                if (error != field.name)
+                if (newName != field.name)
                 {
                     frame.set_Attribute("Name", field.name);
                 }
@@ -169,9 +169,9 @@ namespace PDFCreactiveDocPlugin_Datatract
             {
                 foreach (atDatatractLayoutField field in table.fields)
                 {
-                    error = "";
+                    newName = "";
                     pdf.UseAlternateLicense(1);
-                    frame = pdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, field.name, 0, 0, out error);
+                    frame = pdf.CreateObjectEx2(ObjectTypeConstants.acObjectTypeFrame, field.name, 0, 0, out newName);
                     pdf.UseAlternateLicense(0);
                     frame.set_Attribute("Left", field.l);
                     frame.set_Attribute("Top", field.t);
@@ -191,7 +191,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     }
                     frame.set_Attribute("StrokeWidth", Constants.FRAMESTROKE_WIDTH);
                     frame.set_Attribute("SizingGripsOnEdgeCenters", 1);
-                    if (error != field.name)
+                    if (newName != field.name)
                     {
                         frame.set_Attribute("Name", field.name);
                     }

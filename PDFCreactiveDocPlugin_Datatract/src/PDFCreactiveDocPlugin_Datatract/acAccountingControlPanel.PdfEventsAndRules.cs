@@ -380,7 +380,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         private bool SaveProfile()
         {
             bool additionalTableColumns = false;
-            bool b = false;
+            bool saved = false;
 
             if (datatractLayout == null || !datatractLayout.hasFieldsOrTableColumns())
             {
@@ -469,10 +469,10 @@ namespace PDFCreactiveDocPlugin_Datatract
             // The handler is attached only for the duration of Save and detached right after, so
             // later saves don't write the layout twice.
             rulesMgr.SaveAdditionalElementsEvent += this.rulesMgr_SaveAdditionalElementsEvent;
-            b = rulesMgr.Save(profileNameToSave);
+            saved = rulesMgr.Save(profileNameToSave);
             rulesMgr.SaveAdditionalElementsEvent -= this.rulesMgr_SaveAdditionalElementsEvent;
 
-            if (b)
+            if (saved)
             {
                 this.generateRulesFromCustomCodeInDatatractLayoutTree();
                 displayPanel.UpdateLoadedProfileName(profileNameToSave);
@@ -483,7 +483,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 Helper.ReadXmlFileToRichTextBox(profileNameToSave, displayPanel.RtbProfile);
                 btExtractData.Enabled = true;
                 pdf.ReportState = (ACPDFCREACTIVEX.ReportStateConstants)0;
-                displayPanel.chkbShowProfile.Enabled = b;
+                displayPanel.chkbShowProfile.Enabled = saved;
                 displayPanel.PanelXml.BringToFront();
                 displayPanel.ShowRightPanel(false);
                 displayPanel.chkbShowProfile.Checked = true;
@@ -492,16 +492,16 @@ namespace PDFCreactiveDocPlugin_Datatract
             else
             {
                 btExtractData.Enabled = false;
-                b = false;
+                saved = false;
                 Helper.WriteLogForm(1, string.Format(Properties.Resources.MSG_PROFILE_SAVE_ERROR, profileNameToSave));
             }
 
             // The dirty flag is cleared only after a successful save.
-            if (b)
+            if (saved)
             {
                 setDirty(false);
             }
-            return b;
+            return saved;
         }
 
         /// <summary>

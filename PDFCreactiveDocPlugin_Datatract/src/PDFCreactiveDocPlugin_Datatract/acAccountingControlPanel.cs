@@ -775,12 +775,12 @@ namespace PDFCreactiveDocPlugin_Datatract
                         // ====================================================
                         // let's create a list of unselected fields
                         // ====================================================
-                        List<atDatatractLayoutField> unseletedFields = new List<atDatatractLayoutField>(table.fields.Count - selectedFields.Count);
+                        List<atDatatractLayoutField> unselectedFields = new List<atDatatractLayoutField>(table.fields.Count - selectedFields.Count);
                         foreach (atDatatractLayoutField f in table.fields)
                         {
                             if (!selectedFields.Contains(f))
                             {
-                                unseletedFields.Add(f);
+                                unselectedFields.Add(f);
                             }
                         }
 
@@ -788,7 +788,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                         // check which column were resized...
                         // ====================================================
                         
-                        int oldAutoRefershValue = pdf.AutoRefresh;
+                        int oldAutoRefreshValue = pdf.AutoRefresh;
                         pdf.AutoRefresh  = 0;
 
                         if ((moveTable) && (!scaleTable))
@@ -797,7 +797,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                             // START MOVING TABLE
                             // ===================
 
-                            foreach (atDatatractLayoutField unseletedField in unseletedFields)
+                            foreach (atDatatractLayoutField unselectedField in unselectedFields)
                             {
                                 try
                                 {
@@ -806,10 +806,10 @@ namespace PDFCreactiveDocPlugin_Datatract
                                         // field and the page object in one step, so both hold the
                                         // same values. Objects that cannot be found by name are
                                         // skipped.
-                                        ACPDFCREACTIVEX.acObject obj  = pdf.GetObjectByName(unseletedField.name);
+                                        ACPDFCREACTIVEX.acObject obj  = pdf.GetObjectByName(unselectedField.name);
 
-                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Top", (int)(unseletedField.t = newTop));
-                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Bottom", (int)(unseletedField.b = newBottom));
+                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Top", (int)(unselectedField.t = newTop));
+                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Bottom", (int)(unselectedField.b = newBottom));
                                 }
                                 catch
                                 {
@@ -862,7 +862,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                             }
                         }
 
-                        pdf.AutoRefresh  = oldAutoRefershValue;
+                        pdf.AutoRefresh  = oldAutoRefreshValue;
 
                         #endregion
                     }

@@ -40,11 +40,11 @@ namespace PDFCreactiveDocPlugin_Datatract
             frmResult.AccList = accountList;
             Currency curr = database.queryCurrency(controlPanel.GetCurrency());
             List<Currency> currs = database.queryCurrencies();
-            bool showSkippedReport = true;
+            bool showAllCurrencies = true;
             // The currency filter is applied only to the non-Sage US chooser.
             if (!controlPanel.TestSageUS)
             {
-                frmResult.SetCurrencyFilter(curr, currs, showSkippedReport);
+                frmResult.SetCurrencyFilter(curr, currs, showAllCurrencies);
             }
             if (frmResult.ShowDialog() != DialogResult.OK)
                 return;

@@ -32,12 +32,12 @@ namespace PDFCreactiveDocPlugin_Datatract
             IatDatabaseCurrencyId currencyId = IatDatabaseCurrencyId.Unknown;
             string currencyCode = activeDatabase.queryCurrencyCodeFromAccNum(dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemAccNo"].Value.ToString(), ref currencyId);
 
-            dynamic f2;
+            dynamic queryForm;
 
             if (controlPanel.TestSageUS)
-                f2 = new atSageUsQueryResultForm(e.RowIndex, controlPanel, preselectAccountsFile, companyName);
+                queryForm = new atSageUsQueryResultForm(e.RowIndex, controlPanel, preselectAccountsFile, companyName);
             else
-                f2 = new FormQueryResultList2(e.RowIndex, controlPanel, preselectAccountsFile, companyName);
+                queryForm = new FormQueryResultList2(e.RowIndex, controlPanel, preselectAccountsFile, companyName);
 
             string selectedAccount;
 
@@ -47,10 +47,10 @@ namespace PDFCreactiveDocPlugin_Datatract
                 if (dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                 {
                     selectedAccount = dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                    f2.ExistingAccountNo = Helper.ExtractAccountId(selectedAccount);
+                    queryForm.ExistingAccountNo = Helper.ExtractAccountId(selectedAccount);
                 }
 
-                f2.SetQueryType(QueryType.accountList);
+                queryForm.SetQueryType(QueryType.accountList);
                 // The account list is queried once and then cached in the field for later
                 // double-clicks. A null result cancels the edit.
                 if (accountList == null)
@@ -59,47 +59,47 @@ namespace PDFCreactiveDocPlugin_Datatract
                 if (accountList == null)
                     return;
 
-                f2.AccList = accountList;
+                queryForm.AccList = accountList;
 
                 if (!controlPanel.TestSageUS)
                 {
                     Currency activeCurrency = activeDatabase.queryCurrency(controlPanel.GetCurrency());
                     List<Currency> currencyList = activeDatabase.queryCurrencies();
-                    bool insertNewAccount = false;
-                    f2.SetCurrencyFilter(activeCurrency, currencyList, insertNewAccount);
+                    bool showAllCurrencies = false;
+                    queryForm.SetCurrencyFilter(activeCurrency, currencyList, showAllCurrencies);
                 }
 
-                if (f2.ShowDialog() != DialogResult.OK)
+                if (queryForm.ShowDialog() != DialogResult.OK)
                     return;
 
                 // An empty id, name or currency name leaves the row unchanged even though the
                 // dialog returned OK.
-                if (f2.SelectedAccount != null &&
-                    !string.IsNullOrEmpty(f2.SelectedAccount.id) &&
-                    !string.IsNullOrEmpty(f2.SelectedAccount.name) &&
-                    !string.IsNullOrEmpty(f2.SelectedAccount.currencyName))
+                if (queryForm.SelectedAccount != null &&
+                    !string.IsNullOrEmpty(queryForm.SelectedAccount.id) &&
+                    !string.IsNullOrEmpty(queryForm.SelectedAccount.name) &&
+                    !string.IsNullOrEmpty(queryForm.SelectedAccount.currencyName))
                 {
                     controlPanel.ResetImageOnCheckStatementButton();
 
-                    selectedAccount = f2.SelectedAccount.id + ", " + f2.SelectedAccount.name;
+                    selectedAccount = queryForm.SelectedAccount.id + ", " + queryForm.SelectedAccount.name;
 
-                    PresetOptions po = new PresetOptions();
-                    po.title = dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemDescription"].Value.ToString();
-                    po.account = selectedAccount;
-                    po.currencyOption = controlPanel.GetCurrency();
+                    PresetOptions preset = new PresetOptions();
+                    preset.title = dgvBanksStmt.Rows[e.RowIndex].Cells["bankItemDescription"].Value.ToString();
+                    preset.account = selectedAccount;
+                    preset.currencyOption = controlPanel.GetCurrency();
 
                     // The description becomes a preset title, so later statements with the same
                     // description can be preselected with this account.
-                    UpdateBankAndCreditCardConditionsFile(po, preselectAccountsFile);
+                    UpdateBankAndCreditCardConditionsFile(preset, preselectAccountsFile);
 
                     // The grid row index is used directly as the index into transactions, so grid
                     // rows and transactions must stay in the same order with no sorting or
                     // filtering.
                     transaction t = controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex];
-                    t.accountNumber = f2.SelectedAccount.id;
+                    t.accountNumber = queryForm.SelectedAccount.id;
 
                     transaction t2 = controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex];
-                    t2.currency = f2.SelectedAccount.currencyName;
+                    t2.currency = queryForm.SelectedAccount.currencyName;
 
                     controlPanel.IsStatementChecked = false;
 
@@ -119,8 +119,8 @@ namespace PDFCreactiveDocPlugin_Datatract
                         {
                             dataRow.Cells[e.ColumnIndex].Value = dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                             transaction rowTransaction = controlPanel.BankStatementObj.transactionsList.transactions[dataRow.Index];
-                            rowTransaction.accountNumber = f2.SelectedAccount.id;
-                            rowTransaction.currency = f2.SelectedAccount.currencyName;
+                            rowTransaction.accountNumber = queryForm.SelectedAccount.id;
+                            rowTransaction.currency = queryForm.SelectedAccount.currencyName;
                         }
                     }
                     dgvBanksStmt.CellValueChanged += new DataGridViewCellEventHandler(dgvBanksStmt_CellValueChanged);
@@ -129,7 +129,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             }
             else if (e.ColumnIndex == 8 && !string.IsNullOrEmpty(currencyCode) && currencyCode != statementCurrency.sCurrCode)
             {
-                FormExchangeRate f4 = new FormExchangeRate(e.RowIndex, controlPanel, dgvBanksStmt.Rows[e.RowIndex], companyName, "");
+                FormExchangeRate exchangeRateForm = new FormExchangeRate(e.RowIndex, controlPanel, dgvBanksStmt.Rows[e.RowIndex], companyName, "");
 
                 if (exchangeRateList == null)
                     exchangeRateList = activeDatabase.queryExchangeRate();
@@ -137,18 +137,18 @@ namespace PDFCreactiveDocPlugin_Datatract
                 if (exchangeRateList == null)
                     return;
 
-                f4.ExRateList = exchangeRateList;
+                exchangeRateForm.ExRateList = exchangeRateList;
 
                 Currency foreignCurrency = activeDatabase.queryCurrency(currencyCode);
-                f4.SetForeignCurrency(foreignCurrency);
+                exchangeRateForm.SetForeignCurrency(foreignCurrency);
 
-                DialogResult rc4 = f4.ShowDialog();
-                if ((rc4 == DialogResult.OK) && f4.SelectedString != string.Empty)
+                DialogResult result = exchangeRateForm.ShowDialog();
+                if ((result == DialogResult.OK) && exchangeRateForm.SelectedString != string.Empty)
                 {
                     // double.Parse uses the current culture and throws if the dialog returns text
                     // that is not a number.
-                    controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex].exchangeRate = double.Parse(f4.SelectedString);
-                    dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = f4.SelectedString;
+                    controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex].exchangeRate = double.Parse(exchangeRateForm.SelectedString);
+                    dgvBanksStmt.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = exchangeRateForm.SelectedString;
                     dgvBanksStmt.RefreshEdit();
                     controlPanel.IsStatementChecked = false;
                 }

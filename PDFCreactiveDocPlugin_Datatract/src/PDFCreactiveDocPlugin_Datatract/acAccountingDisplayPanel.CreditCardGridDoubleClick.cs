@@ -55,8 +55,8 @@ namespace PDFCreactiveDocPlugin_Datatract
                 {
                     Currency currency = activeDatabase.queryCurrency(this.controlPanel.GetCurrency());
                     List<Currency> listOfCurrencies = activeDatabase.queryCurrencies();
-                    bool hideCurrencyFilter = false;
-                    queryForm.SetCurrencyFilter(currency, listOfCurrencies, hideCurrencyFilter);
+                    bool showAllCurrencies = false;
+                    queryForm.SetCurrencyFilter(currency, listOfCurrencies, showAllCurrencies);
                 }
                 if (queryForm.ShowDialog() != DialogResult.OK) return;
                 // The choice is saved only when id, name and currency name are all present.

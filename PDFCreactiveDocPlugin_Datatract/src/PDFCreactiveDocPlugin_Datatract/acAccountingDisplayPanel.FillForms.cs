@@ -271,11 +271,11 @@ namespace PDFCreactiveDocPlugin_Datatract
                 if (accountList is null)
                     return;
                 resultList.AccList = accountList;
-                var accountCurrExRate = dbase.queryCurrency(controlPanel.GetCurrency());
-                var currencyExRateList = dbase.queryCurrencies();
+                var docCurrency = dbase.queryCurrency(controlPanel.GetCurrency());
+                var currencies = dbase.queryCurrencies();
                 if (!controlPanel.TestSageUS)
                 {
-                    resultList.SetCurrencyFilter(accountCurrExRate, currencyExRateList, false);
+                    resultList.SetCurrencyFilter(docCurrency, currencies, false);
                 }
                 DialogResult result = resultList.ShowDialog();
                 if (result == DialogResult.OK && resultList.SelectedAccount != null)
@@ -446,7 +446,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         }
         #endregion
 
-        public void FillCreditCardStatementForm(CreditCardStatement obj, bool reservedCheckedStatus = false)
+        public void FillCreditCardStatementForm(CreditCardStatement obj, bool preservedCheckedStatus = false)
         {
             if (obj is null)
                 return;
@@ -465,7 +465,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             }
             tbStartBalance.Text = obj.StartBalance.HasValue ? obj.StartBalance.Value.ToString("N2", CultureInfo.CurrentCulture) : "";
             tbEndBalance.Text = obj.EndBalance.HasValue ? obj.EndBalance.Value.ToString("N2", CultureInfo.CurrentCulture) : "";
-            FillCreditCardGridView(obj, reservedCheckedStatus);
+            FillCreditCardGridView(obj, preservedCheckedStatus);
         }
 
         public void FillAccountingEntriesForm(AccountingEntries obj)
@@ -727,24 +727,24 @@ namespace PDFCreactiveDocPlugin_Datatract
                 // The dummy radio button is selected first so that neither "all" nor "none" stays
                 // selected when only some rows are checked.
                 rbBanksCheckDummy.Checked = true;
-                bool flg = true;
-                bool falgNone = true;
+                bool allChecked = true;
+                bool noneChecked = true;
                 foreach (DataGridViewRow dataGridViewRow in dgvBanksStmt.Rows)
                 {
                     if (dataGridViewRow.Cells[0] is DataGridViewCheckBoxCell cell_checked && cell_checked != null)
                     {
-                        // flg stays true only when every checkbox is true, and falgNone only when
+                        // allChecked stays true only when every checkbox is true, and noneChecked only when
                         // every checkbox is false; a null value counts against both, so both stay
                         // false if any row has not been set.
-                        flg &= cell_checked.Value != null && (bool)(cell_checked.Value);
-                        falgNone &= cell_checked.Value != null && !(bool)(cell_checked.Value);
+                        allChecked &= cell_checked.Value != null && (bool)(cell_checked.Value);
+                        noneChecked &= cell_checked.Value != null && !(bool)(cell_checked.Value);
                     }
                 }
-                if (flg)
+                if (allChecked)
                 {
                     rbBankCheckAll.Checked = true;
                 }
-                else if (falgNone)
+                else if (noneChecked)
                 {
                     rbBankCheckNone.Checked = true;
                 }

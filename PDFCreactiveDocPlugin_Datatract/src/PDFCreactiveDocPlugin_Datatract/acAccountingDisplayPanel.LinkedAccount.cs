@@ -36,10 +36,10 @@ namespace PDFCreactiveDocPlugin_Datatract
             // fill Currency filter
             Currency filteredCurr = iatDB.queryCurrency(controlPanel.GetCurrency());
             List<Currency> allCurrList = iatDB.queryCurrencies();
-            bool lineFilterDisabled = true;
+            bool showAllCurrencies = true;
             // The Sage US form gets no currency filter.
             if (!controlPanel.TestSageUS)
-                queryForm.SetCurrencyFilter(filteredCurr, allCurrList, lineFilterDisabled);
+                queryForm.SetCurrencyFilter(filteredCurr, allCurrList, showAllCurrencies);
 
             if (queryForm.ShowDialog() != DialogResult.OK)
                 return;

@@ -210,12 +210,12 @@ namespace PDFCreactiveDocPlugin_Datatract
                 formQueryList.AccList = accountList;
                 Currency controlPanelCurrency = database.queryCurrency(controlPanel.GetCurrency());
                 List<Currency> tmpCurrs = database.queryCurrencies();
-                bool allowUnlinkAccCurrency = false;
+                bool showAllCurrencies = false;
                 // When TestSageUS is set, the picker gets no currency filter, so accounts in any
                 // currency can be chosen.
                 if (!controlPanel.TestSageUS)
                 {
-                    formQueryList.SetCurrencyFilter(controlPanelCurrency, tmpCurrs, allowUnlinkAccCurrency);
+                    formQueryList.SetCurrencyFilter(controlPanelCurrency, tmpCurrs, showAllCurrencies);
                 }
                 if (DialogResult.OK != formQueryList.ShowDialog())
                 {

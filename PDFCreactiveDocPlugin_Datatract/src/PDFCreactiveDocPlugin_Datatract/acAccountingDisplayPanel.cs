@@ -81,10 +81,10 @@ namespace PDFCreactiveDocPlugin_Datatract
             InitializeComponent();
             Helper.KeepDistancesToTheRight(this);
 
-            var a = System.Reflection.Assembly.GetExecutingAssembly();
+            var assembly = System.Reflection.Assembly.GetExecutingAssembly();
             // The resource base name must match the assembly's embedded resources name, otherwise
             // resource lookups fail at run time.
-            resourceMgr = new ResourceManager("PDFCreactiveDocPlugin_Datatract.Properties.Resources", a);
+            resourceMgr = new ResourceManager("PDFCreactiveDocPlugin_Datatract.Properties.Resources", assembly);
         }
 
         #region Events handlers

@@ -222,13 +222,13 @@ namespace PDFCreactiveDocPlugin_Datatract
             // Same order as discovery, so an index matches DatabaseApplicationsFriendlyNames.
             get
             {
-                List<string> dbImplecentations = new List<string>(m_databases.Count);
+                List<string> implementations = new List<string>(m_databases.Count);
                 for (int i = 0; i < m_databases.Count; i++)
                 {
-                    dbImplecentations.Add(m_databases[i].implementationName);
+                    implementations.Add(m_databases[i].implementationName);
                 }
 
-                return dbImplecentations.AsReadOnly();
+                return implementations.AsReadOnly();
             }
         }
 
@@ -236,13 +236,13 @@ namespace PDFCreactiveDocPlugin_Datatract
         {
             get
             {
-                List<string> dbImplecentations = new List<string>(m_databases.Count);
+                List<string> friendlyNames = new List<string>(m_databases.Count);
                 for (int i = 0; i < m_databases.Count; i++)
                 {
-                    dbImplecentations.Add(m_databases[i].databaseApplicationFriendlyName);
+                    friendlyNames.Add(m_databases[i].databaseApplicationFriendlyName);
                 }
 
-                return dbImplecentations.AsReadOnly();
+                return friendlyNames.AsReadOnly();
             }
         }
 
