@@ -206,7 +206,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 			// The current page number is kept for the dialog's lifetime and is not changed here.
 			currPageNum = currentPageNum;
 			controlPanel = ctrlPanel;
-			if ((int)documentType >= (int)DocumentType.BankStatement && (int)documentType <= 5)
+			if ((int)documentType >= (int)DocumentType.BankStatement && (int)documentType <= (int)DocumentType.Other)
 			{
                 docType = documentType;
             }

@@ -207,7 +207,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         {
             // Scales the expanded width of 440 by the form's scale dimension. At 96 this gives
             // 440; at 144 it gives 440 * 144 / 96 = 660.
-            int newWidth = (int)(440f * this.AutoScaleDimensions.Width / 96);
+            int newWidth = (int)(Constants.EXPANDED_LOG_WIDTH * this.AutoScaleDimensions.Width / 96);
 
             if (mainForm == null)
             {

@@ -352,7 +352,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 			int prev_end_node = -1;
 			while (pos < sRTF.Length)
 			{
-				start_node = sRTF.IndexOf((char)'<', pos);
+				start_node = sRTF.IndexOf('<', pos);
 				if (start_node < 0)
 					break;
 
@@ -364,7 +364,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 					rtb.SelectionColor = HighlightColors.HC_INNERTEXT;
 				}
 
-				end_node = sRTF.IndexOf((char)'>', start_node + 1);
+				end_node = sRTF.IndexOf('>', start_node + 1);
 				if (end_node < 0)
 					break;
 				pos = end_node + 1;
@@ -495,8 +495,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 				ms.Position = 0;
 
 				StreamReader sReader = new(ms);
-				string formattedXml = sReader.ReadToEnd();
-				xmlAsString = formattedXml;
+				xmlAsString = sReader.ReadToEnd();
 			}
 			catch (XmlException)
 			{
@@ -536,8 +535,7 @@ namespace PDFCreactiveDocPlugin_Datatract
 				treeview.Nodes.Add(new TreeNode((xmlDoc.DocumentElement).Name));
 				
 
-				TreeNode tNode = new();
-				tNode = treeview.Nodes[0];
+				TreeNode tNode = treeview.Nodes[0];
 
 				AddNode(xmlDoc.DocumentElement, tNode, excludeNodeNames);
 			}
@@ -1089,7 +1087,6 @@ namespace PDFCreactiveDocPlugin_Datatract
 			{
 				XmlDoc.Load(filename);
 				XmlElement root = XmlDoc.DocumentElement;
-				XmlNodeList xInvoiceConds = XmlDoc.GetElementsByTagName("InvoiceConditions");
 				XmlNode node = root.OwnerDocument.ImportNode(creditCardConditions, true);
 				root.AppendChild(node);
 			}
@@ -1099,7 +1096,6 @@ namespace PDFCreactiveDocPlugin_Datatract
 				if (creditCardConditions == null)
 					XmlDoc.Load(filename);
 				XmlElement root = XmlDoc.DocumentElement;
-				XmlNodeList xInvoiceConds = XmlDoc.GetElementsByTagName("InvoiceConditions");
 				XmlNode node = root.OwnerDocument.ImportNode(bankStatementConditions, true);
 				root.AppendChild(node);
 			}

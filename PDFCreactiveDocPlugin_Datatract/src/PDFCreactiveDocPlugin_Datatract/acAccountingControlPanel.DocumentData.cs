@@ -292,7 +292,6 @@ namespace PDFCreactiveDocPlugin_Datatract
                     {
                         BankStatementObj.dtStartDate = dtStarting;
                         yearStarting = BankStatementObj.dtStartDate.Value.Year;
-                        int monthStarting = BankStatementObj.dtStartDate.Value.Month;
                     }
 
                     DateTime? dtEnding = Helper.StringToDateTime(BankStatementObj.endingDate,
@@ -398,7 +397,6 @@ namespace PDFCreactiveDocPlugin_Datatract
                     {
                         CreditCardObj.dtStartDate = dtStarting;
                         yearStarting = CreditCardObj.dtStartDate.Value.Year;
-                        int monthStarting = CreditCardObj.dtStartDate.Value.Month;
                     }
 
                     DateTime? dtEnding = Helper.StringToDateTime(CreditCardObj.endingDate,
@@ -485,7 +483,6 @@ namespace PDFCreactiveDocPlugin_Datatract
                     {
                         AccountingEntryObj.dtStartDate = dtStarting;
                         yearStarting = AccountingEntryObj.dtStartDate.Value.Year;
-                        int monthStarting = AccountingEntryObj.dtStartDate.Value.Month;
                     }
 
                     DateTime? dtEnding = Helper.StringToDateTime(AccountingEntryObj.endingDate, new CultureInfo(requestedCultureInfo), false);

@@ -73,7 +73,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             // set to 363.
             if (displayPanel.Height < 357)
             {
-                mainForm.SetHorizonalPanelHeight(363);
+                mainForm.SetHorizonalPanelHeight(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT);
             }
 
             btExtractData.ChangeImage(extractionResult);
@@ -356,7 +356,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             displayPanel.chkbShowProfile.Enabled = result;
             displayPanel.chkbShowProfile.Checked = result;
             mainForm.ShowHorizontalPanel();
-            mainForm.SetHorizonalPanelHeight(46);
+            mainForm.SetHorizonalPanelHeight(Constants.DISPLAY_PANEL_MIN_HEIGHT);
             displayPanel.BringToFront();
             this.setDirty(false);
         }
@@ -533,7 +533,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             displayPanel.UpdateLoadedProfileName(fileName);
             // The display panel is shown before the profile text goes into it, as SaveProfile does:
             // Mono's RichTextBox throws when its text is coloured at a height of 0.
-            mainForm.SetHorizonalPanelHeight(363);
+            mainForm.SetHorizonalPanelHeight(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT);
             mainForm.ShowHorizontalPanel();
             Helper.ReadXmlFileToRichTextBox(fileName, displayPanel.RtbProfile);
             btExtractData.Enabled = true;

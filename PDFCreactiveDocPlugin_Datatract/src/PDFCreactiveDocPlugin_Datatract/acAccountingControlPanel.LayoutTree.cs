@@ -66,7 +66,6 @@ namespace PDFCreactiveDocPlugin_Datatract
         {
             fieldNamesMap.Clear();
 
-            TreeNode tn;
             atDatatractLayoutField field;
             atDatatractLayoutTable table;
             foreach (TreeNode tnPageLayout in treeViewLayout.Nodes)

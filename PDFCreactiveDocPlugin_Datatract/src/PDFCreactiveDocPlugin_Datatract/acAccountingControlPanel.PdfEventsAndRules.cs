@@ -232,9 +232,9 @@ namespace PDFCreactiveDocPlugin_Datatract
             bool sawOutOfSelectionFrames = false;
             int oldAutoRefresh = pdf.AutoRefresh;
             pdf.AutoRefresh = 0;
-            atDatatractLayoutPage originPageLayout, pageLayout;
+            atDatatractLayoutPage pageLayout;
             atDatatractLayoutPage referencePageLayout = null;
-            atDatatractLayoutTable originTable, table;
+            atDatatractLayoutTable table;
             atDatatractLayoutTable referenceTable = null;
             atDatatractLayoutField fieldOrColumn;
             frameTypes ft, referenceFrameType = frameTypes.none;
@@ -478,7 +478,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 displayPanel.UpdateLoadedProfileName(profileNameToSave);
                 // The display panel is shown before the profile text goes into it: Mono's
                 // RichTextBox throws when its text is coloured at a height of 0.
-                mainForm.SetHorizonalPanelHeight(363);
+                mainForm.SetHorizonalPanelHeight(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT);
                 mainForm.ShowHorizontalPanel();
                 Helper.ReadXmlFileToRichTextBox(profileNameToSave, displayPanel.RtbProfile);
                 btExtractData.Enabled = true;
@@ -720,7 +720,6 @@ namespace PDFCreactiveDocPlugin_Datatract
 
             if (compileResults != null && compileResults.Errors.HasErrors)
             {
-                StringBuilder sb = new StringBuilder();
                 using (StreamReader sr = new StreamReader("_dataExtraction.cs"))
                 {
                     ArrayList lines = new ArrayList();

@@ -808,8 +808,8 @@ namespace PDFCreactiveDocPlugin_Datatract
                                         // skipped.
                                         ACPDFCREACTIVEX.acObject obj  = pdf.GetObjectByName(unselectedField.name);
 
-                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Top", (int)(unselectedField.t = newTop));
-                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Bottom", (int)(unselectedField.b = newBottom));
+                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Top", unselectedField.t = newTop);
+                                        ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Bottom", unselectedField.b = newBottom);
                                 }
                                 catch
                                 {
@@ -850,8 +850,8 @@ namespace PDFCreactiveDocPlugin_Datatract
                                             {
                                                 ACPDFCREACTIVEX.acObject obj = pdf.GetObjectByName(f.name);
 
-                                                ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Top", (int)keyField.t);
-                                                ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Bottom", (int)keyField.b);
+                                                ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Top", keyField.t);
+                                                ((ACPDFCREACTIVEX.IacObject)obj).set_Attribute("Bottom", keyField.b);
                                             }
                                             catch
                                             {

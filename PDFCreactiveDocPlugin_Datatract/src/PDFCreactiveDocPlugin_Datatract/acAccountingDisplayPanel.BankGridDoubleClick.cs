@@ -97,9 +97,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     // filtering.
                     transaction t = controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex];
                     t.accountNumber = queryForm.SelectedAccount.id;
-
-                    transaction t2 = controlPanel.BankStatementObj.transactionsList.transactions[e.RowIndex];
-                    t2.currency = queryForm.SelectedAccount.currencyName;
+                    t.currency = queryForm.SelectedAccount.currencyName;
 
                     controlPanel.IsStatementChecked = false;
 

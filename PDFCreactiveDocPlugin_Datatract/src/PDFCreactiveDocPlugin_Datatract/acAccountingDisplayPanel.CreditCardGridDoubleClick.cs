@@ -78,8 +78,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                     // Need this because the account name is not emitted the first time the account is edited
                     CreditCardStatement.Item itm = this.controlPanel.CreditCardObj.itemsList.items[e.RowIndex];
                     itm.AccountNumber = queryForm.SelectedAccount.id;
-                    CreditCardStatement.Item itm2 = this.controlPanel.CreditCardObj.itemsList.items[e.RowIndex];
-                    itm2.currency = queryForm.SelectedAccount.currencyName;
+                    itm.currency = queryForm.SelectedAccount.currencyName;
 
                     // Any edit clears the checked state, so the statement has to be checked again.
                     this.controlPanel.IsStatementChecked = false;

@@ -212,7 +212,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             double dStartBalance = 0;
             // A stored null compares unequal to any parsed number, so the first valid entry is
             // always stored and marks the statement unchecked.
-            double? currentBalance = controlPanel.CreditCardObj.StartBalance == null ? (double?)null: (double?)controlPanel.CreditCardObj.StartBalance.Value;
+            double? currentBalance = controlPanel.CreditCardObj.StartBalance;
 
             //check numeric chars
             if (!double.TryParse(tbStartBalance.Text, out dStartBalance))
@@ -238,7 +238,7 @@ namespace PDFCreactiveDocPlugin_Datatract
                 return;
 
             double dEndBalance = 0;
-            double? currentBalance = controlPanel.CreditCardObj.EndBalance == null ? (double?)null : (double?)controlPanel.CreditCardObj.EndBalance.Value;
+            double? currentBalance = controlPanel.CreditCardObj.EndBalance;
 
             //check numeric chars
             if (!double.TryParse(tbEndBalance.Text, out dEndBalance))
@@ -323,7 +323,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         private void acAccountingDisplayPanel_Resize(object sender, EventArgs e)
         {
             // Heights above 46 use the dark checked color; otherwise the blue one is used.
-            ShowCheckedColor(this.Height > 46);
+            ShowCheckedColor(this.Height > Constants.DISPLAY_PANEL_MIN_HEIGHT);
         }
 
         private void ShowCheckedColor(bool show = true)

@@ -56,7 +56,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             {
                 // 363 is the panel height at 96 units. It scales by AutoScaleDimensions.Height, so
                 // a value of 144 gives (int)(363*144/96) = 544.
-                mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+                mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             }
         }
         private void btDisplayFinalForm_Click(object sender, EventArgs e)
@@ -88,7 +88,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             pnTabulaItems.BringToFront();
             if (splitContainer4Result.Height == 0)
             {
-                mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+                mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             }
             FillTabularFielsListViewWithXml(controlPanel.OutputDataFileName);
         }
@@ -420,7 +420,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             pnXml.BringToFront();
             if (splitContainer4Result.Height == 0)
             {
-                mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+                mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             }
 
             cyritraBtShowBoth.Enabled = false;
@@ -439,7 +439,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             pnObjectDetail.BringToFront();
             if (splitContainer4Result.Height == 0)
             {
-                mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+                mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             }
             cyritraBtShowBoth.Enabled = false;
             switch (controlPanel.docType)
@@ -478,7 +478,7 @@ namespace PDFCreactiveDocPlugin_Datatract
             pnXml.BringToFront();
             if (splitContainer4Result.Height == 0)
             {
-                mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+                mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             }
             cyritraBtShowBoth.Enabled = false;
         }
@@ -488,11 +488,11 @@ namespace PDFCreactiveDocPlugin_Datatract
             mainForm.ShowHorizontalPanel();
             // Unlike the other checkboxes, this handler has no Focused guard. It always shows the
             // panel and resizes it.
-            mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+            mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             pnTabulaItems.BringToFront();
             if (splitContainer4Result.Height == 0)
             {
-                mainForm.SetHorizonalPanelHeight((int)(363 * this.AutoScaleDimensions.Height / 96));
+                mainForm.SetHorizonalPanelHeight((int)(Constants.DISPLAY_PANEL_DEFAULT_HEIGHT * this.AutoScaleDimensions.Height / 96));
             }
             FillTabularFielsListViewWithXml(controlPanel.OutputDataFileName);
         }

@@ -59,7 +59,7 @@ namespace PDFCreactiveDocPlugin_Datatract
         private InventoryList inventoryList;
         private TaxCodeList taxCodeList;
         private ExchangeRateList exchangeRateList;
-        int currentDisplayPanelHeight = 363;
+        int currentDisplayPanelHeight = Constants.DISPLAY_PANEL_DEFAULT_HEIGHT;
         List<int> foreignCurrencyGroupIndexesList = new List<int>();
         List<Int32> disableItemIndex;
         List<Int32> dupGroupsList = new List<Int32>();
