@@ -72,12 +72,12 @@ namespace Cyritra.acControls
 
 			// The text is drawn in regular style, and the underline is drawn as a separate line at
 			// font height + 1. Example: a 13 px font puts the line at y = 14.
-			Font lUnderlineFont = new Font(Font.Name, Font.Size, FontStyle.Regular);
+			Font lTextFont = new Font(Font.Name, Font.Size, FontStyle.Regular);
 
 			lDestGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-			lDestGraphics.DrawString(Text, lUnderlineFont, new SolidBrush(ForeColor), new Point(0, 0));
+			lDestGraphics.DrawString(Text, lTextFont, new SolidBrush(ForeColor), new Point(0, 0));
 			Pen lPen = new Pen(acColorConstants.UNDERLINE_PEN_COLOR, 1);
-			lDestGraphics.DrawLine(lPen, 0, lUnderlineFont.Height + 1, TextRenderer.MeasureText(Text, lUnderlineFont).Width, lUnderlineFont.Height + 1);
+			lDestGraphics.DrawLine(lPen, 0, lTextFont.Height + 1, TextRenderer.MeasureText(Text, lTextFont).Width, lTextFont.Height + 1);
 
 			lDestGraphics.Dispose();
 		}

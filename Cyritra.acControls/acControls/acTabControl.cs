@@ -236,7 +236,7 @@ namespace Cyritra.acControls
                         {
                             // Integer division drops the remainder, so a width of 301 also gives
                             // 30.
-                            return (int)(((Width - fTabButtonsWidth * lCount)) / 2);
+                            return (Width - fTabButtonsWidth * lCount) / 2;
                         }
                 }
             }
@@ -254,7 +254,7 @@ namespace Cyritra.acControls
                         }
                     case TabsAlign.Center:
                         {
-                            return (int)(((Height - fTabButtonsHeight * lCount)) / 2);
+                            return (Height - fTabButtonsHeight * lCount) / 2;
                         }
                 }
 
@@ -265,7 +265,6 @@ namespace Cyritra.acControls
 
         private void SetButtonsLocations()
         {
-            int lCount = facButtons.Values.Count;
             int lStartPosition = GetButtonsStartPosition();
 
             switch (fTabsPosition)

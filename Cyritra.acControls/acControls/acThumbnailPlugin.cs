@@ -97,7 +97,7 @@ namespace Cyritra.acControls
         }
         protected override void OnSetPanels()
         {
-            acThumbnailHostControl m_tnc;
+            acThumbnailHostControl lThumbnailHost;
             
             // we want to display thumbnails only in the vertical panel
             if (m_verticalPanel != null)
@@ -105,15 +105,15 @@ namespace Cyritra.acControls
                 // Clearing first means repeated SetPanels calls replace the host instead of
                 // stacking another one.
                 m_verticalPanel.Controls.Clear();
-                m_tnc = new acThumbnailHostControl();
-                m_verticalPanel.Controls.Add(m_tnc);
-                m_tnc.Dock = System.Windows.Forms.DockStyle.Fill;
+                lThumbnailHost = new acThumbnailHostControl();
+                m_verticalPanel.Controls.Add(lThumbnailHost);
+                lThumbnailHost.Dock = System.Windows.Forms.DockStyle.Fill;
 
                 m_verticalPanel.Name = "ThumbnailsPanel";
-                m_tnc.Name = "ThumbnailHostCtrl";
+                lThumbnailHost.Name = "ThumbnailHostCtrl";
                 // Controls[0] is the thumbnail ActiveX control, the only child the host's
                 // InitializeComponent adds.
-                m_tnc.Controls[0].Name = "ThumbnailCtrl";
+                lThumbnailHost.Controls[0].Name = "ThumbnailCtrl";
             }
         }
 

@@ -122,10 +122,10 @@ namespace Cyritra.acPropDlg
                 if ( lStream != null )
                 {
                     //Reads from Stream
-                    XmlSerializer lXmlSerializerXmlSerializer = new XmlSerializer ( typeof ( DataTable ) );
+                    XmlSerializer lXmlSerializer = new XmlSerializer ( typeof ( DataTable ) );
                     // The resource must be in the form XmlSerializer reads for a DataTable. Any
                     // other content throws, is swallowed below, and leaves the lookup empty.
-                    object lObject = lXmlSerializerXmlSerializer.Deserialize ( lStream );
+                    object lObject = lXmlSerializer.Deserialize ( lStream );
                     DataTable lDataTable = ( DataTable ) lObject;
                     // The field is replaced only after the whole table has loaded, so a failed
                     // parse never leaves a partial lookup.

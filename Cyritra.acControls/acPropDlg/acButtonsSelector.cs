@@ -340,7 +340,7 @@ namespace Cyritra.acPropDlg
                     }
                 case EAttributeTypes.ATTR_I4:
                     {
-                        facAttribute.Value = (int)aNewValue;
+                        facAttribute.Value = aNewValue;
                         break;
                     }
                 // A float attribute receives the integer value converted, so R4 attributes only
@@ -360,7 +360,7 @@ namespace Cyritra.acPropDlg
                     break;
                 case EAttributeTypes.ATTR_ENUM:
                     {
-                        facAttribute.Value = (int)aNewValue;
+                        facAttribute.Value = aNewValue;
                         break;
                     }
                 case EAttributeTypes.ATTR_ENUM_R4:

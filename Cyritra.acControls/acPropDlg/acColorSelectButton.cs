@@ -116,7 +116,6 @@ namespace Cyritra.acPropDlg
                 fReadOnly = aReadOnly;
                 facAttribute = aacAttribute;
 
-                EAttributeTypes t = (EAttributeTypes)facAttribute.Type;
                 fInitialValue = ColorTranslator.FromWin32((int) facAttribute.Value);
                 ForeColor = fInitialValue;
                 // Init sets fReadOnly directly, not through ReadOnly, so the setter does

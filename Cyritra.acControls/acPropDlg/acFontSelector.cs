@@ -125,7 +125,7 @@ namespace Cyritra.acPropDlg
 		public void CancelEdition()
 		{
 			facAttribute.Value = fInitialValue;
-			ParseStrToFont((string)fInitialValue, out fValue);
+			ParseStrToFont(fInitialValue, out fValue);
 			fbSelectFont.Font = fValue;
 			if (ChangeAttributeValue != null)
 				ChangeAttributeValue(facAttribute);
@@ -144,7 +144,7 @@ namespace Cyritra.acPropDlg
 			  fInitialValue = aacAttribute.Value.ToString();
 			else
 			  fInitialValue = "";
-			ParseStrToFont((string)fInitialValue, out fValue);
+			ParseStrToFont(fInitialValue, out fValue);
 			fbSelectFont.Font = fValue;
 			
 			fbSelectFont.Enabled = !fReadOnly;

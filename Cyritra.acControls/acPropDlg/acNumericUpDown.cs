@@ -118,7 +118,7 @@ namespace Cyritra.acPropDlg
                 if (!fReadOnly)
                 {
                     this.DisableEvents();
-                    fNumericUpDown.Value = (decimal)value;
+                    fNumericUpDown.Value = value;
                     this.SetAttributeValue(value);
                     if (ChangeAttributeValue != null)
                     {

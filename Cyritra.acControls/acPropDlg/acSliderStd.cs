@@ -94,7 +94,7 @@ namespace Cyritra.acPropDlg
                 fEventsEnabled = false;
                 // Track bar positions are integers, so the box only receives whole values from
                 // this path.
-                fNumericUpDown.Value = (decimal)fTrackBar.Position;
+                fNumericUpDown.Value = fTrackBar.Position;
                 UpdateAttribute((double)fNumericUpDown.Value);
                 if (ChangeAttributeValue != null)
                     ChangeAttributeValue(facAttribute);
@@ -141,7 +141,7 @@ namespace Cyritra.acPropDlg
             {
                 fNumericUpDown.Value = (decimal)Math.Round((double)value);
                 fTrackBar.Position = (int)Math.Round((double)value);
-                UpdateAttribute((double)value);
+                UpdateAttribute(value);
             }
         }
         
@@ -198,8 +198,8 @@ namespace Cyritra.acPropDlg
             {
                 fNumericUpDown.Minimum = int.MinValue;
                 fNumericUpDown.Maximum = int.MaxValue;
-                fTrackBar.MinValue = (int)int.MinValue;
-                fTrackBar.MaxValue = (int)int.MaxValue;
+                fTrackBar.MinValue = int.MinValue;
+                fTrackBar.MaxValue = int.MaxValue;
             }
             else
             {
@@ -224,7 +224,7 @@ namespace Cyritra.acPropDlg
                     fInitialValue = (float)facAttribute.Value;
                     break;
                 default:
-                    fInitialValue = (double)0;
+                    fInitialValue = 0;
                     break;
             }
             fNumericUpDown.Value = (decimal)fInitialValue;

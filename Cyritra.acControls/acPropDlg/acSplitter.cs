@@ -32,14 +32,14 @@ namespace Cyritra.acPropDlg
             Brush lBrush = new SolidBrush(ForeColor);
             pe.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             pe.Graphics.DrawString(Text, Font, lBrush, 0, 0);
-            SizeF lHeight = pe.Graphics.MeasureString(Text, Font);
+            SizeF lTextSize = pe.Graphics.MeasureString(Text, Font);
             int lPad = 5; // padding
-            int lHeightPad = 20; // padding
+            int lWidthPad = 20; // padding
             
             Pen lLinePen = new Pen(acColorConstants.SPLITTER_LINE_COLOR);
             // The line runs 20 px past the right edge, so it always reaches that edge. Whatever
             // falls outside the control is clipped.
-            pe.Graphics.DrawLine(lLinePen, 2, (int)lHeight.Height + lPad , Width + lHeightPad, (int)lHeight.Height + lPad );
+            pe.Graphics.DrawLine(lLinePen, 2, (int)lTextSize.Height + lPad , Width + lWidthPad, (int)lTextSize.Height + lPad );
 
             
         }

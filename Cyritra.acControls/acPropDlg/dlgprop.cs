@@ -175,9 +175,6 @@ namespace Cyritra.acPropDlg
 
                     if (fObject != null)
                     {
-                        int lTabsCount = 0;
-                        ImageList lImageList = new ImageList();
-
                         List<String> lTabNames = new List<String>();
 
                         foreach (acAttribute lAttr in fObject)
@@ -195,7 +192,6 @@ namespace Cyritra.acPropDlg
                                     lCategory = acTranslator.GetCategoryName(lCategory);
                                     if (!fAttrByCategory.ContainsKey(lCategory))
                                     {
-                                        lTabsCount++;
                                         fAttrByCategory[lCategory] = new List<acAttribute>();
                                         lTabNames.Add(lCategory);
                                     }
@@ -300,7 +296,7 @@ namespace Cyritra.acPropDlg
                 Bitmap lImage = new Bitmap(lImageStream);
                 // The copy is made so the stream can be closed; a Bitmap built from a stream needs
                 // that stream to stay open.
-                Bitmap lRet = new Bitmap((Image)lImage);
+                Bitmap lRet = new Bitmap(lImage);
                 lImageStream.Close();
                 return lRet;
             }
@@ -324,7 +320,7 @@ namespace Cyritra.acPropDlg
                 if (lPanel != null)
                 {
                     Dictionary<EAttributeGroups, List<IacPropertyEditor>> lByGroup = new Dictionary<EAttributeGroups, List<IacPropertyEditor>>();
-                    List<acAttribute> lAttrs = (List<acAttribute>)fAttrByCategory[lCat];
+                    List<acAttribute> lAttrs = fAttrByCategory[lCat];
                     foreach (acAttribute lAttr in lAttrs)
                     {
                         try
@@ -403,7 +399,7 @@ namespace Cyritra.acPropDlg
                         }
                     }
 
-                    // A tab whose attributes all failed or were read-only has no controls and is
+                    // A tab whose attributes all failed or were hidden has no controls and is
                     // hidden.
                     if (lPanel.Controls.Count == 0)
                     {
@@ -421,14 +417,12 @@ namespace Cyritra.acPropDlg
         {
             aPropEditor = null;
             aAttributeGroup = EAttributeGroups.None;
-            bool lReadOnly = false;
-            int lType;
+            bool lHidden = false;
             try
             {
-                lType = aacAttribute.Type;
                 // Bit 0x01 drops the attribute entirely, while bit 0x02 below still shows it with
                 // editing disabled.
-                lReadOnly = (aacAttribute.Options & 0x01) == 1;
+                lHidden = (aacAttribute.Options & 0x01) == 1;
             }
             catch (Exception)
             {
@@ -438,26 +432,23 @@ namespace Cyritra.acPropDlg
 
             acAttributeData lData = acAttributeData.GetAttributeData(aacAttribute.Name, (EAttributeTypes)aacAttribute.Type);
 
-            if (!lReadOnly && lData != null)
+            if (!lHidden && lData != null)
             {
                 switch (lData.GuiEditor)
                 {
                     case EGuiEditors.acCheckBox:
                         {
-                            acCheckBox lTempEditor = new acCheckBox();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acCheckBox();
                         }
                         break;
                     case EGuiEditors.acColorSelectButton:
                         {
-                            acColorSelector lTempEditor = new acColorSelector();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acColorSelector();
                         }
                         break;
                     case EGuiEditors.acComboBox:
                         {
-                            acComboBox lTempEditor = new acComboBox();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acComboBox();
                         }
                         break;
                     case EGuiEditors.acFontSelector:
@@ -469,32 +460,27 @@ namespace Cyritra.acPropDlg
                         break;
                     case EGuiEditors.acNumericUpDown:
                         {
-                            acNumericUpDown lTempEditor = new acNumericUpDown();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acNumericUpDown();
                         }
                         break;
                     case EGuiEditors.acSliderStd:
                         {
-                            acSliderStd lTempEditor = new acSliderStd();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acSliderStd();
                         }
                         break;
                     case EGuiEditors.acTextBox:
                         {
-                            acTextBox lTempEditor = new acTextBox();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acTextBox();
                         }
                         break;
                     case EGuiEditors.acButtonsSelector:
                         {
-                            acButtonsSelector lTempEditor = new acButtonsSelector();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acButtonsSelector();
                         }
                         break;
                     default:
                         {
-                            acTextBox lTempEditor = new acTextBox();
-                            aPropEditor = lTempEditor;
+                            aPropEditor = new acTextBox();
                         }
                         break;
                 }

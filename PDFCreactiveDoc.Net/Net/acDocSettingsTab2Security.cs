@@ -290,7 +290,7 @@ namespace PDFCreactiveDoc.Net
 				}
 				if (nComboSecurityType != nSecurityType)
 				{
-					nSecurityType = (short)nComboSecurityType;
+					nSecurityType = nComboSecurityType;
 					bChanged = true;
 				}
 

@@ -28,7 +28,6 @@ namespace Cyritra.PDFValidatorLib
         /// </summary>
         public bool Save(System.Xml.XmlTextWriter w)
         {
-            bool res = true;
             w.WriteStartElement("rule");
                 w.WriteStartElement("name");
                     w.WriteString(name);
@@ -40,7 +39,7 @@ namespace Cyritra.PDFValidatorLib
                     w.WriteString(code);
                 w.WriteEndElement();
             w.WriteEndElement();
-            return res;
+            return true;
         }
 
         /// <summary>

@@ -58,8 +58,8 @@ namespace Cyritra.PDFValidatorLib
                 string strPath = Path.GetDirectoryName(assembly.Location);
 
                 // The stylesheet link is the absolute path of report.xsl next to this assembly.
-                String strPage = Path.Combine(strPath, "report.xsl");
-                string strStyle = "type='text/xsl' href='" + strPage + "'";
+                String strStylesheet = Path.Combine(strPath, "report.xsl");
+                string strStyle = "type='text/xsl' href='" + strStylesheet + "'";
 
                 m_xwriter.WriteProcessingInstruction("xml-stylesheet", strStyle);
                 m_xwriter.WriteStartElement("report");
@@ -154,25 +154,25 @@ namespace Cyritra.PDFValidatorLib
 
         private string GetImage(EType eType)
         {
-	        string pImage = String.Empty;
+	        string strImage = String.Empty;
             if (eType == EType.EInformation)
-                pImage = Path.Combine(m_strImagePath, "info.gif");
+                strImage = Path.Combine(m_strImagePath, "info.gif");
 	        else if (eType == EType.EWarning)
 	        {
-                pImage = Path.Combine(m_strImagePath, "warning.gif");
+                strImage = Path.Combine(m_strImagePath, "warning.gif");
 		        m_nNumWarnings++;
 	        }
 	        else if (eType == EType.EError)
             {
-		        pImage = Path.Combine(m_strImagePath, "error.gif");
+		        strImage = Path.Combine(m_strImagePath, "error.gif");
 		        m_nNumErrors++;
 	        }
 	        else 
             {
-		        pImage = Path.Combine(m_strImagePath, "fixit.gif");
+		        strImage = Path.Combine(m_strImagePath, "fixit.gif");
 		        m_nNumFixits++;
 	        }
-	        return pImage;
+	        return strImage;
         }
 
         /// <summary>

@@ -83,8 +83,8 @@ namespace fennoRel
         {
             var myExtractedText = string.Empty;
             extractedText = string.Empty;
-            int objectTop = 0;
-            bool OriginalDecimalSeparatorIsDigit = false;
+            int previousBottom = 0;
+            bool TextStartsWithDigit = false;
             bool PreviousCharacterIsDigit = false;
             bool isNewLine = false;
             // Flag 8 is always added to the caller's extract options when fetching objects.
@@ -106,11 +106,11 @@ namespace fennoRel
                 {
                     if (myExtractedText.Length > 0 && Char.IsDigit(myExtractedText, 0))
                     {
-                        OriginalDecimalSeparatorIsDigit = true;
+                        TextStartsWithDigit = true;
                     }
                     else
                     {
-                        OriginalDecimalSeparatorIsDigit = false;
+                        TextStartsWithDigit = false;
                     }
 
                     int currentLength = extractedText.Length;
@@ -122,10 +122,10 @@ namespace fennoRel
                     {
                         PreviousCharacterIsDigit = false;
                     }
-                    int objectY = (int)obj["bottom"];
+                    int objectBottom = (int)obj["bottom"];
                     // A smaller bottom than the previous object's is taken as a new line;
-                    // objectTop starts at 0, so the first object never counts.
-                    if (objectY < objectTop)
+                    // previousBottom starts at 0, so the first object never counts.
+                    if (objectBottom < previousBottom)
                     {
                         isNewLine = true;
                     }
@@ -133,10 +133,9 @@ namespace fennoRel
                     {
                         isNewLine = false;
                     }
-                    if (OriginalDecimalSeparatorIsDigit && PreviousCharacterIsDigit != false && isNewLine != false)
+                    if (TextStartsWithDigit && PreviousCharacterIsDigit != false && isNewLine != false)
                     {
-                        string NewSeparator = ".";
-                        extractedText = extractedText + NewSeparator + myExtractedText;
+                        extractedText = extractedText + "." + myExtractedText;
                     }
                     else if (extractedText == string.Empty)
                     {
@@ -146,7 +145,7 @@ namespace fennoRel
                     {
                         extractedText = extractedText + objectsSeparator + myExtractedText;
                     }
-                    objectTop = objectY;
+                    previousBottom = objectBottom;
                 }
             }
         }

@@ -250,15 +250,15 @@ namespace TelvaTra.Controls
 
             #region Hover Paint
 
-            var aux = MouseOverBackColor;
+            var color = MouseOverBackColor;
             // The alpha of MouseOverBackColor is scaled by hover progress; with alpha 30 and
             // progress 0.5 the overlay alpha is 15.
-            using (var sb = new SolidBrush(Color.FromArgb((int)(_hoverAnimation.GetProgress() * aux.A), aux.RemoveAlpha())))
+            using (var sb = new SolidBrush(Color.FromArgb((int)(_hoverAnimation.GetProgress() * color.A), color.RemoveAlpha())))
                 g.FillRectangle(sb, ClientRectangle);
 
             // A focused button gets the full hover overlay on top of any fade.
             if (Focused)
-                using (var sb = new SolidBrush(aux))
+                using (var sb = new SolidBrush(color))
                     g.FillRectangle(sb, ClientRectangle);
 
             #endregion Hover Paint
