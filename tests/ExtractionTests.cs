@@ -254,23 +254,31 @@ namespace Tests
             grid.EndEdit();
         }
 
+        /// <summary>
+        /// A bank statement whose text lines (date at x 50, description at 100, withdrawal at 320,
+        /// deposit at 420) run from y 200 to bottom, extracted through a table of those columns.
+        /// </summary>
+        static acAccountingControlPanel ExtractTransactions(MainForm mainForm, string folder, int bottom, object[][] lines)
+        {
+            string layout = "<layout><page applyTo='all'>" +
+                Frame("table", 40, 500, 200, bottom, "name='transactions' keyColumnName='TransDate'>") +
+                Frame("field", 40, 90, 200, bottom, "name='TransDate' type='date'/>") +
+                Frame("field", 90, 300, 200, bottom, "name='Description' type='string'/>") +
+                Frame("field", 300, 400, 200, bottom, "name='Withdrawal' type='double'/>") +
+                Frame("field", 400, 500, 200, bottom, "name='Deposit' type='double'/>") +
+                "</table></page></layout>";
+            return Extract(mainForm, folder, MakePdf(folder, lines), DocumentType.BankStatement, layout);
+        }
+
         [Fact]
         public void AConditionTypedInTheBankConditionsEditorIsSavedWithItsDefaultsAndGivesTheLineItsAccount()
         {
             Run((mainForm, folder) =>
             {
-                string pdf = MakePdf(folder, new[] {
+                acAccountingControlPanel panel = ExtractTransactions(mainForm, folder, 220, new[] {
                     new object[] { 50, 200, "01/05" }, new object[] { 100, 200, "Monthly bank fee" }, new object[] { 320, 200, "4.50" },
                     new object[] { 50, 220, "01/07" }, new object[] { 100, 220, "Salary" }, new object[] { 420, 220, "2,000.00" },
                 });
-                string layout = "<layout><page applyTo='all'>" +
-                    Frame("table", 40, 500, 200, 220, "name='transactions' keyColumnName='TransDate'>") +
-                    Frame("field", 40, 90, 200, 220, "name='TransDate' type='date'/>") +
-                    Frame("field", 90, 300, 200, 220, "name='Description' type='string'/>") +
-                    Frame("field", 300, 400, 200, 220, "name='Withdrawal' type='double'/>") +
-                    Frame("field", 400, 500, 200, 220, "name='Deposit' type='double'/>") +
-                    "</table></page></layout>";
-                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.BankStatement, layout);
 
                 Modal(() => Find<Button>(panel.DisplayPanel, "btModifyBankStmPreselect").PerformClick(), editor =>
                 {
@@ -293,19 +301,11 @@ namespace Tests
         {
             Run((mainForm, folder) =>
             {
-                string pdf = MakePdf(folder, new[] {
+                acAccountingControlPanel panel = ExtractTransactions(mainForm, folder, 240, new[] {
                     new object[] { 50, 200, "01/05" }, new object[] { 100, 200, "Bank fee" }, new object[] { 320, 200, "4.50" },
                     new object[] { 50, 220, "01/07" }, new object[] { 100, 220, "Salary" }, new object[] { 420, 220, "2,000.00" },
                     new object[] { 50, 240, "01/09" }, new object[] { 100, 240, "Bank fee" }, new object[] { 320, 240, "1.50" },
                 });
-                string layout = "<layout><page applyTo='all'>" +
-                    Frame("table", 40, 500, 200, 240, "name='transactions' keyColumnName='TransDate'>") +
-                    Frame("field", 40, 90, 200, 240, "name='TransDate' type='date'/>") +
-                    Frame("field", 90, 300, 200, 240, "name='Description' type='string'/>") +
-                    Frame("field", 300, 400, 200, 240, "name='Withdrawal' type='double'/>") +
-                    Frame("field", 400, 500, 200, 240, "name='Deposit' type='double'/>") +
-                    "</table></page></layout>";
-                acAccountingControlPanel panel = Extract(mainForm, folder, pdf, DocumentType.BankStatement, layout);
 
                 DataGridView grid = Find<DataGridView>(panel.DisplayPanel, "dgvBanksStmt");
                 Modal(() => DoubleClick(grid, 0, "bankItemAccNo"), OpenTheSampleCompany(panel, folder).Concat(new[] { Pick("1070") }).ToArray());
