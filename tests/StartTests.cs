@@ -269,6 +269,20 @@ namespace Tests
                 Assert.Equal("254", Find<TextBox>(tab, "textBoxLeft").Text);
                 Assert.True(Find<RadioButton>(tab, "radioButtonLandscape").Checked);
             });
+            // A document in inches: a half-inch margin is shown and saved as it is, and Envelope B4
+            // is 353 mm long.
+            ((IacAttribute)plugin.PDF.Document.get_Evaluate("MeasurementUnit")).Value = (short)1;
+            ((IacAttribute)page.get_Evaluate("TopMargin")).Value = 720;
+            DocumentSettings(mainForm, 2, (dialog, tab) =>
+            {
+                Assert.Equal("0.5", Find<TextBox>(tab, "textBoxTop").Text);
+                ComboBox paperSize = Find<ComboBox>(tab, "comboBoxPaperSize");
+                paperSize.SelectedIndex = paperSize.FindStringExact("Envelope B4  250 x 353 mm");
+                Find<RadioButton>(tab, "radioButtonPortrait").Checked = true;
+                Find<Button>(dialog, "buttonOK").PerformClick();
+            });
+            Assert.Equal(720, ((IacAttribute)page.get_Evaluate("TopMargin")).Value);
+            Assert.Equal(20013, ((IacAttribute)page.get_Evaluate("Length")).Value);
             mainForm.Close();
         }
 

@@ -35,14 +35,14 @@ namespace PDFCreactiveDoc.Net
 			return MulDiv((int)mm10, 1440, 254);
 		}
 
-		public static Int64 TWIP2INCH(Int64 twip)
+		public static double TWIP2INCH(Int64 twip)
 		{
-			return MulDiv((int)twip, 1, 1440);
+			return twip / 1440d;
 		}
 
-		public static Int64 INCH2TWIP(Int64 inch)
+		public static Int64 INCH2TWIP(double inch)
 		{
-			return MulDiv((int)inch, 1440, 1);
+			return (Int64)Math.Round(inch * 1440);
 		}
 
 	}

@@ -64,7 +64,7 @@ namespace PDFCreactiveDoc.Net
 												new Paper("Envelope #9 3 7/8 x 8 7/8",new Size(984,2254)),
 												new Paper("Envelope #10 4 1/8 x 9 1/2",new Size(1047,2413)),
 												new Paper("Envelope #11 4 1/2 x 10 3/8",new Size(1143,2635)),
-												new Paper("Envelope #12 4 \\276 x 11",new Size(1016,2794)),
+												new Paper("Envelope #12 4 \\276 x 11",new Size(1206,2794)),
 												new Paper("Envelope #12 4 3/4 x 11",new Size(1206,2794)),
 												new Paper("Envelope #14 5 x 11 1/2",new Size(1270,2921)),
 												new Paper("C size sheet (17 x 22 in.)",new Size(4318,5588)),
@@ -76,7 +76,7 @@ namespace PDFCreactiveDoc.Net
 												new Paper("Envelope C4  229 x 324 mm",new Size(2290,3240)),
 												new Paper("Envelope C6  114 x 162 mm",new Size(1140,1620)),
 												new Paper("Envelope C65 114 x 229 mm",new Size(1140,2290)),
-												new Paper("Envelope B4  250 x 353 mm",new Size(2500,2530)),
+												new Paper("Envelope B4  250 x 353 mm",new Size(2500,3530)),
 												new Paper("Envelope B5  176 x 250 mm",new Size(1760,2500)),
 												new Paper("Envelope B6  176 x 125 mm",new Size(1760,1250)),
 												new Paper("Envelope 110 x 230 mm",new Size(1100,2300)),
@@ -93,12 +93,12 @@ namespace PDFCreactiveDoc.Net
 												new Paper("Envelope Invite 220 x 220 mm",new Size(2200,2200)),
 												new Paper("A1 841 x 594 mm",new Size(8410,5940)),
 												new Paper("A0 1189 x 841 mm",new Size(11890,8410)),
-												new Paper("Letter Extra 9 \\275 x 12 in",new Size(2286,3048)),
-												new Paper("Legal Extra 9 \\275 x 15 in",new Size(2286,3810)),
+												new Paper("Letter Extra 9 \\275 x 12 in",new Size(2413,3048)),
+												new Paper("Legal Extra 9 \\275 x 15 in",new Size(2413,3810)),
 												new Paper("Tabloid Extra 11.69 x 18 in",new Size(2969,4572)),
 												new Paper("A4 Extra 9.27 x 12.69 in",new Size(2355,3223)),
-												new Paper("Letter Transverse 8 \\275 x 11 in",new Size(2032,2794)),
-												new Paper("Letter Extra Transverse 9\\275 x 12 in",new Size(2286,3048)),
+												new Paper("Letter Transverse 8 \\275 x 11 in",new Size(2159,2794)),
+												new Paper("Letter Extra Transverse 9\\275 x 12 in",new Size(2413,3048)),
 												new Paper("SuperA/SuperA/A4 227 x 356 mm",new Size(2270,3560)),
 												new Paper("SuperB/SuperB/A3 305 x 487 mm",new Size(3050,4870)),
 												new Paper("Letter Plus 8.5 x 12.69 in",new Size(2159,3223)),
@@ -556,25 +556,25 @@ namespace PDFCreactiveDoc.Net
 					if(index <= 0)
 						index = 1;
 					SetAttribute(m_applyTo,"PaperBin",index);
-					int temp;
+					double temp;
 					// 5. Top Margin
-					temp = Int32.Parse(textBoxTop.Text);
+					temp = m_measurementUnit == 1 ? Double.Parse(textBoxTop.Text) : Int32.Parse(textBoxTop.Text);
 					// The entered margin is converted to twips according to the document unit: 0
-					// is tenths-of-mm conversion, 1 is inch conversion, and any other value is
-					// taken as twips unchanged.
-					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP(temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
+					// is tenths-of-mm conversion, 1 is inch conversion (inches may have decimals),
+					// and any other value is taken as twips unchanged.
+					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP((Int64)temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
 					SetAttribute(m_applyTo,"TopMargin",index);
 					// 6. Bottom Margin
-					temp = Int32.Parse(textBoxBottom.Text);
-					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP(temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
+					temp = m_measurementUnit == 1 ? Double.Parse(textBoxBottom.Text) : Int32.Parse(textBoxBottom.Text);
+					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP((Int64)temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
 					SetAttribute(m_applyTo,"BottomMargin",index);
 					// 7. Left Margin
-					temp = Int32.Parse(textBoxLeft.Text);
-					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP(temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
+					temp = m_measurementUnit == 1 ? Double.Parse(textBoxLeft.Text) : Int32.Parse(textBoxLeft.Text);
+					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP((Int64)temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
 					SetAttribute(m_applyTo,"LeftMargin",index);
 					// 8. Right Margin
-					temp = Int32.Parse(textBoxRight.Text);
-					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP(temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
+					temp = m_measurementUnit == 1 ? Double.Parse(textBoxRight.Text) : Int32.Parse(textBoxRight.Text);
+					index = (int) (m_measurementUnit == 0 ? acConversions.MM102TWIP((Int64)temp) : (m_measurementUnit == 1 ? acConversions.INCH2TWIP(temp) : temp));
 					SetAttribute(m_applyTo,"RightMargin",index);
 				}
 				catch(FormatException ex)
